@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace WebApi.WebApi.Common
+{
+    [DataContract]
+    public enum CommandResultStatus
+    {
+        [EnumMember]
+        Success,
+
+        [EnumMember]
+        Failed
+    }
+}

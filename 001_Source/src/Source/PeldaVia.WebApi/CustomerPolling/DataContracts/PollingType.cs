@@ -1,0 +1,9 @@
+namespace WebApi.WebApi.CustomerPolling.DataContracts
+{
+    public enum PollingType
+    {
+        Text,
+        Single,
+        Several
+    }
+}

@@ -1,0 +1,9 @@
+namespace WebApi.WebApi.CustomerPublishFiles.DataContracts
+{
+    public enum ReleaseCategory
+    {
+        Alpha,
+        Beta,
+        Stable
+    }
+}

@@ -1,0 +1,8 @@
+namespace TaskBuilder.view
+{
+    public enum HeaterType
+    {
+        ht250,
+        ht400
+    }
+}

@@ -1,0 +1,12 @@
+namespace TaskBuilder.view
+{
+    public enum TransformationRequestType
+    {
+        Scale,
+        Rotation,
+        Copy,
+        Mirror,
+        ZOffset,
+        FlatRotate
+    }
+}

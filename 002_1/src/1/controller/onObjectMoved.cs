@@ -1,0 +1,4 @@
+namespace TaskBuilder.view
+{
+    public delegate void onObjectMoved(float dx, float dy);
+}

@@ -1,0 +1,6 @@
+using TaskBuilder.model;
+
+namespace TaskBuilder
+{
+    public delegate void executeHostCommandDelegate(GCode code);
+}

@@ -1,0 +1,4 @@
+namespace TaskBuilder
+{
+    public delegate void languageChangedEvent();
+}

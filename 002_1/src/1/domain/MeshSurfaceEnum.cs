@@ -1,0 +1,9 @@
+namespace TaskBuilder.model
+{
+    public enum MeshSurfaceEnum 
+    {
+        GroupParent,
+        GroupChild,
+        SimpleSurface
+    }
+}

@@ -1,0 +1,8 @@
+namespace TaskBuilder.model
+{
+    public enum MotionsModeTypes
+    {
+        NozzlesMode = 0,
+        MotionsMode = 1
+    }
+}

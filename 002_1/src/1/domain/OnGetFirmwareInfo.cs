@@ -1,0 +1,4 @@
+namespace TaskBuilder.model
+{
+    public delegate void OnGetFirmwareInfo();
+}

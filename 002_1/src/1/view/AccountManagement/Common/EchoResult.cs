@@ -1,0 +1,9 @@
+namespace TaskBuilder.view.AccountManagement.Common
+{
+    public enum EchoResult
+    {
+        Online,
+
+        Offline
+    }
+}

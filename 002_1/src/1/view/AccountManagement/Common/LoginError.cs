@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.AccountManagement.Common
+{
+    public enum LoginError
+    {
+        leOk,
+        leOffline,
+        leLogin,
+        lePassword
+    }
+}

@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.AccountManagement.Controls
+{
+    public enum ActivationInfoType
+    {
+        aitNone,
+        aitWaitingPingPong,
+        aitLogin,
+        aitActivate
+    }
+}

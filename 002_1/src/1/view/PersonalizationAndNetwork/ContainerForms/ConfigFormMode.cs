@@ -1,0 +1,8 @@
+namespace TaskBuilder.view.PersonalizationAndNetwork.ContainerForms
+{
+    public enum ConfigFormMode
+    {
+        cfmNetwork,
+        cfmPrinters
+    }
+}

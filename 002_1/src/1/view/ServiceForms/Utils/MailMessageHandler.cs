@@ -1,0 +1,7 @@
+using System.Net.Mail;
+using System.Windows.Forms;
+
+namespace TaskBuilder.view.ServiceForms.Utils
+{
+    public delegate void MailMessageHandler(object sender, MailMessageParams mailMessageParams);
+}

@@ -1,0 +1,10 @@
+using TaskBuilder.model;
+
+
+namespace TaskBuilder.view.TransformationForms
+{
+    public interface ITransformationAccept
+    {
+        void Accept();
+    }
+}

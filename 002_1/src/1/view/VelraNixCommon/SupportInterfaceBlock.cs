@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.VelraNixCommon
+{
+    public enum SupportInterfaceBlock
+    {
+        Roof,
+        UnderRoof,
+        AboveBottom,
+        Bottom
+    }
+}

@@ -1,0 +1,4 @@
+namespace TaskBuilder.view.utils
+{
+    public delegate void ArrowValueChanged(ArrowButton sender, string value);
+}

@@ -1,0 +1,4 @@
+namespace TaskBuilder.view.utils
+{
+    public delegate void BNDroppedDownEventHandler(object sender, bool e);
+}

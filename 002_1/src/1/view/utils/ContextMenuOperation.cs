@@ -1,0 +1,9 @@
+namespace TaskBuilder.view.utils
+{
+    public enum ContextMenuOperation
+    {
+        Empty,
+        Copy,
+        Move
+    }
+}

@@ -1,0 +1,9 @@
+namespace TaskBuilder.view.utils
+{
+    public enum ControlState
+    {
+        csNormal,
+        csError,
+        csWarning
+    }
+}

@@ -1,0 +1,9 @@
+namespace TaskBuilder.view.utils
+{
+    public enum DraftStrengthSelectorState
+    {
+        NonSelected = -1,
+        LeftSelected,
+        RightSelected
+    }
+}

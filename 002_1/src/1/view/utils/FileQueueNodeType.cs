@@ -1,0 +1,11 @@
+namespace TaskBuilder.view.utils
+{
+    public enum FileQueueNodeType
+    {
+        PrintListNode,
+        TaskFileNode,
+        PrintListItemNode,
+        FolderNode,
+        FolderItemNode
+    }
+}

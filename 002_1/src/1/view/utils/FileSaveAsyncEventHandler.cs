@@ -1,0 +1,4 @@
+namespace TaskBuilder.view.utils
+{
+    public delegate void FileSaveAsyncEventHandler(object sender, int e);
+}

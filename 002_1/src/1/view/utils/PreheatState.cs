@@ -1,0 +1,9 @@
+namespace TaskBuilder.view.utils
+{
+    public enum PreheatState
+    {
+        Disabled,
+        On,
+        Off
+    }
+}

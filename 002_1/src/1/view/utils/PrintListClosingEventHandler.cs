@@ -1,0 +1,6 @@
+using TaskBuilder.model;
+
+namespace TaskBuilder.view.utils
+{ 
+    public delegate void PrintListClosingEventHandler(object sender);
+}

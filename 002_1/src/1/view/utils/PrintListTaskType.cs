@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.utils
+{
+    public enum PrintListTaskType : ushort
+    {
+        GCodeType,
+        PLGType,
+        PLGXKissType,
+        PLGXPXCoreType
+    }
+}

@@ -1,0 +1,4 @@
+namespace TaskBuilder.view.utils
+{
+    public delegate void PrinterFoundHandler(object sender, Printer printer);
+}

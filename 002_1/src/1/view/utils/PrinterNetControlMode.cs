@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.utils
+{
+    public enum PrinterNetControlMode
+    {
+        pncInfo,
+        pncLists,
+        pncTasks,
+        pncProfiles
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+namespace TaskBuilder.view.utils
+{
+    public delegate void PrinterQueueListCreatingEventHandler(String name);
+}

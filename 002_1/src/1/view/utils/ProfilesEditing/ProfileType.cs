@@ -1,0 +1,8 @@
+namespace TaskBuilder.view.utils
+{
+    public enum ProfileType
+    {
+        ptFactory,
+        ptUser
+    }
+}

@@ -1,0 +1,10 @@
+namespace TaskBuilder.view.utils
+{
+    public enum StringNameTypes
+    {
+        TaskName,
+        PrintListName,
+        ProfileName,
+        PrinterName
+    }
+}

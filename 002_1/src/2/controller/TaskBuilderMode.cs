@@ -1,0 +1,9 @@
+namespace TaskBuilder
+{
+    public enum TaskBuilderMode
+    {
+        pmModel,
+        pmGCode,
+        pmPrint
+    }
+}

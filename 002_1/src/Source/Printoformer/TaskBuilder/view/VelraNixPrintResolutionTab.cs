@@ -1,0 +1,6 @@
+namespace TaskBuilder.view.VelraNixPro
+{
+    public partial class VelraNixPrintResolutionTab : System.Windows.Forms.UserControl
+    {
+    }
+}

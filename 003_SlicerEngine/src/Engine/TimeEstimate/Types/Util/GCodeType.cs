@@ -1,0 +1,8 @@
+namespace Slicer.Engine.TimeEstimate.Types
+{
+    public enum GCodeType
+    {
+        Plgx,
+        GCode
+    }
+}
