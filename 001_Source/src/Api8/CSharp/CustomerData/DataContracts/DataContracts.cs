@@ -1,6 +1,6 @@
 namespace WebApi.WebApi.CustomerData.DataContracts
 {
-	using WebApi.WebApi.Common;
+	using global::WebApi.WebApi.Common;
 	using System.Runtime.Serialization;
 
 	/// <summary>
