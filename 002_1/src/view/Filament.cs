@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using TaskBuilder.properties;
-using TaskBuilder.view.localization;
 using TaskBuilder.view.utils;
 
 namespace TaskBuilder.view

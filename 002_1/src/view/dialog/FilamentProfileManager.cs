@@ -1,12 +1,7 @@
 using LidorSystems.IntegralUI.Lists;
-using PeldaVia.WebApi;
-using Slicer.FW.ScalarValue;
 using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
-using TaskBuilder.cloud;
-using TaskBuilder.lang;
-using TaskBuilder.utils;
 using TaskBuilder.view.utils;
 
 namespace TaskBuilder.view {

@@ -1,5 +1,4 @@
 using OpenTK;
-using Slicer.Databank;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,13 +6,10 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using TaskBuilder.Model;
-using Slicer.Geometry;
 using TaskBuilder.view.AccountManagement.Common;
 using System.Threading.Tasks;
 
 using TaskBuilder.view.utils;
-using TaskBuilder.view.View;
 using TaskBuilder.view;
 
 
@@ -452,7 +448,7 @@ namespace TaskBuilder.view
 					Task<WebApiConnectionResult> getProfilesS1Task = null;
 					Task<WebApiConnectionResult> getProfilesS2Task = null;
 
-					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsNotComplete) ||
+					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsNone) ||
 						(GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsError))
 						getProfilesS1Task = GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync (ProfileEdition.S1Type);
 
@@ -487,7 +483,7 @@ namespace TaskBuilder.view
 
 		private void SaveProfileToDB () {
 			switch (ManagerMode) {
-				case FilamentManagerMode.LocalBaseMode:
+				case FilamentManagerMode.LocalMode:
 					var name = listFilaments.SelectedItems[0].Text;
 					Filament fil = Main.main.filament_list.GetFilament (name);
 					if (fil.IsUser) {
@@ -539,7 +535,7 @@ namespace TaskBuilder.view
 					}
 					break;
 
-				case FilamentManagerMode.PreviewDatabaseMode:
+				case FilamentManagerMode.RemoteDatabaseModeS2:
 				case FilamentManagerMode.RemoteDatabaseMode:
 					var fileItem = ManagerMode == FilamentManagerMode.RemoteDatabaseMode ? listCloudFilaments.SelectedNode.Tag as FileItem : listCloudFilamentsS2.SelectedNode.Tag as FileItem; 
 					List<object> profilesList = Filament.GetProfilesList (fileItem.Data);
