@@ -123,10 +123,10 @@ namespace LidorSystems.IntegralUI.Lists
 
         public TreeListView()
         {
-            root = new TreeListViewNode { IsRoot = true, RootOf = this };
-            root.Expand();
             Columns = new TreeListViewColumnCollection(this);
             SelectedNodes = new SelectedNodeCollection(this);
+            root = new TreeListViewNode { IsRoot = true, RootOf = this };
+            root.Expand();
             vScroll.Dock = DockStyle.Right;
             vScroll.Visible = false;
             vScroll.ValueChanged += (s, e) => { OnUpdateLayout(); Invalidate(); };
