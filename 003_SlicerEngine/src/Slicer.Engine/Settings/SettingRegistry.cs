@@ -75,12 +75,17 @@ namespace Slicer.Engine.Settings
             String printer,
             String[] nozzles,
             String quality,
+            String[] profiles,
             Dictionary<String, String> generalOverrides)
         {
             var printerSettings = GetCombinedSettings(printer, this.Printers);
 
             // quality を反映
             Override(printerSettings, this.Qualitis[quality].Values);
+            foreach (var profile in profiles)
+            {
+                Override(printerSettings, this.Qualitis[profile].Values);
+            }
             // user settings を反映
             Override(printerSettings, generalOverrides);
 

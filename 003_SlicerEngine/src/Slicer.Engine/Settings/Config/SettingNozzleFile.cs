@@ -1,0 +1,14 @@
+using Slicer.Engine.Settings.IniFile;
+
+namespace Slicer.Engine.Settings.Config
+{
+    /// <summary>
+    /// Nozzle profile (Nozzle/*.inst.cfg): values that override an extruder's settings.
+    /// </summary>
+    public class SettingNozzleFile : SettingBaseIni
+    {
+        public override void LoadMetadata(IniFileCategory cat)
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Slicer.Engine.Settings.IniFile;
+
+namespace Slicer.Engine.Settings.Config
+{
+    /// <summary>
+    /// Quality / speed profile (Quality/*.inst.cfg): values that override the printer's settings.
+    /// </summary>
+    public class SettingQualityFile : SettingBaseIni
+    {
+        public override void LoadMetadata(IniFileCategory cat)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Slicer.Engine.Settings.Parser
+{
+    public interface IExpressionParser
+    {
+        object Evaluate(string expression);
+    }
+}
