@@ -102,7 +102,7 @@ namespace TaskBuilder.view.VelraNixPro {
             set {
                 this.engineGeneration = value;
                 switch (this.engineGeneration) {
-                    case EngineGeneration.GEN4:
+                    case EngineGeneration.Gen_4:
                         this.supportUnderRoofPattern.Items.Clear();
                         foreach (KeyValuePair<int, PresetsComboBoxItem> pair in SlicingUtils.SupportSubInterfacePatternsList) {
                             this.supportUnderRoofPattern.Items.Add(pair.Value);
@@ -112,7 +112,7 @@ namespace TaskBuilder.view.VelraNixPro {
                             this.supportAboveBottomPattern.Items.Add(pair.Value);
                         }
                         break;
-                    case EngineGeneration.GEN5:
+                    case EngineGeneration.Gen_5:
                         this.supportUnderRoofPattern.Items.Clear();
                         foreach (KeyValuePair<int, PresetsComboBoxItem> pair in SlicingUtils.SupportInterfacePatternsList) {
                             this.supportUnderRoofPattern.Items.Add(pair.Value);

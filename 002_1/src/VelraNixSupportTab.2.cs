@@ -18,7 +18,7 @@ namespace TaskBuilder.view.VelraNixPro
     {
         private void SetAdvancedSupportType(VelraNixCommon.SupportType supportTypeIndex)
         {
-            if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_4 && isMultiNozzleType)
+            if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_5 && isMultiNozzleType)
             {
                 switch (supportTypeIndex)
                 {

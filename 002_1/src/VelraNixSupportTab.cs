@@ -99,7 +99,7 @@ namespace TaskBuilder.view.VelraNixPro
                 this.engineGeneration = value;
                 switch (engineGeneration)
                 {
-                    case EngineGeneration.Gen_4:
+                    case EngineGeneration.Gen_5:
                         add_support_XY_Distance.Visible = true;
                         add_support_XY_DistanceLabel.Visible = true;
                         supportTypeSelection.Items.Clear();
@@ -113,7 +113,7 @@ namespace TaskBuilder.view.VelraNixPro
                             supportTypeSelection.Items.Add(SlicingUtils.SupportTypeListArachne[0]);
                         }
                         break;
-                    case EngineGeneration.Gen_5:
+                    case EngineGeneration.Gen_4:
                         add_support_XY_Distance.Visible = false;
                         add_support_XY_DistanceLabel.Visible = false;
                         supportTypeSelection.Items.Clear();
@@ -340,11 +340,11 @@ namespace TaskBuilder.view.VelraNixPro
             supportTopDistance.ValueChanged -= supportTopDistance_ValueChanged;
             switch (engineGeneration)
             {
-                case EngineGeneration.Gen_4:
+                case EngineGeneration.Gen_5:
                     outValue = globalDict["support_top_distance"].Value;
                     if (outValue != null) { supportTopDistance.Value = (decimal)(float)outValue; }
                     break;
-                case EngineGeneration.Gen_5:
+                case EngineGeneration.Gen_4:
                     outValue = globalDict["support_z_roof_offset"].Value;
                     if (outValue != null) { supportTopDistance.Value = (decimal)(float)outValue; }
                     break;
@@ -354,11 +354,11 @@ namespace TaskBuilder.view.VelraNixPro
             supportBottomDistance.ValueChanged -= supportBottomDistance_ValueChanged;
             switch (engineGeneration)
             {
-                case EngineGeneration.Gen_4:
+                case EngineGeneration.Gen_5:
                     outValue = globalDict["support_bottom_distance"].Value;
                     if (outValue != null) { supportBottomDistance.Value = (decimal)(float)outValue; }
                     break;
-                case EngineGeneration.Gen_5:
+                case EngineGeneration.Gen_4:
                     outValue = globalDict["support_z_bottom_offset"].Value;
                     if (outValue != null) { supportBottomDistance.Value = (decimal)(float)outValue; }
                     break;
@@ -374,11 +374,11 @@ namespace TaskBuilder.view.VelraNixPro
             supportType.CheckedChanged -= global_CheckedChanged; var selSuppTy = SlicingUtils.SupportTypesList.Values.Where(x => x.PatternName == (globalDict[supportType.Tag as string].Value as string)).FirstOrDefault(); supportType.Checked = Convert.ToBoolean(selSuppTy.Value); supportType.CheckedChanged += global_CheckedChanged;
             switch (engineGeneration)
             {
-                case Slicer.Engine.Types.EngineGeneration.Gen_4:
+                case Slicer.Engine.Types.EngineGeneration.Gen_5:
                     supportStructure.Visible = true;
                     supportStructure.CheckedChanged -= supportStructure_CheckedChanged; var selSuppStr = SlicingUtils.SupportStructuresList.Values.Where(x => x.PatternName == (globalDict[supportStructure.Tag as string].Value as string)).FirstOrDefault(); supportStructure.Checked = Convert.ToBoolean(selSuppStr.Value); supportStructure.CheckedChanged += supportStructure_CheckedChanged;
                     break;
-                case Slicer.Engine.Types.EngineGeneration.Gen_5:
+                case Slicer.Engine.Types.EngineGeneration.Gen_4:
                     supportStructure.Visible = false;
                     break;
                 default:

@@ -213,7 +213,7 @@ namespace TaskBuilder.view.VelraNixPro
 
                 // perimeters control section
 
-                if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_5)
+                if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_4)
                 {
                     wallPrintingOrder.SelectedIndexChanged -= wallPrintingOrder_SelectedIndexChanged;
 

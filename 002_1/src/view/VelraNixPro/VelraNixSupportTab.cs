@@ -17,7 +17,7 @@ namespace TaskBuilder.view.VelraNixPro
             var type = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
             var st = type == null ? SupportType.Clear : (SupportType)type.Value;
 
-            if (EngineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_4)
+            if (EngineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_5)
             {
                 if (supportStructure.Checked == true)
                 {

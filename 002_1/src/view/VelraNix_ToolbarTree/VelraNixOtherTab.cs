@@ -64,7 +64,7 @@ namespace TaskBuilder.view.VelraNixPro
             if (isMultiNozzleType)
                 NozzleValueChanged?.Invoke(skirtBrimLineWidth.Tag, new NozzleValueChangedEventArgs() { NozzleIndex = 1, Value = e1LineWidth });
             skirtBrimLineWidth.ValueChanged += extruder_ValueChanged;
-            if (EngineGeneration == EngineGeneration.Gen4)
+            if (EngineGeneration == EngineGeneration.Gen_4)
             {
                 brimOutsideOnly.CheckedChanged -= extruder_CheckedChanged;
                 brimOutsideOnly.Checked = Utils.BaseBrimOutsideOnly;
@@ -130,7 +130,7 @@ namespace TaskBuilder.view.VelraNixPro
             magicPrintOrder.SelectedItem = magicPrintOrder.Items.OfType<PresetsComboBoxItem>().Where(x => x.Value == Utils.BaseMagicPrintOrder).SingleOrDefault();
             GlobalValueChanged?.Invoke(magicPrintOrder.Tag, (magicPrintOrder.SelectedItem as PresetsComboBoxItem).PatternName);
             magicPrintOrder.SelectedIndexChanged += global_SelectedIndexChanged;
-            if (EngineGeneration == EngineGeneration.Gen4)
+            if (EngineGeneration == EngineGeneration.Gen_4)
             {
                 thinWallOptimization.CheckedChanged -= thinWallOptimization_CheckedChanged;
                 thinWallOptimization.Checked = Utils.BaseThinWallsOptimization;
@@ -335,7 +335,7 @@ namespace TaskBuilder.view.VelraNixPro
             value = extruder[(string)raftZOverlap.Tag].Value;
             raftZOverlap.Value = (decimal)(float)value;
             raftZOverlap.ValueChanged += extruder_ValueChanged;
-            if (EngineGeneration == EngineGeneration.Gen4)
+            if (EngineGeneration == EngineGeneration.Gen_4)
             {
                 brimOutsideOnly.CheckedChanged -= extruder_CheckedChanged;
                 value = extruder[(string)brimOutsideOnly.Tag].Value;

@@ -162,7 +162,7 @@ namespace TaskBuilder.view.VelraNixPro
 
         private void wallPrintingOrder_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.engineGeneration == EngineGeneration.Generation5)
+            if (this.engineGeneration == EngineGeneration.Gen_4)
             {
                 switch ((wallPrintingOrder.SelectedItem as PresetsComboBoxItem).PatternName)
                 {
@@ -193,7 +193,7 @@ namespace TaskBuilder.view.VelraNixPro
 
         private void SetSecondWallsState()
         {
-            if (engineGeneration == EngineGeneration.Generation5)
+            if (engineGeneration == EngineGeneration.Gen_4)
             {
                 var isStandartOrder = !wallPrintingOrder.IsMixedMode &&
                     (wallPrintingOrder.SelectedItem as PresetsComboBoxItem).PatternName == "standart";
@@ -203,7 +203,7 @@ namespace TaskBuilder.view.VelraNixPro
                 if (!wallPrintingOrder.IsMixedMode &&
                     this.local["travel_compensate_overlapping_walls_enabled"].Value != null && !isCompensateField)
                 {
-                    if (this.engineGeneration == EngineGeneration.Generation5)
+                    if (this.engineGeneration == EngineGeneration.Gen_4)
                         seamCross.SelectedItem = SlicingUtils.SeamCrossTypesList[0];
                     else
                         seamCross.SelectedItem = SlicingUtils.NewSeamCrossTypesList[0];
@@ -305,7 +305,7 @@ namespace TaskBuilder.view.VelraNixPro
         private void CheckSeamHideValueState()
         {
             var isStopped = !seamCross.IsMixedMode && (seamCross.SelectedItem as PresetsComboBoxItem).PatternName != "z_seam_cross_none";
-            if (engineGeneration == EngineGeneration.Generation5)
+            if (engineGeneration == EngineGeneration.Gen_4)
             {
                 var isCompensateField = local["travel_compensate_overlapping_walls_enabled"].Value != null &&
                     !(bool)this.local["travel_compensate_overlapping_walls_enabled"].Value;

@@ -14,10 +14,10 @@ namespace TaskBuilder.view.VelraNixPro
         {
             switch (engineGeneration)
             {
-                case EngineGeneration.GenV4:
+                case EngineGeneration.Gen_4:
                     SupportInitBySupportPresetType_x4(layerHeight, supportType);
                     break;
-                case EngineGeneration.GenV5:
+                case EngineGeneration.Gen_5:
                     SupportInitBySupportPresetType_x5(layerHeight, supportType);
                     break;
             }
@@ -51,7 +51,7 @@ namespace TaskBuilder.view.VelraNixPro
             PresetsComboBoxItem supportType = prevSupportTypeSelection = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
             float layerHeight = (float)globalDict["layer_height"].Value;
             SupportType flags = (SupportType)(supportType == null ? 0x40000000u : supportType.Value);
-            if (EngineGeneration == EngineGeneration.GenV5 && supportStructure.Checked)
+            if (EngineGeneration == EngineGeneration.Gen_5 && supportStructure.Checked)
             {
                 flags |= SupportType.TreeFlag;
             }
@@ -84,7 +84,7 @@ namespace TaskBuilder.view.VelraNixPro
         {
             CustomCheckBox el = sender as CustomCheckBox;
             int nozzleIndex = (int)supportExtruderNozzle.State;
-            if (EngineGeneration == EngineGeneration.GenV5 && isMultiNozzleType)
+            if (EngineGeneration == EngineGeneration.Gen_5 && isMultiNozzleType)
             {
                 var supLayer0 = globalDict["support_extruder_nr_layer_0"].Value;
                 if (supLayer0 != null) nozzleIndex = (int)supLayer0;
@@ -98,11 +98,11 @@ namespace TaskBuilder.view.VelraNixPro
             MyTextBox el = sender as MyTextBox;
             switch (engineGeneration)
             {
-                case EngineGeneration.GenV5:
+                case EngineGeneration.Gen_5:
                     GlobalValueChanged?.Invoke("support_z_distance", (float)el.Value);
                     GlobalValueChanged?.Invoke("support_top_distance", (float)el.Value);
                     break;
-                case EngineGeneration.GenV4:
+                case EngineGeneration.Gen_4:
                     GlobalValueChanged?.Invoke("support_z_roof_offset", (float)el.Value);
                     break;
             }
@@ -114,10 +114,10 @@ namespace TaskBuilder.view.VelraNixPro
             MyTextBox el = sender as MyTextBox;
             switch (engineGeneration)
             {
-                case EngineGeneration.GenV5:
+                case EngineGeneration.Gen_5:
                     GlobalValueChanged?.Invoke("support_bottom_distance", (float)el.Value);
                     break;
-                case EngineGeneration.GenV4:
+                case EngineGeneration.Gen_4:
                     GlobalValueChanged?.Invoke("support_z_bottom_offset", (float)el.Value);
                     break;
             }

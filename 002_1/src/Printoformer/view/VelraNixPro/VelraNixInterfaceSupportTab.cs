@@ -17,11 +17,11 @@ namespace TaskBuilder.view.VelraNixPro
     {
         public void CalculateParamsFromLayerHeight(float layerHeight, SupportType supportType, bool supportEnabled)
         {
-            if (this.engineGeneration == EngineGeneration.Gen_5px)
+            if (this.engineGeneration == EngineGeneration.Gen_5)
             {
                 CalculateParamsFromLayerHeight_5x(layerHeight, supportType, supportEnabled);
             }
-            else if (this.engineGeneration == EngineGeneration.Gen_4x)
+            else if (this.engineGeneration == EngineGeneration.Gen_4)
             {
                 CalculateParamsFromLayerHeight_4x(layerHeight, supportType, supportEnabled);
             }

@@ -37,7 +37,7 @@ namespace TaskBuilder.view.VelraNixPro
 
 
 
-            if (engineGeneration == EngineGeneration.Generation_4)
+            if (engineGeneration == EngineGeneration.Gen_5)
             {
                 supportStructure.CheckedChanged -= supportStructure_CheckedChanged;
                 supportStructure.Checked = (supportIndex & SupportType.TreeFlag) == SupportType.TreeFlag ? true : false;
@@ -57,7 +57,7 @@ namespace TaskBuilder.view.VelraNixPro
 
             var extruderLocalDict = extruder;
 
-            if (EngineGeneration == EngineGeneration.Generation_4 && isMultiNozzleType)
+            if (EngineGeneration == EngineGeneration.Gen_5 && isMultiNozzleType)
             {
                 value = globalDict["support_extruder_nr_layer_0"].Value;
 
@@ -96,7 +96,7 @@ namespace TaskBuilder.view.VelraNixPro
             supportOffset.ValueChanged += extruder_ValueChanged;
 
 
-            if (EngineGeneration == EngineGeneration.Generation_4)
+            if (EngineGeneration == EngineGeneration.Gen_5)
             {
                 add_support_XY_Distance.ValueChanged -= extruder_ValueChanged;
                 value = extruder[(String)add_support_XY_Distance.Tag].Value;
@@ -158,7 +158,7 @@ namespace TaskBuilder.view.VelraNixPro
         {
             switch (EngineGeneration)
             {
-                case EngineGeneration.Generation_5:
+                case EngineGeneration.Gen_4:
                     if (onLoadParamsCall || supportTypeSelection.SelectedItem != null)
                     {
                         var intSupportValueSelItem = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
@@ -189,7 +189,7 @@ namespace TaskBuilder.view.VelraNixPro
 
                     break;
 
-                case EngineGeneration.Generation_4:
+                case EngineGeneration.Gen_5:
                     if (onLoadParamsCall || supportTypeSelection.SelectedItem != null)
                     {
                         var intSupportValueSelItem = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
@@ -249,7 +249,7 @@ namespace TaskBuilder.view.VelraNixPro
             supportOffset.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
             supportOffsetLabel.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
 
-            if (EngineGeneration == EngineGeneration.Generation_4)
+            if (EngineGeneration == EngineGeneration.Gen_5)
             {
                 add_support_XY_Distance.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
                 add_support_XY_DistanceLabel.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
@@ -267,7 +267,7 @@ namespace TaskBuilder.view.VelraNixPro
 
             switch (engineGeneration)
             {
-                case EngineGeneration.Generation_4:
+                case EngineGeneration.Gen_5:
                     supportTopDistance.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
                     supportTopDistanceLabel.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
                     supportBottomDistance.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
@@ -275,7 +275,7 @@ namespace TaskBuilder.view.VelraNixPro
 
                     break;
 
-                case EngineGeneration.Generation_5:
+                case EngineGeneration.Gen_4:
                     supportTopDistance.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
                     supportTopDistanceLabel.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
                     supportBottomDistance.Enabled = isRootNodeLevel && (supportEnable.Checked || supportEnable.IsMixedMode);
@@ -318,7 +318,7 @@ namespace TaskBuilder.view.VelraNixPro
                 float layerHeight = (float)globalDict["layer_height"].Value;
                 SupportType selectedSupport = (SupportType)(supportTypeSelection.SelectedItem as PresetsComboBoxItem == null ? (int)SupportType.User : ((PresetsComboBoxItem)supportTypeSelection.SelectedItem).Value);
 
-                if (EngineGeneration == EngineGeneration.Generation_4 && supportStructure.Checked)
+                if (EngineGeneration == EngineGeneration.Gen_5 && supportStructure.Checked)
                 {
                     selectedSupport |= SupportType.TreeFlag;
                 }
@@ -336,7 +336,7 @@ namespace TaskBuilder.view.VelraNixPro
         {
             var nozzleButton = sender as NozzleSelector;
 
-            if (EngineGeneration == EngineGeneration.Generation_4 && isMultiNozzleType)
+            if (EngineGeneration == EngineGeneration.Gen_5 && isMultiNozzleType)
             {
                 var supportSelectedType = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
 

@@ -151,10 +151,10 @@ namespace TaskBuilder.view.VelraNixCommon
                     otherTabButton.BackgroundImage = Resources.Tab_Inactive;
                     otherTabButton.ForeColor = Color.FromArgb(131, 147, 202);
 
-                    printResolutionTab.EngineGeneration = EngineGeneration.GEN_5;
-                    supportTab.EngineGeneration = EngineGeneration.GEN_5;
-                    iSupportTab.EngineGeneration = EngineGeneration.GEN_5;
-                    otherTab.EngineGeneration = EngineGeneration.GEN_5;
+                    printResolutionTab.EngineGeneration = EngineGeneration.Gen_5;
+                    supportTab.EngineGeneration = EngineGeneration.Gen_5;
+                    iSupportTab.EngineGeneration = EngineGeneration.Gen_5;
+                    otherTab.EngineGeneration = EngineGeneration.Gen_5;
 
                     printResolutionTab.LoadParams(treeSTLObjects.SelectedNode, skipShowParamsOnForm);
 
@@ -188,10 +188,10 @@ namespace TaskBuilder.view.VelraNixCommon
                     otherTabButton.BackgroundImage = Resources.Tab_Inactive;
                     otherTabButton.ForeColor = Color.FromArgb(131, 147, 202);
 
-                    printResolutionTab.EngineGeneration = EngineGeneration.GEN_4;
-                    supportTab.EngineGeneration = EngineGeneration.GEN_4;
-                    iSupportTab.EngineGeneration = EngineGeneration.GEN_4;
-                    otherTab.EngineGeneration = EngineGeneration.GEN_4;
+                    printResolutionTab.EngineGeneration = EngineGeneration.Gen_4;
+                    supportTab.EngineGeneration = EngineGeneration.Gen_4;
+                    iSupportTab.EngineGeneration = EngineGeneration.Gen_4;
+                    otherTab.EngineGeneration = EngineGeneration.Gen_4;
 
                     printResolutionTab.LoadParams(treeSTLObjects.SelectedNode, skipShowParamsOnForm);
 

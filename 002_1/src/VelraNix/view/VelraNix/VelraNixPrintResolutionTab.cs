@@ -113,7 +113,7 @@ namespace TaskBuilder.view.VelraNixPro
             LocalValueChanged?.Invoke("alternate_extra_perimeter", perimsCountValue % 1 != 0);
             perimsCount.ValueChanged += perimsCount_ValueChanged;
             //Walls printing order
-            if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen4) {
+            if (engineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_4) {
                 wallPrintingOrder.SelectedIndexChanged -= wallPrintingOrder_SelectedIndexChanged;
                 wallPrintingOrder.SelectedItem = wallPrintingOrder.Items.OfType<PresetsComboBoxItem>().Where(x => x.PatternName == "standart").FirstOrDefault();
                 LocalValueChanged?.Invoke("optimize_wall_printing_order", false);

@@ -26,7 +26,7 @@ namespace TaskBuilder.view.VelraNixPro
                 engineGeneration = value;
                 switch (engineGeneration)
                 {
-                    case Slicer.Engine.Types.EngineGeneration.Gen3:
+                    case Slicer.Engine.Types.EngineGeneration.Gen_4:
                         wallPrintingOrder.Items.Clear();
                         foreach (var v in SlicingUtils.WallPrintingOrderPatternsListOld)
                             wallPrintingOrder.Items.Add(v.Value);
@@ -34,7 +34,7 @@ namespace TaskBuilder.view.VelraNixPro
                         foreach (var v in SlicingUtils.SeamCrossTypesList)
                             seamCross.Items.Add(v.Value);
                         break;
-                    case Slicer.Engine.Types.EngineGeneration.Gen4:
+                    case Slicer.Engine.Types.EngineGeneration.Gen_5:
                         wallPrintingOrder.Items.Clear();
                         foreach (var v in SlicingUtils.WallPrintingOrderPatternsList)
                             wallPrintingOrder.Items.Add(v.Value);

@@ -165,7 +165,7 @@ namespace TaskBuilder.view.VelraNixPro
 
             #region Engine specific
 
-            if (EngineGeneration == EngineGeneration.G5)
+            if (EngineGeneration == EngineGeneration.Gen_4)
             {
                 thinWallOptimization.CheckedChanged -= thinWallOptimization_CheckedChanged;
                 value = meshVelraNixOverrides[(string)thinWallOptimization.Tag].Value;

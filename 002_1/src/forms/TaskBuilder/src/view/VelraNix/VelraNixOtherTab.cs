@@ -27,7 +27,7 @@ namespace TaskBuilder.view.VelraNixPro
                 this.engineGeneration = value;
                 switch(engineGeneration)
                 {
-                    case Slicer.Engine.Types.EngineGeneration.Generation_4:
+                    case Slicer.Engine.Types.EngineGeneration.Gen_5:
                         fillGaps.Visible = false;
                         thinWallOptimization.Visible = false;
                         generationAndPrintPanel.Height = 278;
@@ -38,7 +38,7 @@ namespace TaskBuilder.view.VelraNixPro
                             background5.Visible = true;
 						}
                         break;
-                    case Slicer.Engine.Types.EngineGeneration.Generation_5:
+                    case Slicer.Engine.Types.EngineGeneration.Gen_4:
                         fillGaps.Visible = true;
                         thinWallOptimization.Visible = true;
                         generationAndPrintPanel.Height = 336;
