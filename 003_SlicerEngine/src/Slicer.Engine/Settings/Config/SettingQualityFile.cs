@@ -9,6 +9,7 @@ namespace Slicer.Engine.Settings.Config
     {
         public override void LoadMetadata(IniFileCategory cat)
         {
+            // nothing of [metadata] (type, setting_version) is read: the registry finds a profile by its file name
         }
     }
 }

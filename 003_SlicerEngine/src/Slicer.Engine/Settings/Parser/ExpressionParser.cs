@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace Slicer.Engine.Settings.Parser
 {
@@ -360,11 +361,11 @@ namespace Slicer.Engine.Settings.Parser
                 switch (name)
                 {
                     case "extruderValue":
-                        return () => Value(context.GetExtruderValue(parser, System.Linq.Expressions.Expression.Constant(args[0]()), System.Linq.Expressions.Expression.Constant(args[1]())));
+                        return () => Value(context.GetExtruderValue(parser, Expression.Constant(args[0]()), Expression.Constant(args[1]())));
                     case "extruderValues":
-                        return () => Value(context.GetExtruderValues(parser, System.Linq.Expressions.Expression.Constant(args[0]())));
+                        return () => Value(context.GetExtruderValues(parser, Expression.Constant(args[0]())));
                     case "resolveOrValue":
-                        return () => Value(context.ResolveOrValue(parser, System.Linq.Expressions.Expression.Constant(args[0]())));
+                        return () => Value(context.ResolveOrValue(parser, Expression.Constant(args[0]())));
                 }
                 return () => CallFunction(name, args.Select(a => a()).ToArray());
             }
@@ -521,7 +522,8 @@ namespace Slicer.Engine.Settings.Parser
                     }
                     catch (TargetInvocationException ex)
                     {
-                        throw ex.InnerException;
+                        ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                        throw;
                     }
                 }
             }
