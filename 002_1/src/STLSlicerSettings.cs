@@ -9,7 +9,7 @@ using TaskBuilder.model;
 using TaskBuilder.drawable;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.Presets.DataContracts;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.Properties;
 using TaskBuilder.view.utils;

@@ -23,7 +23,7 @@ using GenericUndoRedo;
 using Newtonsoft.Json;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using TaskBuilder.view.utils.RegMemory;
+using static TaskBuilder.view.utils.RegMemory;
 using TaskBuilder.view.Presets;
 using RenveraGCode;
 using System.Globalization;

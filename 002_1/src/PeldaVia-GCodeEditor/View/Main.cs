@@ -13,7 +13,7 @@ using Microsoft.WindowsAPICodePack.Dialogs;
 using TaskBuilder.ext;
 using TaskBuilder.model;
 using TaskBuilder.MonikPico.Settings;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.service;
 using TaskBuilder.view.dialogs;
 using TaskBuilder.view.utils;

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using TaskBuilder.Constants;
 using TaskBuilder.model;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.view;
 using TaskBuilder.view.AboutForm;
 using TaskBuilder.view.AccountManagement.Common;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using TaskBuilder.model;
 using System.Collections.Generic;
 using System.Resources;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.interfaces;
 using TaskBuilder.view.VelraNixCommon;
 using Slicer.Engine.TimeEstimate;

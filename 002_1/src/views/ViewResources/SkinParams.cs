@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using TaskBuilder.view.utils;
 
-namespace TaskBuilder.Resources
+namespace TaskBuilder.ViewResources
 {
     public static class SkinParams
     {

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Linq;
 using TaskBuilder.view.utils;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using System.Threading.Tasks;
 
 namespace TaskBuilder.view.PersonalizationAndNetwork
@@ -549,7 +549,7 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
             } 
 
             StatusBox.Type = netPrinter.Type;
-            typeLabel.Text = (netPrinter.Type == PrinterType.None) ? Trans.T("UNKNOWN_PRINTER_TYPE") : Resources.SkinParams.PrinterTypeString[(int)netPrinter.Type];
+            typeLabel.Text = (netPrinter.Type == PrinterType.None) ? Trans.T("UNKNOWN_PRINTER_TYPE") : ViewResources.SkinParams.PrinterTypeString[(int)netPrinter.Type];
             IPLabel.Text = netPrinter.IP.ToString();
             serialLabel.Text = (netPrinter.Serial == string.Empty) ? Trans.T("L_NET_PRINTER_NO_SERIAL") : netPrinter.Serial;
             versionLabel.Text = netPrinter.FirmwareVersion;

@@ -25,7 +25,7 @@ namespace TaskBuilder.view
 
             using ( Graphics splashg=Graphics.FromImage( bmp ) )
             {
-                using (SolidBrush sb = new SolidBrush( Resources.SkinParams.LoadingVersionFontColor ))
+                using (SolidBrush sb = new SolidBrush( ViewResources.SkinParams.LoadingVersionFontColor ))
                 {
                     using (Font fnt = new Font( "Trebuchet MS", 13.0f, GraphicsUnit.Pixel ))
                     {
@@ -40,7 +40,7 @@ namespace TaskBuilder.view
                          drawFormat.Alignment = StringAlignment.Center;
                          drawFormat.LineAlignment = StringAlignment.Center;
 
-                         splashg.DrawString( versionText, fnt, sb, Resources.SkinParams.LoadingVersionDrawRect, drawFormat ); 
+                         splashg.DrawString( versionText, fnt, sb, ViewResources.SkinParams.LoadingVersionDrawRect, drawFormat ); 
                     }
                 }
             }

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using PeldaVia.WebApi;
 using TaskBuilder.Properties;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.settings;
 using TaskBuilder.view.subWindow;
 using TaskBuilder.view.utils;

@@ -12,7 +12,7 @@ using Slicer.Engine.StlFormat;
 using Slicer.Engine.Types;
 using TaskBuilder.view.utils;
 using WebApi.WebApi.CustomerMetric.DataContracts;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 using TaskBuilder.view.AccountManagement.EventTypes;
 using TaskBuilder.view.AccountManagement.Common;
 using System.Threading;

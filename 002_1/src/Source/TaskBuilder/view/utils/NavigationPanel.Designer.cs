@@ -50,12 +50,12 @@ namespace TaskBuilder.view.utils
             // 
             // modelPanel
             // 
-            this.modelPanel.BackColor = Resources.SkinParams.NavigationPanelActiveColor;
+            this.modelPanel.BackColor = ViewResources.SkinParams.NavigationPanelActiveColor;
             this.modelPanel.Controls.Add(this.modelLabel);
             this.modelPanel.Controls.Add(this.modelIcon);
             this.modelPanel.DoubleBuffer = true;
             this.modelPanel.Font = new System.Drawing.Font("Trebuchet MS", 17F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.modelPanel.ForeColor = Resources.SkinParams.NavigationPanelActiveTextColor;
+            this.modelPanel.ForeColor = ViewResources.SkinParams.NavigationPanelActiveTextColor;
             this.modelPanel.IsMyBackgroundDraw = false;
             this.modelPanel.LeftBottomImage = null;
             this.modelPanel.Location = new System.Drawing.Point(0, 0);
@@ -97,12 +97,12 @@ namespace TaskBuilder.view.utils
             // 
             // taskPanel
             // 
-            this.taskPanel.BackColor = Resources.SkinParams.NavigationPanelPassiveColor;
+            this.taskPanel.BackColor = ViewResources.SkinParams.NavigationPanelPassiveColor;
             this.taskPanel.Controls.Add(this.taskLabel);
             this.taskPanel.Controls.Add(this.taskIcon);
             this.taskPanel.DoubleBuffer = true;
             this.taskPanel.Font = new System.Drawing.Font("Trebuchet MS", 17F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
-            this.taskPanel.ForeColor = Resources.SkinParams.NavigationPanelPassiveTextColor;
+            this.taskPanel.ForeColor = ViewResources.SkinParams.NavigationPanelPassiveTextColor;
             this.taskPanel.IsMyBackgroundDraw = false;
             this.taskPanel.LeftBottomImage = null;
             this.taskPanel.Location = new System.Drawing.Point(280, 0);
@@ -117,12 +117,12 @@ namespace TaskBuilder.view.utils
             // 
             // netPanel
             // 
-            this.netPanel.BackColor = Resources.SkinParams.NavigationPanelPassiveColor;
+            this.netPanel.BackColor = ViewResources.SkinParams.NavigationPanelPassiveColor;
             this.netPanel.Controls.Add(this.netLabel);
             this.netPanel.Controls.Add(this.netIcon);
             this.netPanel.DoubleBuffer = true;
             this.netPanel.Font = new System.Drawing.Font("Trebuchet MS", 17F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
-            this.netPanel.ForeColor = Resources.SkinParams.NavigationPanelPassiveTextColor;
+            this.netPanel.ForeColor = ViewResources.SkinParams.NavigationPanelPassiveTextColor;
             this.netPanel.IsMyBackgroundDraw = false;
             this.netPanel.LeftBottomImage = null;
             this.netPanel.Location = new System.Drawing.Point(560, 0);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using TaskBuilder.Resources;
+using TaskBuilder.ViewResources;
 
 namespace TaskBuilder.view.utils
 {

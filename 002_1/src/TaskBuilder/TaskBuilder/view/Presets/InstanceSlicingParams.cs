@@ -15,7 +15,7 @@ namespace TaskBuilder.view.Presets
         public static void Load(PrinterType printerType)
         {
             using (var globalKey = Registry.CurrentUser.CreateSubKey(TaskBuilder.Main.RootKeyName + "RenveraXCore"))
-            using (RegistryKey key = globalKey.CreateSubKey(TaskBuilder.Resources.SkinParams.ToCompactPrinterName(printerType)))
+            using (RegistryKey key = globalKey.CreateSubKey(TaskBuilder.ViewResources.SkinParams.ToCompactPrinterName(printerType)))
             {
                 CurrentPresetType = (PresetType)(int)key.GetValue("ParamsSetType", 0);
 
@@ -33,7 +33,7 @@ namespace TaskBuilder.view.Presets
             if (Initialized && printerType != PrinterType.None)
             {
                 using (var globalKey = Registry.CurrentUser.CreateSubKey(TaskBuilder.Main.RootKeyName + "RenveraXCore"))
-                using (RegistryKey key = globalKey.CreateSubKey(TaskBuilder.Resources.SkinParams.ToCompactPrinterName(printerType)))
+                using (RegistryKey key = globalKey.CreateSubKey(TaskBuilder.ViewResources.SkinParams.ToCompactPrinterName(printerType)))
                 {
                     key.SetValue("ParamsSetType", (int)CurrentPresetType);
 
