@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TaskBuilder.view.settings;
 using System.Resources;
 
 using System.Diagnostics;
