@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Net;
+using System.Configuration;
 using NLog;
 using WebApi.WebApi.Echo;
-using WebApi.WebApi.Echo.DataContracts;
 using WebApi.WebApi.UserAccounts;
 using WebApi.WebApi.UserAccounts.DataContracts;
 using WebApi.WebApi.Registration;
@@ -42,8 +42,8 @@ namespace TaskBuilder.view.AccountManagement.Common
         private static readonly TimeSpan CookieSetPeriod = new TimeSpan(hours: 1, minutes: 0, seconds: 0); // Период смены и актуализации cookie
         private static readonly TimeSpan EventsSendPeriod = new TimeSpan(hours: 1, minutes: 0, seconds: 0); // Период отправки событий
         private static readonly int PingPongPeriod = 60000; //Период Ping-Pong для определения наличия соединения
-        private const string ServerAddress = "https://cloud.example"; // Адрес сервера WebAPI
-        private const string CookieDomain = ".cloud.example"; // Домен cookie сервера
+        private static string ServerAddress => ConfigurationManager.AppSettings["WebApiServerAddress"] ?? "https://cloud.example"; // Адрес сервера WebAPI
+        private static string CookieDomain => ConfigurationManager.AppSettings["WebApiCookieDomain"] ?? ".cloud.example"; // Домен cookie сервера
         private const string PrintoformerFullVersion = "1.1.52"; // Текущая версия ПО
         //============================================================================================================================
         //                                          Переменные

@@ -34,6 +34,7 @@ namespace TaskBuilder.view.AccountManagement.Common
         }
         public SystemInfo()
         {
+            if (Main.IsMono) return; // WMI (Win32_*) is not implemented under Mono: the hardware names stay empty
             var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_VideoController");
             foreach (ManagementObject obj in searcher.Get())
             {
