@@ -582,7 +582,7 @@ namespace TaskBuilder
                     }
                     break;
 
-                case EchoResult.ConnectionSuccessful:
+                case EchoResult.Online:
 
                     if (!GlobalAccountManager.Instance.AccountActivated || !GlobalAccountManager.Instance.AccountContext.IsActual())
                     {

@@ -359,7 +359,7 @@ namespace TaskBuilder
         Task<ValueTuple<WebApiConnectionResult, CustomerPolling.DataContracts.PollingHeaderDto[]>> pollingListResult = GlobalAccountManager.Instance.GetPollingListAsync(language);
         await pollingListResult;
         WebApiConnectionResult listResult = pollingListResult.Result.Item1;
-        if (listResult == WebApiConnectionResult.Success)
+        if (listResult == WebApiConnectionResult.Ok)
         {
           CustomerPolling.DataContracts.PollingHeaderDto[] pollingHeaders = pollingListResult.Result.Item2;
           if (pollingHeaders.Length == 0)
@@ -374,7 +374,7 @@ namespace TaskBuilder
             Task<ValueTuple<WebApiConnectionResult, CustomerPolling.DataContracts.PollingDto>> pollingResult = GlobalAccountManager.Instance.GetPollingInfoAsync(pollingHeaders[0].Id.ToString());
             await pollingResult;
             WebApiConnectionResult infoResult = pollingResult.Result.Item1;
-            if (infoResult == WebApiConnectionResult.Success)
+            if (infoResult == WebApiConnectionResult.Ok)
             {
               ShowPollingForm(pollingResult.Result.Item2);
             }

@@ -382,7 +382,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
             }
 
             var result = await GlobalAccountManager.Instance.SetPollingResponseAsync(e);
-            if (result != WebApiConnectionResult.Success)
+            if (result != WebApiConnectionResult.Ok)
             {
                 logger.Debug("SetPollingResponseAsync: {0}", result);
             }
@@ -502,7 +502,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
 
             (sender as IActiveStateChangeable).SetControlState(true);
 
-            if (result == WebApiConnectionResult.Success)
+            if (result == WebApiConnectionResult.Ok)
             {
                 PrepareForm(InitialFormType.iftPassChangeConfirm, WindowLocationType.Floating);
                 ShowChildForm();
@@ -526,7 +526,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
 
             (sender as IActiveStateChangeable).SetControlState(true);
 
-            if (result == WebApiConnectionResult.Success)
+            if (result == WebApiConnectionResult.Ok)
             {
                 PrepareForm(InitialFormType.iftPassChangeFinish, WindowLocationType.Floating);
                 ShowChildForm();
@@ -567,10 +567,10 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
 
             (sender as IActiveStateChangeable).SetControlState(true);
 
-            if (result == WebApiConnectionResult.Success)
+            if (result == WebApiConnectionResult.Ok)
             {
                 WebApiConnectionResult customerResult = await GlobalAccountManager.Instance.SetCustomerDataAsync();
-                if (customerResult == WebApiConnectionResult.Success)
+                if (customerResult == WebApiConnectionResult.Ok)
                 {
                     GlobalAccountManager.Instance.ActualizeVersionInfo();
                 }
@@ -650,7 +650,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
             {
                 result = await GlobalAccountManager.Instance.RegisterAsync(rp);
             }
-            if (result == WebApiConnectionResult.Success)
+            if (result == WebApiConnectionResult.Ok)
             {
                 PrepareForm(InitialFormType.iftOnlineRegConfirm, WindowLocationType.Floating);
                 ShowChildForm();
@@ -684,7 +684,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
 
             (sender as IActiveStateChangeable).SetControlState(true);
 
-            if (result == WebApiConnectionResult.Success)
+            if (result == WebApiConnectionResult.Ok)
             {
                 GlobalAccountManager.Instance.ActualizeVersionInfo();
 

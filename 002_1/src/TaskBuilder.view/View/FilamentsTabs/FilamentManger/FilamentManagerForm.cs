@@ -452,7 +452,7 @@ namespace TaskBuilder.view
 					Task<WebApiConnectionResult> getProfilesS1Task = null;
 					Task<WebApiConnectionResult> getProfilesS2Task = null;
 
-					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsNotComplete) ||
+					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsNone) ||
 						(GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsError))
 						getProfilesS1Task = GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync (ProfileEdition.S1Type);
 
