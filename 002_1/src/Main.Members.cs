@@ -32,5 +32,8 @@ namespace TaskBuilder
         public static RegistryKey polygonRootKey;
 
         public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>The filament profiles (data/materials)</summary>
+        public TaskBuilder.view.FilamentList filament_list;
     }
 }
