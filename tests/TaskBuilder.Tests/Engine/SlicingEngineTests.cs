@@ -14,10 +14,11 @@ using Xunit;
 namespace TaskBuilder.Tests.Engine
 {
     // Slicing through the engine class the program uses (SlicingEngine_x5 -> EngineRunner -> RenveraXCore.exe, the
-    // stand-in engine the build copies beside the tests), with the small definitions under Engine/data.
+    // stand-in engine the build copies beside the tests), with the shipped definitions (data/ beside TaskBuilder.dll;
+    // xunit shadow-copies TaskBuilder.dll, so Main.polygonPath points elsewhere here).
     public class SlicingEngineTests
     {
-        private static readonly string DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Engine", "data");
+        private static readonly string DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
 
         public SlicingEngineTests()
         {
@@ -28,7 +29,7 @@ namespace TaskBuilder.Tests.Engine
         [Fact]
         public void CubeIsSlicedIntoLayersAtTheLayerHeight()
         {
-            var result = Slice(new Dictionary<string, string> { { "layer_height", "0.25" } }, null);
+            var result = Slice(new Dictionary<string, string> { { "layer_height", "0.25" }, { "layer_height_0", "0.3" } }, null);
 
             Assert.Equal(0, result.ExitCode);
             var layers = result.SliceResult.GCodeLayers.Where(l => l.StartsWith(";LAYER:")).ToList();
@@ -51,6 +52,7 @@ namespace TaskBuilder.Tests.Engine
             var stats = result.SliceResult.SliceTaskStats;
             Assert.Equal(1, stats.ExtruderUsedCount);
             Assert.True(stats.ExtruderStats[0].IsUsed);
+            Assert.False(stats.ExtruderStats[1].IsUsed);
             Assert.True(result.SliceResult.GetDuration() > 0);
             string file = System.Text.Encoding.UTF8.GetString(result.SliceResult.GetFileData(null, "", "", "M2", true, false));
             Assert.Matches(";TASK_TIME_MELRORIA_0=[1-9]", file);
@@ -78,8 +80,10 @@ namespace TaskBuilder.Tests.Engine
         {
             ISlicingEngine engine = new SlicingEngine_x5();
             var registry = engine.CreateRegistry(DataPath);
-            var context = registry.CreateSettingContext("test_printer.def.json", new[] { "test_nozzle_0.4.inst.cfg" }, "test_normal.inst.cfg",
-                new string[0], new Dictionary<string, string> { { "machine_use_progress_stage", "True" }, { "machine_use_task_stats", "True" } });
+            // as STLSlicerSettings.SliceStart makes it for a Designer X Pro with two nozzles
+            var context = registry.CreateSettingContext("renvera_xpro.def.json", new[] { "renvera_xpro_aa0.4.inst.cfg", "renvera_xpro_aa0.4.inst.cfg" },
+                "pxpro_global_Normal_Quality.inst.cfg", new[] { "series2_base_speed.inst.cfg" },
+                new Dictionary<string, string> { { "machine_use_progress_stage", "True" }, { "machine_use_task_stats", "True" } });
 
             var builder = engine.CreateRequestBuilder();
             builder.RequestSettings = overrides;
@@ -89,7 +93,6 @@ namespace TaskBuilder.Tests.Engine
             {
                 MeshName = "cube",
                 Mesh = Cube(20, 15, 10),
-                // as STLSlicerSettings.SliceStart places meshes
                 MeshSettings = new Dictionary<string, string>
                 {
                     { "extruder_nr", "0" }, { "mesh_position_x", "= -machine_width/2" }, { "mesh_position_y", "= -machine_depth/2" }
