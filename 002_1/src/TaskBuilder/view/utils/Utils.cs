@@ -176,5 +176,77 @@ namespace TaskBuilder.view.utils
             foreach (Control c in controls)
                 c.Enabled = enabled;
         }
+
+        /// <summary>Printers of the second series (Evvodor S, L, JS, JL)</summary>
+        public static bool IsSeries2(PrinterType type)
+        {
+            return type == PrinterType.DesignerX2 || type == PrinterType.DesignerXL2 ||
+                   type == PrinterType.DesignerXPro2 || type == PrinterType.DesignerXLPro2;
+        }
+
+        /// <summary>Printers with the large (XL) print bed</summary>
+        public static bool IsXL(PrinterType type)
+        {
+            return type == PrinterType.DesignerXL || type == PrinterType.DesignerXLPro ||
+                   type == PrinterType.DesignerXL2 || type == PrinterType.DesignerXLPro2;
+        }
+
+        /// <summary>Printers with two nozzles (the PRO models)</summary>
+        public static bool IsMultiNozzlePrinter(PrinterType type)
+        {
+            return type == PrinterType.DesignerXPro || type == PrinterType.DesignerPRO250 || type == PrinterType.DesignerXLPro ||
+                   type == PrinterType.DesignerXPro2 || type == PrinterType.DesignerXLPro2;
+        }
+
+        public static bool IsOneNozzlePrinter(PrinterType type)
+        {
+            return type != PrinterType.None && !IsMultiNozzlePrinter(type);
+        }
+
+        /// <summary>The label is too narrow for its text, so the text is cut with an ellipsis</summary>
+        public static bool IsShowingEllipsis(Label label)
+        {
+            return TextRenderer.MeasureText(label.Text, label.Font).Width > label.ClientSize.Width;
+        }
+
+        /// <summary>Minimizes the forms the form owns together with it</summary>
+        public static void MinimizeAllChildForms(Form form)
+        {
+            foreach (Form child in form.OwnedForms)
+                child.WindowState = FormWindowState.Minimized;
+        }
+
+        /// <summary>
+        /// The user a process runs as (DOMAIN\user on Windows, the numeric user id elsewhere), or an empty string
+        /// when it can't be read.
+        /// </summary>
+        public static string GetProcessOwner(int processId)
+        {
+            try
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Unix || Environment.OSVersion.Platform == PlatformID.MacOSX)
+                {
+                    foreach (string line in File.ReadAllLines("/proc/" + processId + "/status"))
+                    {
+                        if (line.StartsWith("Uid:"))
+                            return line.Split(new[] { '\t', ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
+                    }
+                    return string.Empty;
+                }
+                using (var searcher = new System.Management.ManagementObjectSearcher("Select * From Win32_Process Where ProcessID = " + processId))
+                {
+                    foreach (System.Management.ManagementObject process in searcher.Get())
+                    {
+                        string[] owner = new string[2];
+                        if (Convert.ToInt32(process.InvokeMethod("GetOwner", owner)) == 0)
+                            return owner[1] + "\\" + owner[0];
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return string.Empty;
+        }
     }
 }

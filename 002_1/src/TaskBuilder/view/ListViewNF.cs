@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace TaskBuilder.view.utils
+namespace TaskBuilder.view
 {
     /// <summary>A ListView that doesn't flicker: double-buffered, background erased only in the paint</summary>
     public class ListViewNF : ListView
