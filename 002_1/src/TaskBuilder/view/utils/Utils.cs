@@ -53,6 +53,12 @@ namespace TaskBuilder.view.utils
             return Math.Round(value / increment, MidpointRounding.AwayFromZero) * increment;
         }
 
+        /// <summary>Rounds value to the nearest multiple of increment</summary>
+        public static float Round(float value, decimal increment)
+        {
+            return (float)Round((decimal)value, increment);
+        }
+
         /// <summary>MD5 of the UTF-8 text as 32 lower-case hex digits</summary>
         public static string ToMD5Format(string text)
         {
