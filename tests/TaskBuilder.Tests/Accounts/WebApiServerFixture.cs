@@ -32,17 +32,9 @@ namespace TaskBuilder.Tests.Accounts
         {
             if (domain == null)
             {
-                var config = Path.Combine(DataDir, "TaskBuilder.config");
-                File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                    "<add key=\"WebApiServerAddress\" value=\"http://127.0.0.1:" + Port + "\" />" +
-                    "<add key=\"WebApiCookieDomain\" value=\"127.0.0.1\" /></appSettings></configuration>");
-                domain = AppDomain.CreateDomain("program", null, new AppDomainSetup
-                {
-                    ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                    ConfigurationFile = config,
-                });
+                domain = ProgramDomain.Create(DataDir, ("WebApiServerAddress", "http://127.0.0.1:" + Port), ("WebApiCookieDomain", "127.0.0.1"));
             }
-            return (T)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
+            return ProgramDomain.Run<T>(domain);
         }
 
         public override object InitializeLifetimeService() => null;
