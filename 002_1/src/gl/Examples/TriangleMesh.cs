@@ -1,5 +1,4 @@
 using OpenTK;
-using TaskBuilder.view.OpenGL.Effects.Shadow;
 
 namespace TaskBuilder
 {

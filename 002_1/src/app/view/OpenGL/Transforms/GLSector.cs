@@ -229,7 +229,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
 
             // smooth lines with no jaggies or stairstepping
             GL.Enable(EnableCap.Blend);
-			GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.One);
+			GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.One);
             GL.Hint(HintTarget.LineSmoothHint, HintMode.Nicest);
 
             GL.Material(MaterialFace.FrontAndBack, MaterialParameter.Emission, new Color(50, 50, 50, 0));
@@ -262,7 +262,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
 
             // smooth lines with no jaggies or stairstepping
             GL.Enable(EnableCap.Blend);
-            GL.BlendFunc(BlendingFactor.SrcAlpha, BlendingFactor.OneMinusSrcAlpha);
+            GL.BlendFunc(BlendingFactorSrc.SrcAlpha, BlendingFactorDest.OneMinusSrcAlpha);
 
 
 

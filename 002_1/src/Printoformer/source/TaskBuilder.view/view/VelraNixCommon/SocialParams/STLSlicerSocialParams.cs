@@ -2,14 +2,9 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using TaskBuilder.utils;
 using TaskBuilder.view.utils;
 using Newtonsoft.Json.Linq;
-using Slicer.Engine.Gen_5;
-using Slicer.Engine.HelperClasses;
 using Newtonsoft.Json;
-using ClipperLibGen4;
-using static OpenTK.Graphics.OpenGL.GL;
 
 namespace TaskBuilder.view.VelraNixCommon
 {
