@@ -430,7 +430,7 @@ namespace TaskBuilder.model
                     }
                     break;
             }
-            if (Global.OpenGL.useShaders && Main.main.Mode == MainMode.Models)
+            if (Global.OpenGL.useShaders && Main.main.Mode == TaskBuilderMode.pmModel)
             {
                 CenteringModel();
                 FindPlanesAndNumberThem();
@@ -577,7 +577,7 @@ namespace TaskBuilder.model
                         break;
                     }
             }
-            if (Global.OpenGL.useShaders && Main.main.Mode == MainMode.Models)
+            if (Global.OpenGL.useShaders && Main.main.Mode == TaskBuilderMode.pmModel)
             {
                 CenteringModel();
                 FindPlanesAndNumberThem();
@@ -1655,7 +1655,7 @@ namespace TaskBuilder.model
                                          group x by x.indexPlane into planeGroup
                                          let total = planeGroup.Sum(x => x.volumePlane)
                                          orderby total descending
-                                         select new k<int, float>(planeGroup.Key, total)).ToList();
+                                         select new { plane = planeGroup.Key, total }).ToList();
 
                 var maxResultWithTotalOrder = maxResultWithTotal.OrderByDescending(x => x.total);
 
@@ -1851,7 +1851,7 @@ namespace TaskBuilder.model
         {
             try
             {
-                if (Global.OpenGL.useShaders && Main.main.Mode == MainMode.Models)
+                if (Global.OpenGL.useShaders && Main.main.Mode == TaskBuilderMode.pmModel)
                     Paint_Shaders();
                 else Paint_Previous();
             }
@@ -1862,7 +1862,7 @@ namespace TaskBuilder.model
         {
             try
             {
-                if (Global.OpenGL.useShaders && Main.main.Mode == MainMode.Models)
+                if (Global.OpenGL.useShaders && Main.main.Mode == TaskBuilderMode.pmModel)
                     Paint_Shaders();
                 else Paint_Previous_BmpBuffer(bmpBufferType);
             }

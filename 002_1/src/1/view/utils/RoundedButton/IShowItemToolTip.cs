@@ -1,5 +1,4 @@
 using System;
-using TaskBuilder.utils;
 
 namespace TaskBuilder.view.utils
 {
