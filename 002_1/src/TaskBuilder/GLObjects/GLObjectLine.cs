@@ -11,6 +11,7 @@ namespace TaskBuilder
     class GLObjectLine
     {
         public float[] _vertices;
+        protected const int trSizeGl = 10; // floats a vertex in _vertices: position, normal, colour RGBA
         public int countLines;
         public bool isLoadFigureInBuffer;
         public int _vertexBufferObject = -1;

@@ -1,14 +1,8 @@
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
-using OpenTK.Graphics;
 using System;
 using System.Windows.Forms;
-using LinearAlgebra;
-using TaskBuilder.view.OpenGL.Effects;
-using TaskBuilder.view.OpenGL.Effects.Shadow;
-using TaskBuilder.view.OpenGL.Settings;
 using TaskBuilder.view.OpenGL.Transforms;
-using Utils;
 using Color = OpenTK.Graphics.Color4;
 
 namespace TaskBuilder
