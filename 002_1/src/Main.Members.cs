@@ -32,5 +32,17 @@ namespace TaskBuilder
         public static RegistryKey polygonRootKey;
 
         public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>The main window's mode: models, G-code or printing</summary>
+        public TaskBuilderMode Mode { get; set; } = TaskBuilderMode.pmModel;
+
+        /// <summary>The 3D view of the models and the G-code preview</summary>
+        public TaskBuilder.view.ThreeDControl threedview;
+
+        /// <summary>The 3D view's settings window</summary>
+        public static TaskBuilder.view.ThreeDSettings threeDSettings;
+
+        /// <summary>Print area of the printer chosen in the printer list</summary>
+        public static PrinterSettings printerSettings;
     }
 }

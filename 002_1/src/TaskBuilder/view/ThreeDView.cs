@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using OpenTK;
+using TaskBuilder.model;
+
+namespace TaskBuilder.view
+{
+    /// <summary>
+    /// What the 3D control shows: a list of models (the plate's models or the G-code preview) and the camera on them.
+    /// The camera looks at viewCenter from userPosition (its offset from viewCenter when not turned) turned up by rotX
+    /// and around the z axis by rotZ degrees; zoom widens the field of view (1: as set up, smaller: closer).
+    /// </summary>
+    public class ThreeDView
+    {
+        public const float MinZoom = 0.05f;
+        public const float MaxZoom = 10f;
+
+        public LinkedList<ThreeDModel> models = new LinkedList<ThreeDModel>();
+
+        public Vector3 userPosition = new Vector3(0, -400, 0);
+        public Vector3 viewCenter = new Vector3(100, 100, 0);
+        public float rotX = 25;
+        public float rotZ = 0;
+        public float zoom = 1.0f;
+
+        /// <summary>The models can be picked, moved and transformed (the plate); false: a preview only.</summary>
+        public bool editor;
+
+        public ThreeDView(bool editor)
+        {
+            this.editor = editor;
+        }
+
+        public void SetEditor(bool editor)
+        {
+            this.editor = editor;
+        }
+
+        /// <summary>Where the camera stands.</summary>
+        public Vector3 CameraPosition
+        {
+            get
+            {
+                Matrix4 turn = Matrix4.CreateRotationX(MathHelper.DegreesToRadians(rotX)) * Matrix4.CreateRotationZ(MathHelper.DegreesToRadians(rotZ));
+                return viewCenter + Vector3.TransformVector(userPosition, turn);
+            }
+        }
+
+        /// <summary>Vertical field of view in radians.</summary>
+        public float FieldOfView
+        {
+            get { return 2f * (float)Math.Atan(0.4f * zoom); }
+        }
+
+        public Matrix4 ViewMatrix
+        {
+            get
+            {
+                Vector3 up = Math.Abs(rotX) > 89.5f ? Vector3.TransformVector(Vector3.UnitY, Matrix4.CreateRotationZ(MathHelper.DegreesToRadians(rotZ))) : Vector3.UnitZ;
+                return Matrix4.LookAt(CameraPosition, viewCenter, up);
+            }
+        }
+
+        public Matrix4 ProjectionMatrix(float aspect)
+        {
+            float distance = Math.Max(1f, userPosition.Length);
+            return Matrix4.CreatePerspectiveFieldOfView(FieldOfView, Math.Max(0.01f, aspect), distance * 0.01f, distance * 20f);
+        }
+
+        /// <summary>Looks at the centre of the print area from the front, from a distance that takes all of it in.</summary>
+        public void Reset(PrinterSettings ps)
+        {
+            viewCenter = new Vector3(ps.BedLeft + ps.PrintAreaWidth / 2, ps.BedFront + ps.PrintAreaDepth / 2, 0);
+            userPosition = new Vector3(0, -1.6f * (float)Math.Sqrt(ps.PrintAreaDepth * ps.PrintAreaDepth + ps.PrintAreaWidth * ps.PrintAreaWidth + ps.PrintAreaHeight * ps.PrintAreaHeight), 0);
+            zoom = 1;
+        }
+    }
+}
