@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using GenericUndoRedo;
+using TaskBuilder.view.utils;
 
 namespace TaskBuilder
 {
@@ -44,5 +46,11 @@ namespace TaskBuilder
 
         /// <summary>Print area of the printer chosen in the printer list</summary>
         public static PrinterSettings printerSettings;
+
+        /// <summary>The model list panel of the model mode</summary>
+        public TaskBuilder.view.STLComposer stlComposer1;
+
+        /// <summary>Undo and redo of the changes to the plate's models</summary>
+        public UndoRedoHistory<STLTreeListView> history;
     }
 }

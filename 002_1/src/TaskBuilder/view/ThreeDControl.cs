@@ -45,8 +45,6 @@ namespace TaskBuilder.view
 
         public event EventHandler<TransformationRequestType> OpenTransformFormRequest;
         public event Action<Bitmap> onScreenShotReady;
-        /// <summary>A click picked a model (null: a click beside every model).</summary>
-        public event onObjectSelected eventObjectSelected;
 
         public ThreeDControl()
         {
@@ -371,6 +369,80 @@ namespace TaskBuilder.view
             return true;
         }
 
+        /// <summary>The number of the flat face of the model the ray meets first (0: none).</summary>
+        private static int PickPlane(STL stl, Ray3 ray)
+        {
+            float best = float.MaxValue;
+            int plane = 0;
+            stl.UpdateMatrix();
+            foreach (STLTriangle t in stl.list)
+            {
+                Vector3 a = ToVector(stl.TransformPoint(t.p1)), b = ToVector(stl.TransformPoint(t.p2)), c = ToVector(stl.TransformPoint(t.p3));
+                Vector3 e1 = b - a, e2 = c - a, p = Vector3.Cross(ray.Direction, e2);
+                float det = Vector3.Dot(e1, p);
+                if (Math.Abs(det) < 1e-12f) continue;
+                Vector3 s = ray.Origin - a;
+                float u = Vector3.Dot(s, p) / det;
+                if (u < 0 || u > 1) continue;
+                Vector3 q = Vector3.Cross(s, e1);
+                float v = Vector3.Dot(ray.Direction, q) / det;
+                if (v < 0 || u + v > 1) continue;
+                float dist = Vector3.Dot(e2, q) / det;
+                if (dist > 0 && dist < best)
+                {
+                    best = dist;
+                    plane = t.numberPlane;
+                }
+            }
+            return plane;
+        }
+
+        private static Vector3 ToVector(Slicer.Engine.StlFormat.FPoint3 p)
+        {
+            return new Vector3(p.x, p.y, p.z);
+        }
+
+        /// <summary>
+        /// Lays a model on its flat face numberPlane (as numbered by find_planes): turns it about its centre so that
+        /// the face looks down, and sets it on the bed. Undoable; false when the model has no such face.
+        /// </summary>
+        public bool LayFlat(STL stl, int numberPlane)
+        {
+            STLTriangle face = numberPlane > 0 ? stl.list.FirstOrDefault(t => t.numberPlane == numberPlane) : null;
+            if (face == null) return false;
+            stl.UpdateMatrix();
+            Vector3 a = ToVector(stl.TransformPoint(face.p1)), b = ToVector(stl.TransformPoint(face.p2)), c = ToVector(stl.TransformPoint(face.p3));
+            Vector3 normal = Vector3.Cross(b - a, c - a);
+            if (normal.LengthSquared == 0) return false;
+            normal.Normalize();
+            Vector3 down = -Vector3.UnitZ;
+            Vector3 axis = Vector3.Cross(normal, down);
+            float angle = (float)Math.Acos(Math.Max(-1, Math.Min(1, Vector3.Dot(normal, down))));
+            if (axis.LengthSquared < 1e-10f)
+            {
+                if (Vector3.Dot(normal, down) > 0) return true; // it lies on that face already
+                axis = Vector3.UnitX;
+            }
+            Coord3D prevPosition = new Coord3D(stl.Position.x, stl.Position.y, stl.Position.z);
+            Matrix4 prevTrans = stl.trans;
+
+            stl.ForceUpdateBoundingBox();
+            Vector3 center = stl.GetAabbCenter();
+            Matrix4 turned = stl.trans * Matrix4.CreateTranslation(-center) * Matrix4.CreateFromAxisAngle(axis.Normalized(), angle) * Matrix4.CreateTranslation(center);
+            Vector3 position = turned.ExtractTranslation();
+            stl.Position = new Coord3D(position);
+            stl.trans = turned;
+            stl.Land();
+            stl.ForceUpdateBoundingBox();
+            stl.ForceViewRegeneration();
+
+            if (stl.node != null && stl.node.Index >= 0)
+                Main.main?.history?.Do(new TaskBuilder.view.utils.RotationSTLMemento(stl.node.Index, prevPosition, prevTrans));
+            Main.main?.stlComposer1?.updateSTLState(stl, true);
+            UpdateChanges();
+            return true;
+        }
+
         private void gl_MouseDown(object sender, MouseEventArgs e)
         {
             gl.Focus();
@@ -447,7 +519,17 @@ namespace TaskBuilder.view
                     gizmo = true;
                 }
                 if (!gizmo && !mouseMoved && view.editor)
-                    eventObjectSelected?.Invoke(PickModel(MouseRay(e.X, e.Y)));
+                {
+                    Ray3 ray = MouseRay(e.X, e.Y);
+                    ThreeDModel picked = PickModel(ray);
+                    if (Global.modeFlateRotate && picked is STL stl && stl.Selected)
+                    {
+                        int plane = PickPlane(stl, ray);
+                        if (plane > 0) LayFlat(stl, plane);
+                    }
+                    else
+                        view.SelectObject(picked);
+                }
             }
             pressedButton = MouseButtons.None;
             UpdateChanges();

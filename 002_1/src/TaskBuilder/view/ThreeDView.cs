@@ -26,6 +26,9 @@ namespace TaskBuilder.view
         /// <summary>The models can be picked, moved and transformed (the plate); false: a preview only.</summary>
         public bool editor;
 
+        /// <summary>A click in the 3D view picked a model (null: a click beside every model).</summary>
+        public event onObjectSelected eventObjectSelected;
+
         public ThreeDView(bool editor)
         {
             this.editor = editor;
@@ -34,6 +37,12 @@ namespace TaskBuilder.view
         public void SetEditor(bool editor)
         {
             this.editor = editor;
+        }
+
+        /// <summary>Tells the listeners (the model list) that a model was picked in the view.</summary>
+        public void SelectObject(ThreeDModel model)
+        {
+            eventObjectSelected?.Invoke(model);
         }
 
         /// <summary>Where the camera stands.</summary>
