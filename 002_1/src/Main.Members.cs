@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using GenericUndoRedo;
+using TaskBuilder.view.utils;
 
 namespace TaskBuilder
 {
@@ -32,5 +34,23 @@ namespace TaskBuilder
         public static RegistryKey polygonRootKey;
 
         public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>The main window's mode: models, G-code or printing</summary>
+        public TaskBuilderMode Mode { get; set; } = TaskBuilderMode.pmModel;
+
+        /// <summary>The 3D view of the models and the G-code preview</summary>
+        public TaskBuilder.view.ThreeDControl threedview;
+
+        /// <summary>The 3D view's settings window</summary>
+        public static TaskBuilder.view.ThreeDSettings threeDSettings;
+
+        /// <summary>Print area of the printer chosen in the printer list</summary>
+        public static PrinterSettings printerSettings;
+
+        /// <summary>The model list panel of the model mode</summary>
+        public TaskBuilder.view.STLComposer stlComposer1;
+
+        /// <summary>Undo and redo of the changes to the plate's models</summary>
+        public UndoRedoHistory<STLTreeListView> history;
     }
 }
