@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
+using LidorSystems.IntegralUI.Lists.Collections;
 using TaskBuilder.Properties;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.utils;
@@ -186,7 +187,7 @@ namespace TaskBuilder.view
             foreach (TreeItem item in items)
             {
                 TreeListViewNode node = new TreeListViewNode();
-                node.Text = item.Name;
+                node.SubItems.Add(new TreeListViewSubItem(item.Name));
                 node.Tag = item;
                 nodes.Add(node);
                 if (item is DirItem)

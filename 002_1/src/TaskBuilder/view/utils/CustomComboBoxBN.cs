@@ -28,6 +28,7 @@ namespace TaskBuilder.view.utils
         {
             DrawMode = DrawMode.OwnerDrawFixed;
             DropDownStyle = ComboBoxStyle.DropDownList;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);   // the Designer files set BackColor = Transparent
         }
 
         /// <summary>Opens or closes the list</summary>

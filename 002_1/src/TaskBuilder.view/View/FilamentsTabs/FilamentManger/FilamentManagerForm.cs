@@ -383,7 +383,7 @@ namespace TaskBuilder.view
 				return true;
 			}
 
-			if (listFilaments.ContainsFocus)
+			if (listFilaments.ContainsFocus && !Main.IsMono) // Mono has no user32 keyboard calls (EntryPointNotFoundException)
 			{
 				string key = KeyCodeToUnicode (keyData);
 				if (!String.IsNullOrEmpty (key) && !System.Text.RegularExpressions.Regex.IsMatch (key, @"[^\\/:*?\""<>|]"))
