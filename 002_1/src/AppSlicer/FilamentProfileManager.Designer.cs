@@ -2861,6 +2861,5 @@ namespace TaskBuilder.view
         private System.Windows.Forms.PictureBox pictureBox4;
         private ListViewNF listFilaments;
         private System.Windows.Forms.Label formCaptionLabel;
-        private System.Drawing.Size ClientSize;
     }
 }
