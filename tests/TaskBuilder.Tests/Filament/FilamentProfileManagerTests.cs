@@ -64,6 +64,7 @@ namespace TaskBuilder.Tests.Filament
         {
             using (var form = Open(user))
             {
+                Assert.Equal(new System.Drawing.Size(1183, 714), form.ClientSize);
                 var list = Field<ListView>(form, "listFilaments");
                 Assert.Equal(new[] { "ABS", "My PETG" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("My PETG", list.SelectedItems.Cast<ListViewItem>().Single().Text);
