@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TaskBuilder.Tests.Scene
 {
-    // The program's own mesh loader (UtilsLibNetClass): STL and OBJ files made here, read into triangles and bounds.
+    // Rules of the program's own mesh loader (UtilsLibNetClass): OBJ polygons, refused bytes, flat faces.
     public class MeshLoadTests
     {
         // a unit tetrahedron scaled to 10 x 20 x 30
@@ -28,47 +28,9 @@ namespace TaskBuilder.Tests.Scene
             return ms.ToArray();
         }
 
-        static byte[] AsciiStl()
-        {
-            var sb = new StringBuilder("solid test\n");
-            foreach (var f in F)
-            {
-                sb.Append(" facet normal 0 0 0\n  outer loop\n");
-                foreach (int i in f) sb.AppendFormat("   vertex {0} {1} {2}\n", V[i][0], V[i][1], V[i][2]);
-                sb.Append("  endloop\n endfacet\n");
-            }
-            return Encoding.ASCII.GetBytes(sb.Append("endsolid test\n").ToString());
-        }
-
         static void AssertBounds(float[] mm)
         {
             Assert.Equal(new float[] { 0, 0, 0, 10, 20, 30 }, mm);
-        }
-
-        [Fact]
-        public void BinaryStlGivesTrianglesAndBounds()
-        {
-            byte[] bytes = BinaryStl();
-            var tr = new float[BitConverter.ToUInt32(bytes, 80) * 12];
-            var mm = new float[6];
-            using (var lib = new UtilsLibNetClass())
-                Assert.Equal(4, lib.LoadSTL(bytes, tr, mm));
-            AssertBounds(mm);
-            Assert.Equal(-1f, tr[2], 3); // normal of the bottom face, worked out from its vertices
-        }
-
-        [Fact]
-        public void AsciiStlGivesTrianglesAndBounds()
-        {
-            byte[] bytes = AsciiStl();
-            using (var lib = new UtilsLibNetClass())
-            {
-                int n = lib.GetCountTrianglesASCII(bytes);
-                Assert.Equal(4, n);
-                var mm = new float[6];
-                Assert.Equal(4, lib.LoadSTL_ASCII(bytes, new float[n * 12], mm));
-                AssertBounds(mm);
-            }
         }
 
         [Fact]

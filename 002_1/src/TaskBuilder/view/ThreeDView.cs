@@ -50,8 +50,14 @@ namespace TaskBuilder.view
         {
             get
             {
-                Matrix4 turn = Matrix4.CreateRotationX(MathHelper.DegreesToRadians(rotX)) * Matrix4.CreateRotationZ(MathHelper.DegreesToRadians(rotZ));
-                return viewCenter + Vector3.TransformVector(userPosition, turn);
+                // turned up (towards +z) by rotX, then around the z axis by rotZ
+                double a = MathHelper.DegreesToRadians(rotX), b = MathHelper.DegreesToRadians(rotZ);
+                Vector3 u = userPosition;
+                float y1 = (float)(u.Y * Math.Cos(a) - u.Z * Math.Sin(a));
+                float z1 = (float)(-u.Y * Math.Sin(a) + u.Z * Math.Cos(a));
+                float x2 = (float)(u.X * Math.Cos(b) - y1 * Math.Sin(b));
+                float y2 = (float)(u.X * Math.Sin(b) + y1 * Math.Cos(b));
+                return viewCenter + new Vector3(x2, y2, z1);
             }
         }
 

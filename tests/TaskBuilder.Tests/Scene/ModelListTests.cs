@@ -1,0 +1,66 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using TaskBuilder.model;
+using Xunit;
+
+namespace TaskBuilder.Tests.Scene
+{
+    // Opening model files into the plate through the model list (STLComposer), as the main window does.
+    [Collection("Scene")]
+    public class ModelListTests
+    {
+        readonly SceneFixture scene;
+
+        public ModelListTests(SceneFixture scene)
+        {
+            this.scene = scene;
+            scene.Composer.ClearTable();
+        }
+
+        [Theory]
+        [InlineData("binary")]
+        [InlineData("ascii")]
+        [InlineData("obj")]
+        public void ModelFileOpensOntoTheBedCentre(string format)
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron(format));
+
+            STL stl = scene.Composer.SelectedSTL;
+            Assert.Equal(1, scene.Composer.ModelsCount);
+            Assert.Equal(4, stl.list.Count);
+            // the 10 x 20 x 30 model stands on the bed, centred on the 200 x 200 print area
+            Assert.Equal(95f, stl.xMin, 3);
+            Assert.Equal(105f, stl.xMax, 3);
+            Assert.Equal(90f, stl.yMin, 3);
+            Assert.Equal(110f, stl.yMax, 3);
+            Assert.Equal(0f, stl.zMin, 3);
+            Assert.Equal(30f, stl.zMax, 3);
+            Assert.True(stl.planes_is_find);   // its flat faces are numbered
+        }
+
+        [Fact]
+        public void FileThatIsNoMeshIsRefused()
+        {
+            string gcode = scene.Write("task.stl", Encoding.ASCII.GetBytes("G28\nG1 X10 Y10 E1\n"));
+            Assert.Throws<InvalidDataException>(() => scene.Composer.LoadObject(gcode));
+            Assert.Throws<System.NotSupportedException>(() => scene.Composer.LoadObject(scene.Write("model.3ds", new byte[100])));
+            Assert.Equal(0, scene.Composer.ModelsCount);
+        }
+
+        [Fact]
+        public void SecondModelIsPlacedBesideTheFirstAndUndoRemovesIt()
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            scene.Composer.openAndAddObject(scene.Tetrahedron("obj"));
+
+            STL[] models = scene.Composer.cont.models.OfType<STL>().ToArray();
+            Assert.Equal(2, models.Length);
+            Assert.True(models[0].xMax <= models[1].xMin || models[1].xMax <= models[0].xMin);   // side by side, apart
+
+            Main.main.history.Undo();
+            Assert.Equal(1, scene.Composer.ModelsCount);
+            Assert.Single(scene.Composer.treeSTLObjects.Nodes);
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Text;
+using GenericUndoRedo;
+using TaskBuilder.view;
+using TaskBuilder.view.AccountManagement.Common;
+using TaskBuilder.view.utils;
+using Xunit;
+
+namespace TaskBuilder.Tests.Scene
+{
+    // The plate as the main window joins it: model list, 3D control, undo history, printer and account settings.
+    public sealed class SceneFixture : IDisposable
+    {
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "tb-scene-" + Guid.NewGuid().ToString("N"));
+
+        public SceneFixture()
+        {
+            Directory.CreateDirectory(Dir);
+            Main.main = new Main();
+            Main.printerSettings = new PrinterSettings();
+            if (GlobalAccountManager.Instance == null)
+                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty));
+            Main.main.stlComposer1 = new STLComposer();
+            Main.main.threedview = new ThreeDControl();
+            Main.main.threedview.SetView(Main.main.stlComposer1.cont);
+            Main.main.history = new UndoRedoHistory<STLTreeListView>(new STLTreeListView(Main.main.stlComposer1, Main.main.threedview));
+        }
+
+        public STLComposer Composer => Main.main.stlComposer1;
+
+        // a tetrahedron 10 x 20 x 30: (0,0,0) (10,0,0) (0,20,0) (0,0,30), outward faces
+        static readonly float[][] V = { new float[] { 0, 0, 0 }, new float[] { 10, 0, 0 }, new float[] { 0, 20, 0 }, new float[] { 0, 0, 30 } };
+        static readonly int[][] F = { new[] { 0, 2, 1 }, new[] { 0, 1, 3 }, new[] { 0, 3, 2 }, new[] { 1, 2, 3 } };
+
+        public string Write(string name, byte[] bytes)
+        {
+            string file = Path.Combine(Dir, name);
+            File.WriteAllBytes(file, bytes);
+            return file;
+        }
+
+        public string Tetrahedron(string format)
+        {
+            switch (format)
+            {
+                case "binary":
+                    var ms = new MemoryStream();
+                    var w = new BinaryWriter(ms);
+                    w.Write(new byte[80]);
+                    w.Write((uint)F.Length);
+                    foreach (var f in F)
+                    {
+                        w.Write(0f); w.Write(0f); w.Write(0f);
+                        foreach (int i in f) { w.Write(V[i][0]); w.Write(V[i][1]); w.Write(V[i][2]); }
+                        w.Write((ushort)0);
+                    }
+                    return Write("tetra.stl", ms.ToArray());
+                case "ascii":
+                    var sb = new StringBuilder("solid tetra\n");
+                    foreach (var f in F)
+                    {
+                        sb.Append(" facet normal 0 0 0\n  outer loop\n");
+                        foreach (int i in f) sb.AppendFormat("   vertex {0} {1} {2}\n", V[i][0], V[i][1], V[i][2]);
+                        sb.Append("  endloop\n endfacet\n");
+                    }
+                    return Write("tetra_ascii.stl", Encoding.ASCII.GetBytes(sb.Append("endsolid tetra\n").ToString()));
+                default:
+                    var obj = new StringBuilder();
+                    foreach (var v in V) obj.AppendFormat("v {0} {1} {2}\n", v[0], v[1], v[2]);
+                    foreach (var f in F) obj.AppendFormat("f {0} {1} {2}\n", f[0] + 1, f[1] + 1, f[2] + 1);
+                    return Write("tetra.obj", Encoding.ASCII.GetBytes(obj.ToString()));
+            }
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Dir, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("Scene")]
+    public class SceneCollection : ICollectionFixture<SceneFixture> { }
+}
