@@ -25,7 +25,7 @@ namespace Slicer.Engine.TimeEstimate
         private int max_deep = 0;
         private Dictionary<int, int> deeps = new Dictionary<int, int>();
 
-        public XCoreTimeCalcCached(GeneralSettings settings, List<List<Dictionary<SpeedProfile, float>>> contextConfigList)
+        public XCoreTimeCalcCached(GeneralSettings settings, List<ToolSpeedConfigList> contextConfigList)
         {
             if (settings == null)
             {
@@ -46,7 +46,7 @@ namespace Slicer.Engine.TimeEstimate
 
             this.ContextList = new List<EstimateTimeContext>();
 
-            foreach (List<Dictionary<SpeedProfile, float>> toolSpeedProfiles in contextConfigList)
+            foreach (ToolSpeedConfigList toolSpeedProfiles in contextConfigList)
             {
                 EstimateTimeContext EContext = new EstimateTimeContext();
                 EContext.InitCFG(settings["machine_comment_0"]);
