@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Slicer.Engine.TimeEstimate;
+using TimeEstimate = Slicer.Engine.TimeEstimate;
 using TaskBuilder.view.utils;
 
 namespace TaskBuilder.view.TransformationForms {
@@ -10,9 +10,9 @@ namespace TaskBuilder.view.TransformationForms {
 		public event EventHandler Closing;
 
 		private static readonly Dictionary<int, TimeEstimate.Types.PrintMode> indexToMode = new Dictionary<int, TimeEstimate.Types.PrintMode> {
-			{ 0, TimeEstimate.Types.PrintMode.Fast },
-			{ 1, TimeEstimate.Types.PrintMode.Lut },
-			{ 2, TimeEstimate.Types.PrintMode.Slow },
+			{ 0, TimeEstimate.Types.PrintMode.SingleMaterial },
+			{ 1, TimeEstimate.Types.PrintMode.DoubleMaterial },
+			{ 2, TimeEstimate.Types.PrintMode.SingleColor },
 		};
 
 		private TaskParamsClass taskParams;
@@ -72,9 +72,9 @@ namespace TaskBuilder.view.TransformationForms {
 				speedProfileType_2.Visible=false;
 			}
 
-			switchesDuration=(long)(taskParams.TimeEstimate[TimeEstimate.Types.PrintMode.Lut].Switches.Sum(x => x.Value)*0.775+0.5);
+			switchesDuration=(long)(taskParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Switches.Sum(x => x.Value)*0.775+0.5);
 
-			resultLabel.Text=CalculateTime(TimeEstimate.Types.PrintMode.Lut, TimeEstimate.Types.PrintMode.Lut);
+			resultLabel.Text=CalculateTime(TimeEstimate.Types.PrintMode.DoubleMaterial, TimeEstimate.Types.PrintMode.DoubleMaterial);
 		}
 
 		private string CalculateTime(TimeEstimate.Types.PrintMode printMode1, TimeEstimate.Types.PrintMode printMode2) {

@@ -57,7 +57,7 @@ namespace TaskBuilder.view.VelraNixCommon
                     engine = new SlicingEngine_x4();
                     break;
 
-                case PresetType.ProVelraNix5:
+                case PresetType.Pro:
                 default:
                     engine = new SlicingEngine_x5();
                     break;
