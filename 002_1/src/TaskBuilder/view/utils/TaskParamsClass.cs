@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Slicer.Engine.TimeEstimate.Types;
+using TaskBuilder.view.VelraNixCommon;
 
 namespace TaskBuilder.view.utils
 {
@@ -14,6 +15,12 @@ namespace TaskBuilder.view.utils
         /// <summary>Settings level the task was sliced with (1 = Pro in the old tasks).</summary>
         public int TaskType;
         public Dictionary<PrintMode, TimeEstimateSeries2> TimeEstimate;
+
+        /// <summary>Settings the task was sliced with: common, global, per extruder, and per setting and mesh.</summary>
+        public Dictionary<string, PresetsValueItem> Common;
+        public Dictionary<string, PresetsValueItem> Global;
+        public Dictionary<int, Dictionary<string, PresetsValueItem>> Extruders;
+        public Dictionary<string, Dictionary<string, PresetsValueItem>> Local;
 
         public bool VelraNixStyle;
         public int PolygonBuild;
