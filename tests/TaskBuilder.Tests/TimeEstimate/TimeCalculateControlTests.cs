@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using Slicer.Engine.TimeEstimate;
 using Slicer.Engine.TimeEstimate.Types;
 using TaskBuilder.view.TransformationForms;
@@ -8,26 +10,52 @@ using Xunit;
 
 namespace TaskBuilder.Tests.TimeEstimate
 {
-    // The time-calculation form shows a task's estimates, one speed profile per nozzle. Needs a display: xvfb-run -a.
+    // The time-calculation form shows a task's print time for the speed mode chosen for each nozzle.
+    // Needs a display: xvfb-run -a.
     public class TimeCalculateControlTests
     {
+        public TimeCalculateControlTests()
+        {
+            new Trans(Path.Combine(Main.polygonPath, "translations"));
+        }
+
+        static TaskParamsClass Task(PrinterType printer)
+        {
+            var task = new TaskParamsClass { PrinterType = printer, TimeEstimate = new Dictionary<PrintMode, TimeEstimateSeries2>() };
+            var result = new TimeEstimateResult();
+            result.ReInit(2);
+            foreach (PrintMode mode in new[] { PrintMode.SingleMaterial, PrintMode.DoubleMaterial, PrintMode.SingleColor })
+                task.TimeEstimate[mode] = new TimeEstimateSeries2(result);
+            task.TimeEstimate[PrintMode.DoubleMaterial].Durations[0] = 5400;   // nozzle 1, standard: 1.5 h
+            task.TimeEstimate[PrintMode.DoubleMaterial].Durations[1] = 600;
+            task.TimeEstimate[PrintMode.SingleColor].Durations[1] = 1200;      // nozzle 2, draft
+            return task;
+        }
+
+        static Control Find(Control parent, string name) => parent.Controls.Find(name, true)[0];
+
+        [Fact]
+        public void TimeIsTheSumOfEachNozzlesChosenMode()
+        {
+            using (var control = new TimeCalculateControl())
+            {
+                control.SetTimeInfo(Task(PrinterType.DesignerXPro2));
+                Assert.Equal(string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 1, 40), Find(control, "resultLabel").Text);
+
+                ((ComboBox)Find(control, "speedProfileType_2")).SelectedIndex = 2;
+                Assert.Equal(string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 1, 50), Find(control, "resultLabel").Text);
+            }
+        }
+
         [Theory]
         [InlineData(PrinterType.DesignerXPro2, true)]
         [InlineData(PrinterType.DesignerX2, false)]
-        public void SecondNozzleProfileIsOfferedOnlyForTwoNozzles(PrinterType printer, bool secondShown)
+        public void SecondNozzleModeIsOfferedOnlyForTwoNozzles(PrinterType printer, bool secondShown)
         {
-            new Trans(Path.Combine(Main.polygonPath, "translations"));
-            var result = new TimeEstimateResult();
-            result.ReInit(2);
-            var task = new TaskParamsClass { PrinterType = printer, TimeEstimate = new Dictionary<PrintMode, TimeEstimateSeries2>() };
-            foreach (PrintMode mode in new[] { PrintMode.SingleMaterial, PrintMode.DoubleMaterial, PrintMode.SingleColor })
-                task.TimeEstimate[mode] = new TimeEstimateSeries2(result);
-
             using (var control = new TimeCalculateControl())
             {
-                control.SetTimeInfo(task);
-                Assert.Equal(secondShown, control.Controls.Find("speedProfileType_2", true)[0].Visible);
-                Assert.NotEmpty(control.Controls.Find("resultLabel", true)[0].Text);
+                control.SetTimeInfo(Task(printer));
+                Assert.Equal(secondShown, Find(control, "speedProfileType_2").Visible);
             }
         }
     }
