@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.IO;
-using TaskBuilder.Controls;
-using TaskBuilder.Utils;
-using OpenTK;
-using TaskBuilder.data;
 using TaskBuilder;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.InfoBox;
 
 namespace TaskBuilder.view.VelraNixCommon
 {
