@@ -79,6 +79,6 @@ namespace TaskBuilder.Tests.Scene
         }
     }
 
-    [CollectionDefinition("Scene")]
+    [CollectionDefinition("Scene", DisableParallelization = true)]
     public class SceneCollection : ICollectionFixture<SceneFixture> { }
 }

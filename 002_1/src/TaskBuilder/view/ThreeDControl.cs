@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -10,6 +11,7 @@ using OpenTK.Graphics.OpenGL;
 using TaskBuilder.model;
 using TaskBuilder.view.OpenGL.Transforms;
 using TaskBuilder.view.TransformationForms;
+using TaskBuilder.view.utils;
 
 namespace TaskBuilder.view
 {
@@ -40,6 +42,10 @@ namespace TaskBuilder.view
         private ScaleControl scaleControl;
 
         private Point lastMouse;
+        private Vector3 moveStartPoint;
+        private List<STL> draggedModels;
+        private List<Coord3D> dragStartPositions;
+        private Vector3 dragLastPoint;
         private MouseButtons pressedButton = MouseButtons.None;
         private bool mouseMoved;
 
@@ -97,7 +103,7 @@ namespace TaskBuilder.view
         /// <summary>True while a gizmo handle is dragged.</summary>
         public bool IsCurrentlyEditingModelPlacement()
         {
-            return pressedButton == MouseButtons.Left && ((rotator != null && rotator.AxisActivated) || (scaler != null && scaler.AxisActivated));
+            return pressedButton == MouseButtons.Left && (draggedModels != null || (rotator != null && rotator.AxisActivated) || (scaler != null && scaler.AxisActivated));
         }
 
         private List<STL> SelectedModels()
@@ -139,6 +145,45 @@ namespace TaskBuilder.view
             scaler.Activate();
             scaler.SetTargets(SelectedModels());
             UpdateChanges();
+        }
+
+        /// <summary>The point of the bed under the mouse becomes where a support blocker is put.</summary>
+        public void UpdateMoveStartPoint()
+        {
+            if (view == null) return;
+            Point p = gl.PointToClient(Cursor.Position);
+            if (BedPoint(MouseRay(p.X, p.Y), 0, out Vector3 point)) moveStartPoint = point;
+        }
+
+        /// <summary>
+        /// A menu of the support blockers (the primitives in data/primitives); the one picked is added as a support
+        /// volume standing at the point UpdateMoveStartPoint took.
+        /// </summary>
+        public void OpenAddSupportBlockerMenu()
+        {
+            string dir = Path.Combine(Main.polygonPath, "primitives");
+            STLComposer composer = Main.main?.stlComposer1;
+            if (composer == null || !Directory.Exists(dir)) return;
+            ContextMenuStrip menu = new ContextMenuStrip();
+            foreach (string file in Directory.GetFiles(dir, "*.stl").OrderBy(f => f))
+            {
+                string primitive = file;
+                menu.Items.Add(Trans.T("CM_ADD_SUPPORT_BLOCKER") + ": " + Path.GetFileNameWithoutExtension(file), null, (s, e) => AddSupportBlocker(composer, primitive));
+            }
+            if (menu.Items.Count > 0)
+                menu.Show(gl, gl.PointToClient(Cursor.Position));
+        }
+
+        private void AddSupportBlocker(STLComposer composer, string file)
+        {
+            int before = composer.ModelsCount;
+            composer.openAndAddVolumeObject(file);
+            STL blocker = composer.SelectedSTL;
+            if (composer.ModelsCount == before || blocker == null) return;
+            Vector3 center = blocker.getCenter();
+            blocker.Position.x += moveStartPoint.X - center.X;
+            blocker.Position.y += moveStartPoint.Y - center.Y;
+            composer.updateSTLState(blocker, true);
         }
 
         public void ThreeDControl_KeyDown(object sender, KeyEventArgs e)
@@ -332,6 +377,17 @@ namespace TaskBuilder.view
             return new Ray3(n, f - n);
         }
 
+        /// <summary>Where the ray meets the horizontal plane at height z.</summary>
+        private static bool BedPoint(Ray3 ray, float z, out Vector3 point)
+        {
+            point = Vector3.Zero;
+            if (Math.Abs(ray.Direction.Z) < 1e-9f) return false;
+            float t = (z - ray.Origin.Z) / ray.Direction.Z;
+            if (t < 0) return false;
+            point = ray.Origin + t * ray.Direction;
+            return true;
+        }
+
         /// <summary>The nearest model whose bounds the ray passes through.</summary>
         private ThreeDModel PickModel(Ray3 ray)
         {
@@ -455,6 +511,12 @@ namespace TaskBuilder.view
                 rotator.ActivateAxis(ray);
             if (scaler != null && scaler.Activated)
                 scaler.MouseDown(ray);
+            bool gizmo = (rotator != null && rotator.AxisActivated) || (scaler != null && scaler.AxisActivated);
+            if (!gizmo && view.editor && !Global.modeFlateRotate && PickModel(ray) is STL picked && picked.Selected && BedPoint(ray, picked.zMin, out dragLastPoint))
+            {
+                draggedModels = SelectedModels();
+                dragStartPositions = draggedModels.Select(m => new Coord3D(m.Position.x, m.Position.y, m.Position.z)).ToList();
+            }
         }
 
         private void gl_MouseMove(object sender, MouseEventArgs e)
@@ -488,7 +550,21 @@ namespace TaskBuilder.view
                 scaler.MouseHover(ray);
             }
 
-            if (pressedButton == MouseButtons.Left)
+            if (draggedModels != null && pressedButton == MouseButtons.Left)
+            {
+                if (BedPoint(ray, dragLastPoint.Z, out Vector3 point))
+                {
+                    Vector3 delta = point - dragLastPoint;
+                    dragLastPoint = point;
+                    foreach (STL m in draggedModels)
+                    {
+                        m.Position.x += delta.X;
+                        m.Position.y += delta.Y;
+                        m.ForceUpdateBoundingBox();
+                    }
+                }
+            }
+            else if (pressedButton == MouseButtons.Left)
             {
                 view.rotZ -= dx * 0.5f;
                 view.rotX = Math.Max(-90, Math.Min(90, view.rotX + dy * 0.5f));
@@ -505,6 +581,26 @@ namespace TaskBuilder.view
 
         private void gl_MouseUp(object sender, MouseEventArgs e)
         {
+            if (draggedModels != null)
+            {
+                bool moved = false;
+                for (int i = 0; i < draggedModels.Count; i++)
+                    moved |= !draggedModels[i].Position.Equals(dragStartPositions[i]);
+                if (moved)
+                {
+                    Main.main?.history?.BeginCompoundDo();
+                    for (int i = 0; i < draggedModels.Count; i++)
+                    {
+                        STL m = draggedModels[i];
+                        if (m.node != null && m.node.Index >= 0)
+                            Main.main?.history?.Do(new TaskBuilder.view.utils.MoveSTLMemento(m.node.Index, dragStartPositions[i]));
+                        Main.main?.stlComposer1?.updateSTLState(m, true);
+                    }
+                    Main.main?.history?.EndCompoundDo();
+                }
+                draggedModels = null;
+                dragStartPositions = null;
+            }
             if (view != null && e.Button == MouseButtons.Left)
             {
                 bool gizmo = false;
