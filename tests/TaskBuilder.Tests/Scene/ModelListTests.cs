@@ -62,5 +62,22 @@ namespace TaskBuilder.Tests.Scene
             Assert.Equal(1, scene.Composer.ModelsCount);
             Assert.Single(scene.Composer.treeSTLObjects.Nodes);
         }
+
+        [Fact]
+        public void CopiesAreAddedApartAndUndoneInOneStep()
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            scene.Composer.CreateCopies(2, true);
+
+            STL[] models = scene.Composer.cont.models.OfType<STL>().ToArray();
+            Assert.Equal(3, models.Length);
+            for (int i = 0; i < models.Length; i++)
+                for (int j = i + 1; j < models.Length; j++)
+                    Assert.True(models[i].xMax <= models[j].xMin || models[j].xMax <= models[i].xMin || models[i].yMax <= models[j].yMin || models[j].yMax <= models[i].yMin);
+            Assert.False(scene.Composer.autosizeFailed);
+
+            Main.main.history.Undo();
+            Assert.Equal(1, scene.Composer.ModelsCount);
+        }
     }
 }
