@@ -35,6 +35,9 @@ namespace TaskBuilder
 
         public static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 
+        /// <summary>The filament profiles (data/materials)</summary>
+        public TaskBuilder.view.FilamentList filament_list;
+
         /// <summary>The main window's mode: models, G-code or printing</summary>
         public TaskBuilderMode Mode { get; set; } = TaskBuilderMode.pmModel;
 

@@ -1,5 +1,4 @@
 using OpenTK;
-using Slicer.Databank;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -7,13 +6,10 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using TaskBuilder.Model;
-using Slicer.Geometry;
 using TaskBuilder.view.AccountManagement.Common;
 using System.Threading.Tasks;
 
 using TaskBuilder.view.utils;
-using TaskBuilder.view.View;
 using TaskBuilder.view;
 
 
@@ -387,7 +383,7 @@ namespace TaskBuilder.view
 				return true;
 			}
 
-			if (listFilaments.ContainsFocus)
+			if (listFilaments.ContainsFocus && !Main.IsMono) // Mono has no user32 keyboard calls (EntryPointNotFoundException)
 			{
 				string key = KeyCodeToUnicode (keyData);
 				if (!String.IsNullOrEmpty (key) && !System.Text.RegularExpressions.Regex.IsMatch (key, @"[^\\/:*?\""<>|]"))
@@ -487,7 +483,7 @@ namespace TaskBuilder.view
 
 		private void SaveProfileToDB () {
 			switch (ManagerMode) {
-				case FilamentManagerMode.LocalBaseMode:
+				case FilamentManagerMode.LocalMode:
 					var name = listFilaments.SelectedItems[0].Text;
 					Filament fil = Main.main.filament_list.GetFilament (name);
 					if (fil.IsUser) {
@@ -539,7 +535,7 @@ namespace TaskBuilder.view
 					}
 					break;
 
-				case FilamentManagerMode.PreviewDatabaseMode:
+				case FilamentManagerMode.RemoteDatabaseModeS2:
 				case FilamentManagerMode.RemoteDatabaseMode:
 					var fileItem = ManagerMode == FilamentManagerMode.RemoteDatabaseMode ? listCloudFilaments.SelectedNode.Tag as FileItem : listCloudFilamentsS2.SelectedNode.Tag as FileItem; 
 					List<object> profilesList = Filament.GetProfilesList (fileItem.Data);
