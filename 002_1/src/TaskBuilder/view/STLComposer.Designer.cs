@@ -104,6 +104,7 @@ namespace TaskBuilder.view
             this.treeSTLObjects.TabIndex = 1;
             this.treeSTLObjects.AfterSelect += new LidorSystems.IntegralUI.ObjectEventHandler(this.treeSTLObjects_SelectionChanged);
             this.treeSTLObjects.ItemSelectionChanged += new LidorSystems.IntegralUI.ObjectEventHandler(this.treeSTLObjects_SelectionChanged);
+            this.treeSTLObjects.MouseClick += new System.Windows.Forms.MouseEventHandler(this.treeSTLObjects_MouseClick);
             // 
             // bottomPanel
             // 

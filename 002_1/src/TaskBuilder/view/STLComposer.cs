@@ -39,6 +39,9 @@ namespace TaskBuilder.view
 
         private bool selectionUpdating;
 
+        /// <summary>The printer has one nozzle: the nozzle of a model or part can't be changed.</summary>
+        private bool singleNozzle;
+
         public STLComposer()
         {
             InitializeComponent();
@@ -284,6 +287,7 @@ namespace TaskBuilder.view
         /// <summary>On a printer with one nozzle (singleNozzle) every part is printed by nozzle 1.</summary>
         public void ChangeNodesAndSTL(bool singleNozzle)
         {
+            this.singleNozzle = singleNozzle;
             if (singleNozzle)
             {
                 foreach (STL stl in Models)
@@ -296,6 +300,21 @@ namespace TaskBuilder.view
             }
             UpdateNodesTree();
             Update3D();
+        }
+
+        /// <summary>A click on a nozzle cell of a model or part gives it to the other nozzle (undoable).</summary>
+        private void treeSTLObjects_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (singleNozzle || e.Button != MouseButtons.Left) return;
+            TreeListViewNode node = treeSTLObjects.GetNodeAt(e.Location);
+            TreeListViewSubItem cell = treeSTLObjects.GetSubItem(node, e.Location);
+            if (node == null || cell == null || (cell.Index != 1 && cell.Index != 2) || node.Level > 1 || !(cell.Value is int)) return;
+            ThreeDControl control = Main.main?.threedview;
+            if (control == null) return;
+            int parentIndex = node.Parent == null ? -1 : node.Parent.Index;
+            ChangeSoploSTLMemento change = new ChangeSoploSTLMemento(node.Level, parentIndex, node.Index, cell.Index, (int)cell.Value);
+            History?.Do(change.Restore(new STLTreeListView(this, control)));
+            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(node));
         }
 
         #endregion
