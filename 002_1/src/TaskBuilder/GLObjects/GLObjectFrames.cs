@@ -1,5 +1,3 @@
-using OpenTK;
-using OpenTK.Graphics.OpenGL;
 using System;
 
 namespace TaskBuilder
