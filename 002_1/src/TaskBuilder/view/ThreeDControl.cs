@@ -627,8 +627,28 @@ namespace TaskBuilder.view
                         view.SelectObject(picked);
                 }
             }
+            if (view != null && e.Button == MouseButtons.Right && !mouseMoved && view.editor && PickModel(MouseRay(e.X, e.Y)) is STL clicked && clicked.Selected)
+                ShowTransformMenu(e.Location);
             pressedButton = MouseButtons.None;
             UpdateChanges();
+        }
+
+        /// <summary>The menu of a selected model: each entry asks the main window for its transformation form.</summary>
+        private void ShowTransformMenu(Point location)
+        {
+            ContextMenuStrip menu = new ContextMenuStrip();
+            AddRequest(menu, "CM_MODEL_SCALE", TransformationRequestType.Scale);
+            AddRequest(menu, "CM_MODEL_ROTATE", TransformationRequestType.Rotation);
+            AddRequest(menu, "CM_MODEL_MIRROR", TransformationRequestType.Mirror);
+            AddRequest(menu, "CM_MODEL_COPY", TransformationRequestType.Copy);
+            AddRequest(menu, "CM_MODEL_ZOFFSET", TransformationRequestType.ZOffset);
+            AddRequest(menu, "CM_MODEL_LAY_FLAT", TransformationRequestType.FlatRotate);
+            menu.Show(gl, location);
+        }
+
+        private void AddRequest(ContextMenuStrip menu, string key, TransformationRequestType request)
+        {
+            menu.Items.Add(Trans.T(key), null, (s, e) => OpenTransformFormRequest?.Invoke(this, request));
         }
 
         private void gl_MouseWheel(object sender, MouseEventArgs e)
