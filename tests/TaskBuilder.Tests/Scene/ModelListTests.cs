@@ -79,5 +79,27 @@ namespace TaskBuilder.Tests.Scene
             Main.main.history.Undo();
             Assert.Equal(1, scene.Composer.ModelsCount);
         }
+
+        [Fact]
+        public void MergedModelsSplitBackIntoTheirBodiesAndUndoJoinsThem()
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            scene.Composer.openAndAddObject(scene.Tetrahedron("ascii"));
+            scene.Composer.SelectAll();
+            scene.Composer.MergeModels();
+
+            STL merged = scene.Composer.SelectedSTL;
+            Assert.Equal(1, scene.Composer.ModelsCount);
+            Assert.Equal(8, merged.list.Count);
+            Assert.Equal(2, merged.SubSurfaces.Count);   // one part for each model
+
+            scene.Composer.SplitModels();
+            Assert.Equal(2, scene.Composer.ModelsCount);
+            Assert.All(scene.Composer.cont.models.OfType<STL>(), m => Assert.Equal(4, m.list.Count));
+
+            Main.main.history.Undo();
+            Assert.Equal(1, scene.Composer.ModelsCount);
+            Assert.Same(merged, scene.Composer.cont.models.OfType<STL>().Single());
+        }
     }
 }

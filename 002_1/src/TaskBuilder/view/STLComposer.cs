@@ -589,13 +589,11 @@ namespace TaskBuilder.view
         {
             List<STL> models = SelectedSTLs;
             if (models.Count < 2) return;
-            foreach (STL stl in models) stl.saveSTLtransformation();
+            foreach (STL stl in models) BakePlacement(stl);
             STL target = models[0];
-            target.Position = new Coord3D();
             History?.BeginCompoundDo();
             foreach (STL stl in models.Skip(1))
             {
-                stl.Position = new Coord3D();
                 target.CopyFromSTL(stl);
                 int index = stl.node.Index;
                 TreeListViewNode node = stl.node;
@@ -617,7 +615,7 @@ namespace TaskBuilder.view
         {
             foreach (STL stl in SelectedSTLs)
             {
-                stl.saveSTLtransformation();
+                BakePlacement(stl);
                 List<List<STLTriangle>> bodies = Bodies(stl.list);
                 if (bodies.Count < 2) continue;
                 TreeListViewNodeCollection removed = new TreeListViewNodeCollection();
@@ -654,6 +652,28 @@ namespace TaskBuilder.view
             }
             treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(null));
             Update3D();
+        }
+
+        /// <summary>Moves a model's placement (its transformation and position) into its vertices.</summary>
+        private static void BakePlacement(STL stl)
+        {
+            stl.UpdateMatrix();
+            foreach (STLTriangle t in stl.list)
+            {
+                FPoint3ToVector(stl.TransformPoint(t.p1), out Vector3 a);
+                FPoint3ToVector(stl.TransformPoint(t.p2), out Vector3 b);
+                FPoint3ToVector(stl.TransformPoint(t.p3), out Vector3 c);
+                t.p1 = a;
+                t.p2 = b;
+                t.p3 = c;
+                Vector3 n = Vector3.Cross(b - a, c - a);
+                t.normal = n.LengthSquared > 0 ? n.Normalized() : n;
+            }
+            stl.trans = Matrix4.Identity;
+            stl.Position = new Coord3D();
+            stl.Rotation = new Coord3D();
+            stl.Scale = new Coord3D(1, 1, 1);
+            stl.ForceUpdateBoundingBox();
         }
 
         private static List<List<STLTriangle>> Bodies(List<STLTriangle> triangles)
