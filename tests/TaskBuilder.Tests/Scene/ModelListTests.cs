@@ -81,7 +81,7 @@ namespace TaskBuilder.Tests.Scene
         }
 
         [Fact]
-        public void MergedModelsSplitBackIntoTheirBodiesAndUndoJoinsThem()
+        public void MergedModelsSplitBackIntoTheirBodiesAndBothAreUndone()
         {
             scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
             scene.Composer.openAndAddObject(scene.Tetrahedron("ascii"));
@@ -98,8 +98,10 @@ namespace TaskBuilder.Tests.Scene
             Assert.All(scene.Composer.cont.models.OfType<STL>(), m => Assert.Equal(4, m.list.Count));
 
             Main.main.history.Undo();
-            Assert.Equal(1, scene.Composer.ModelsCount);
             Assert.Same(merged, scene.Composer.cont.models.OfType<STL>().Single());
+            Main.main.history.Undo();   // the merge: the two models again
+            Assert.Equal(2, scene.Composer.ModelsCount);
+            Assert.All(scene.Composer.cont.models.OfType<STL>(), m => Assert.Equal(4, m.list.Count));
         }
     }
 }

@@ -584,30 +584,44 @@ namespace TaskBuilder.view
             RemoveModels();
         }
 
-        /// <summary>Joins the selected models into the first of them, each as its own part.</summary>
+        /// <summary>Joins the selected models into one new model, each as its own part (undoable).</summary>
         public void MergeModels()
         {
             List<STL> models = SelectedSTLs;
             if (models.Count < 2) return;
             foreach (STL stl in models) BakePlacement(stl);
-            STL target = models[0];
-            History?.BeginCompoundDo();
+            STL merged = models[0].copySTL();
+            merged.Position = new Coord3D();
+            merged.trans = Matrix4.Identity;
             foreach (STL stl in models.Skip(1))
+                merged.CopyFromSTL(stl);
+            merged.planes_is_find = false;
+            merged.ForceUpdateBoundingBox();
+
+            TreeListViewNodeCollection removed = new TreeListViewNodeCollection();
+            List<int> removedIndexes = new List<int>();
+            treeSTLObjects.SuspendUpdate();
+            foreach (STL stl in models.OrderBy(m => m.node.Index))
             {
-                target.CopyFromSTL(stl);
-                int index = stl.node.Index;
-                TreeListViewNode node = stl.node;
-                treeSTLObjects.Nodes.Remove(node);
-                cont.models.Remove(stl);
-                History?.Do(new RemoveSTLMemento(index, node));
+                removed.Add(stl.node);
+                removedIndexes.Add(stl.node.Index);
             }
-            History?.EndCompoundDo();
-            target.planes_is_find = false;
-            target.ForceViewRegeneration();
-            AddShellsToNode(target.node, target);
-            treeSTLObjects.SelectedNode = target.node;
-            updateSTLState(target, true);
-            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(target.node));
+            foreach (STL stl in models.OrderByDescending(m => m.node.Index))
+            {
+                treeSTLObjects.Nodes.Remove(stl.node);
+                cont.models.Remove(stl);
+            }
+            TreeListViewNode node = CreateModelNode(merged);
+            treeSTLObjects.Nodes.Add(node);
+            treeSTLObjects.ResumeUpdate();
+            cont.models.AddLast(merged);
+            TreeListViewNodeCollection added = new TreeListViewNodeCollection() { node };
+            History?.Do(new SplitSTLMemento(removed, removedIndexes, added, new List<int>() { node.Index }));
+
+            treeSTLObjects.SelectedNode = node;
+            updateSTLState(merged, true);
+            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(node));
+            UpdateMinWidth();
         }
 
         /// <summary>Splits each selected model into its separate bodies (triangles joined by shared vertices).</summary>
