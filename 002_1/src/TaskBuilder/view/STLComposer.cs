@@ -39,6 +39,9 @@ namespace TaskBuilder.view
 
         private bool selectionUpdating;
 
+        /// <summary>The name of a model off the print area is shown in italics.</summary>
+        private Font outsideFont;
+
         /// <summary>The printer has one nozzle: the nozzle of a model or part can't be changed.</summary>
         private bool singleNozzle;
 
@@ -173,7 +176,10 @@ namespace TaskBuilder.view
             stl.oldOutside = stl.outside;
             stl.outside = !STLInfo.IsInsideTable(new STLInfo(stl.NozzleIndex, stl.xMaxNegativeZ, stl.xMinNegativeZ, stl.yMaxNegativeZ, stl.yMinNegativeZ, stl.zMaxNegativeZ, stl.zMinNegativeZ), ps, 0);
             if (stl.node != null && stl.node.SubItems.Count > 0)
-                stl.node.SubItems[0].FormatStyle.Font = stl.outside ? new Font(Font, FontStyle.Italic) : Font;
+            {
+                if (outsideFont == null) outsideFont = new Font(Font, FontStyle.Italic);
+                stl.node.SubItems[0].FormatStyle.Font = stl.outside ? outsideFont : Font;
+            }
             UpdateSTLDimensions();
             Update3D();
         }
