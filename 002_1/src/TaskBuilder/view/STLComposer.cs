@@ -37,8 +37,6 @@ namespace TaskBuilder.view
         public event EventHandler PrepareSlicing;
         public event EventHandler CancelSlicing;
 
-        private bool selectionUpdating;
-
         /// <summary>The name of a model off the print area is shown in italics.</summary>
         private Font outsideFont;
 
@@ -102,7 +100,6 @@ namespace TaskBuilder.view
 
         private void treeSTLObjects_SelectionChanged(object sender, ObjectEventArgs e)
         {
-            if (selectionUpdating) return;
             foreach (STL stl in Models)
             {
                 List<TreeListViewNode> selected = treeSTLObjects.SelectedNodes.Where(n => (n.Tag as IMeshSurface)?.LinkToSTL == stl).ToList();
