@@ -39,6 +39,9 @@ namespace TaskBuilder.view
 
         private bool selectionUpdating;
 
+        /// <summary>The printer has one nozzle: the nozzle of a model or part can't be changed.</summary>
+        private bool singleNozzle;
+
         public STLComposer()
         {
             InitializeComponent();
@@ -284,6 +287,7 @@ namespace TaskBuilder.view
         /// <summary>On a printer with one nozzle (singleNozzle) every part is printed by nozzle 1.</summary>
         public void ChangeNodesAndSTL(bool singleNozzle)
         {
+            this.singleNozzle = singleNozzle;
             if (singleNozzle)
             {
                 foreach (STL stl in Models)
@@ -296,6 +300,21 @@ namespace TaskBuilder.view
             }
             UpdateNodesTree();
             Update3D();
+        }
+
+        /// <summary>A click on a nozzle cell of a model or part gives it to the other nozzle (undoable).</summary>
+        private void treeSTLObjects_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (singleNozzle || e.Button != MouseButtons.Left) return;
+            TreeListViewNode node = treeSTLObjects.GetNodeAt(e.Location);
+            TreeListViewSubItem cell = treeSTLObjects.GetSubItem(node, e.Location);
+            if (node == null || cell == null || (cell.Index != 1 && cell.Index != 2) || node.Level > 1 || !(cell.Value is int)) return;
+            ThreeDControl control = Main.main?.threedview;
+            if (control == null) return;
+            int parentIndex = node.Parent == null ? -1 : node.Parent.Index;
+            ChangeSoploSTLMemento change = new ChangeSoploSTLMemento(node.Level, parentIndex, node.Index, cell.Index, (int)cell.Value);
+            History?.Do(change.Restore(new STLTreeListView(this, control)));
+            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(node));
         }
 
         #endregion
@@ -570,13 +589,11 @@ namespace TaskBuilder.view
         {
             List<STL> models = SelectedSTLs;
             if (models.Count < 2) return;
-            foreach (STL stl in models) stl.saveSTLtransformation();
+            foreach (STL stl in models) BakePlacement(stl);
             STL target = models[0];
-            target.Position = new Coord3D();
             History?.BeginCompoundDo();
             foreach (STL stl in models.Skip(1))
             {
-                stl.Position = new Coord3D();
                 target.CopyFromSTL(stl);
                 int index = stl.node.Index;
                 TreeListViewNode node = stl.node;
@@ -598,7 +615,7 @@ namespace TaskBuilder.view
         {
             foreach (STL stl in SelectedSTLs)
             {
-                stl.saveSTLtransformation();
+                BakePlacement(stl);
                 List<List<STLTriangle>> bodies = Bodies(stl.list);
                 if (bodies.Count < 2) continue;
                 TreeListViewNodeCollection removed = new TreeListViewNodeCollection();
@@ -635,6 +652,28 @@ namespace TaskBuilder.view
             }
             treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(null));
             Update3D();
+        }
+
+        /// <summary>Moves a model's placement (its transformation and position) into its vertices.</summary>
+        private static void BakePlacement(STL stl)
+        {
+            stl.UpdateMatrix();
+            foreach (STLTriangle t in stl.list)
+            {
+                FPoint3ToVector(stl.TransformPoint(t.p1), out Vector3 a);
+                FPoint3ToVector(stl.TransformPoint(t.p2), out Vector3 b);
+                FPoint3ToVector(stl.TransformPoint(t.p3), out Vector3 c);
+                t.p1 = a;
+                t.p2 = b;
+                t.p3 = c;
+                Vector3 n = Vector3.Cross(b - a, c - a);
+                t.normal = n.LengthSquared > 0 ? n.Normalized() : n;
+            }
+            stl.trans = Matrix4.Identity;
+            stl.Position = new Coord3D();
+            stl.Rotation = new Coord3D();
+            stl.Scale = new Coord3D(1, 1, 1);
+            stl.ForceUpdateBoundingBox();
         }
 
         private static List<List<STLTriangle>> Bodies(List<STLTriangle> triangles)
