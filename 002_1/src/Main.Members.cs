@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -55,5 +56,59 @@ namespace TaskBuilder
 
         /// <summary>Undo and redo of the changes to the plate's models</summary>
         public UndoRedoHistory<STLTreeListView> history;
+
+        /// <summary>The navigation panel: mode buttons and the progress lines of running jobs</summary>
+        public NavigationPanel navigationPanel;
+
+        /// <summary>The G-code editor of the task mode</summary>
+        public TaskBuilder.view.GCodeEditor editor;
+
+        /// <summary>The dialog that saves a task file</summary>
+        public SaveFileDialog saveJobDialog;
+
+        /// <summary>The task file shown in the editor (a sliced task lives in Temp until it is saved).
+        /// main.cs declares it too: keep one when main.cs joins.</summary>
+        public string gCode_filename = String.Empty;
+
+        /// <summary>The task in the editor is saved (or there is none). main.cs declares it too: keep one when main.cs joins.</summary>
+        public bool GCodeSaved = true;
+
+        /// <summary>Name of the task in the editor</summary>
+        public string TaskName { get; set; } = String.Empty;
+
+        /// <summary>Layers the printer pauses after, in the task in the editor</summary>
+        public List<uint> pauseList = new List<uint>();
+
+        /// <summary>Task files being written; their source files are deleted when the writing ends</summary>
+        public List<FileWriteAsyncClass> DelayedDeleteTaskList = new List<FileWriteAsyncClass>();
+
+        /// <summary>Print speed (mm/s) the path times of old tasks are given at</summary>
+        public static int BasicFeedrate = 60;
+
+        /// <summary>The slicing parameters of the task in the editor (to slice it again)</summary>
+        private TaskBuilder.view.VelraNixCommon.SliceEventArgs lastSlicingParams;
+
+        /// <summary>The window title before the task name. main.cs declares it too: keep one when main.cs joins.</summary>
+        public string basicTitle = "";
+
+        /// <summary>Window title: the program's name and the task's (as MainForm.cs has it; keep one when MainForm.cs joins)</summary>
+        public string Title
+        {
+            get { return this.Text; }
+            set { this.Text = value != string.Empty ? basicTitle + " - " + value : basicTitle; }
+        }
+
+        /// <summary>
+        /// Opens a sliced task in the task mode (as MainForm.cs has it; keep one when MainForm.cs joins). Reading the
+        /// file into the editor (SetContentThread, LoadResultCallback) waits for the G-code editor's pieces.
+        /// </summary>
+        public void LoadGCodeInThread(String file, TaskBuilder.view.VelraNixCommon.SliceEventArgs slicingParams)
+        {
+            if (File.Exists(file))
+            {
+                lastSlicingParams = slicingParams;
+                Mode = TaskBuilderMode.pmGCode;
+            }
+        }
     }
 }

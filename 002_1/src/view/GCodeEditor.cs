@@ -6,8 +6,6 @@ using Slicer.Engine.Gen_4;
 using Slicer.Engine.Gen_5;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using static TaskBuilder.view.VelraNixCommon;
-using static TaskBuilder.view.PrinterEditor;
 
 namespace TaskBuilder.view
 {

@@ -5,7 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.ComponentModel;
 using System.Text;
 using System.Timers;
-using Slicer.Engine;
+using TimeEstimate = Slicer.Engine.TimeEstimate;
 
 namespace TaskBuilder.view.utils {
 /// <summary>
@@ -179,15 +179,15 @@ public class FileWriteAsyncClass {
                             }
                             for (int i = 0; i < 2; i++) {
                                 cache.Add(string.Format(";M1120 T{0} R{1} Z{2} E{3} P{4}", i,
-                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.NoSupports].Retracts[i],
-                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.NoSupports].ZHops[i],
-                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.NoSupports].Switches[i], 0));
+                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Retracts[i],
+                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].ZHops[i],
+                                    _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Switches[i], 0));
                                 cache.Add(string.Format(";M1121 T{0} S{1} P{2}", i, 0,
-                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.Normal].Durations[i]));
+                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleMaterial].Durations[i]));
                                 cache.Add(string.Format(";M1121 T{0} S{1} P{2}", i, 1,
-                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.NoSupports].Durations[i]));
+                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Durations[i]));
                                 cache.Add(string.Format(";M1121 T{0} S{1} P{2}", i, 3,
-                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.Simple].Durations[i]));
+                                    (int) _taskTime.TaskParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleColor].Durations[i]));
                                 deletedLines += 4;
                             }
                             int oldLinesCount = 0;

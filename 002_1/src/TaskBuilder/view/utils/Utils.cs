@@ -184,27 +184,27 @@ namespace TaskBuilder.view.utils
         }
 
         /// <summary>Printers of the second series (Evvodor S, L, JS, JL)</summary>
-        public static bool IsSeries2(PrinterType type)
+        public static bool IsSeries2(this PrinterType type)
         {
             return type == PrinterType.DesignerX2 || type == PrinterType.DesignerXL2 ||
                    type == PrinterType.DesignerXPro2 || type == PrinterType.DesignerXLPro2;
         }
 
         /// <summary>Printers with the large (XL) print bed</summary>
-        public static bool IsXL(PrinterType type)
+        public static bool IsXL(this PrinterType type)
         {
             return type == PrinterType.DesignerXL || type == PrinterType.DesignerXLPro ||
                    type == PrinterType.DesignerXL2 || type == PrinterType.DesignerXLPro2;
         }
 
         /// <summary>Printers with two nozzles (the PRO models)</summary>
-        public static bool IsMultiNozzlePrinter(PrinterType type)
+        public static bool IsMultiNozzlePrinter(this PrinterType type)
         {
             return type == PrinterType.DesignerXPro || type == PrinterType.DesignerPRO250 || type == PrinterType.DesignerXLPro ||
                    type == PrinterType.DesignerXPro2 || type == PrinterType.DesignerXLPro2;
         }
 
-        public static bool IsOneNozzlePrinter(PrinterType type)
+        public static bool IsOneNozzlePrinter(this PrinterType type)
         {
             return type != PrinterType.None && !IsMultiNozzlePrinter(type);
         }
