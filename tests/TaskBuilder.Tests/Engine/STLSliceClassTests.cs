@@ -57,7 +57,7 @@ namespace TaskBuilder.Tests.Engine
             Assert.Equal(Path.Combine(Main.renveraPath, "Temp"), Path.GetDirectoryName(Main.main.gCode_filename));
             Assert.EndsWith(".eptf", Main.main.TaskName);
             var lines = File.ReadAllLines(Main.main.gCode_filename);
-            Assert.Contains(lines, l => l.StartsWith(";TASK_TIME_MELRORIA_0="));
+            Assert.Contains(lines, l => l.StartsWith(";TASK_TIME_PRINTOFORMER_0="));
             var layerZ = new List<double>();
             foreach (var move in lines.Where(l => l.StartsWith("G0 ") || l.StartsWith("G1 ")))
             {

@@ -22,7 +22,7 @@ namespace TaskBuilder.Tests.Engine
 
             Assert.Contains("G1 X1 Y1 E1\nT1 X12.5 Y7\nG92 E0\nG0 F9000 X12.5 Y7 ;travel\nG1 X13 Y7 E0.1\nM2", series2);
             Assert.Contains("\nT1\nG92 E0\n", series1);
-            Assert.Contains(";TASK_TIME_MELRORIA_0=120\n", series2);   // time corrected for two nozzles
+            Assert.Contains(";TASK_TIME_PRINTOFORMER_0=120\n", series2);   // time corrected for two nozzles
         }
     }
 }

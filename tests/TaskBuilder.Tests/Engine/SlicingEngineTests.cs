@@ -55,8 +55,8 @@ namespace TaskBuilder.Tests.Engine
             Assert.False(stats.ExtruderStats[1].IsUsed);
             Assert.True(result.SliceResult.GetDuration() > 0);
             string file = System.Text.Encoding.UTF8.GetString(result.SliceResult.GetFileData(null, "", "", "M2", true, false));
-            Assert.Matches(";TASK_TIME_MELRORIA_0=[1-9]", file);
-            Assert.Matches(";FIL_LENGTH_MELRORIA_0=[1-9]", file);
+            Assert.Matches(";TASK_TIME_PRINTOFORMER_0=[1-9]", file);
+            Assert.Matches(";FIL_LENGTH_PRINTOFORMER_0=[1-9]", file);
         }
 
         [Fact]

@@ -6,7 +6,7 @@ namespace Slicer.Engine.Types
 {
     public class SliceResult
     {
-        private const string CommentPrefix = "MELRORIA";
+        private const string CommentPrefix = "PRINTOFORMER";
         private const string NozzleAlias = "NOZZLE";
 
         // filament diameter, mm
