@@ -1,0 +1,166 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TaskBuilder.view.AccountManagement;
+using TaskBuilder.view.AccountManagement.Common;
+using TaskBuilder.view.AccountManagement.ContainerForms;
+using TaskBuilder.view.utils;
+using Xunit;
+
+namespace TaskBuilder.Tests.Accounts
+{
+    // The account screens in InitialFormContainer, as a user goes through them, against the stand-in server.
+    // They run in the program's application domain (its .config points at the server); results come back as text.
+    public class AccountScreensTests : IClassFixture<WebApiServerFixture>
+    {
+        readonly WebApiServerFixture server;
+
+        public AccountScreensTests(WebApiServerFixture server)
+        {
+            this.server = server;
+        }
+
+        static string NewEmail() => "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
+
+        [Fact]
+        public void RefusedSignInShowsTheErrorAndLeavesTheProgramNotActivated()
+        {
+            var screens = server.InProgramDomain<Screens>();
+            Assert.Equal("LoginFormControl: L_LOGIN_ERROR, activated: False", screens.SignIn(NewEmail(), "secret"));
+            Assert.Empty(screens.Errors);
+        }
+
+        [Fact]
+        public void OnlineRegistrationGoesThroughItsPages()
+        {
+            var screens = server.InProgramDomain<Screens>();
+            Assert.Equal(new[] { "OnlineRegStep2Control", "OnlineRegConfirmControl", "OnlineRegConfirmControl: L_CONFIRM_CODE_ERROR", "OnlineRegFinishControl" },
+                         screens.Register(server, NewEmail()));
+            Assert.Empty(screens.Errors);
+        }
+
+        [Fact]
+        public void PasswordResetGoesThroughItsPages()
+        {
+            var email = NewEmail();
+            var screens = server.InProgramDomain<Screens>();
+            screens.Register(server, email);
+            Assert.Equal(new[] { "ResetPassConfirmControl", "ResetPassConfirmControl: L_CONFIRM_CODE_ERROR", "ResetPassFinishControl" },
+                         screens.ResetPassword(server, email));
+            Assert.Empty(screens.Errors);
+        }
+
+        public class Screens : MarshalByRefObject
+        {
+            readonly AccountManager manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
+            readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
+
+            // Exceptions of the screens' event handlers, but MyTextBox's user32 ShowCaret/HideCaret, which Mono lacks (its
+            // fields get the focus on every page; without a handler Mono disposes the form)
+            public string[] Errors => errors.ToArray();
+
+            public Screens()
+            {
+                Application.ThreadException += (s, e) =>
+                {
+                    if (!(e.Exception is EntryPointNotFoundException && e.Exception.Message.Contains("Caret")))
+                        errors.Add(e.Exception.ToString());
+                };
+            }
+
+            static T Field<T>(object owner, string name) =>
+                (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+            // types into a field and raises its key-up, as a user's typing does
+            static void Type(object page, string field, string text)
+            {
+                var box = Field<Control>(page, field);
+                if (box is MyTextBox myBox) myBox.TextString = text; else box.Text = text;
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.A) });
+            }
+
+            static void Click(object page, string button) => Field<Button>(page, button).PerformClick();
+
+            static void Pump(Func<bool> done)
+            {
+                var until = DateTime.Now.AddSeconds(20);
+                while (!done() && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+            }
+
+            InitialFormContainer container;
+            Control Page => Field<Form>(container, "commonForm").Controls[0];
+
+            // the page's name, and the error it shows (no translation is loaded in this domain: texts are their keys)
+            string State(string errorLabel = null)
+            {
+                var label = errorLabel == null ? null : Field<Label>(Page, errorLabel);
+                return Page.GetType().Name + (label != null && label.Visible ? ": " + label.Text : "");
+            }
+
+            string WaitFor(string page, string errorLabel = null)
+            {
+                Pump(() => State(errorLabel).StartsWith(page) && (errorLabel == null || State(errorLabel).Contains(":")));
+                return State(errorLabel);
+            }
+
+            void Open(InitialFormType page)
+            {
+                GlobalAccountManager.SetInstance(manager);
+                container = new InitialFormContainer();
+                container.Show();
+                container.PrepareForm(page, WindowLocationType.Floating);
+                container.ShowChildForm();
+            }
+
+            public string SignIn(string login, string password)
+            {
+                Open(InitialFormType.iftLoginNormal);
+                Type(Page, "loginTB", login);
+                Type(Page, "passwordTB", password);
+                Click(Page, "loginButton");
+                return WaitFor("LoginFormControl", "loginFormErrorLabel") + ", activated: " + manager.AccountActivated;
+            }
+
+            public string[] Register(WebApiServerFixture server, string email)
+            {
+                Open(InitialFormType.iftOnlineRegStep1);
+                Type(Page, "nameTB", "Ann Smith");
+                Type(Page, "emailTB", email);
+                Type(Page, "phoneTB", "+1 000 000 00 00");
+                Click(Page, "continueButton");
+                var step2 = State();
+                Click(Page, "continueButton");
+                var confirm = WaitFor("OnlineRegConfirmControl");
+                var code = server.WaitForLine("REGISTRATION CODE " + email);
+                Type(Page, "codeTB", "0" + code);
+                Click(Page, "confirmButton");
+                var wrong = WaitFor("OnlineRegConfirmControl", "errorLabel");
+                Type(Page, "codeTB", code);
+                Click(Page, "confirmButton");
+                return new[] { step2, confirm, wrong, WaitFor("OnlineRegFinishControl") };
+            }
+
+            public string[] ResetPassword(WebApiServerFixture server, string email)
+            {
+                Open(InitialFormType.iftPassChangeLogin);
+                Type(Page, "loginTB", email);
+                Click(Page, "resetButton");
+                var confirm = WaitFor("ResetPassConfirmControl");
+                var code = server.WaitForLine("PASSWORD CODE " + email);
+                Type(Page, "codeTB", "0" + code);
+                Click(Page, "confirmButton");
+                var wrong = WaitFor("ResetPassConfirmControl", "errorLabel");
+                Type(Page, "codeTB", code);
+                Click(Page, "confirmButton");
+                return new[] { confirm, wrong, WaitFor("ResetPassFinishControl") };
+            }
+
+            public override object InitializeLifetimeService() => null;
+        }
+    }
+}
