@@ -1,10 +1,12 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.AccountManagement.ContainerForms;
+using TaskBuilder.view.ServiceForms;
 using TaskBuilder.view.utils;
 using Xunit;
 
@@ -27,7 +29,7 @@ namespace TaskBuilder.Tests.Accounts
         public void RefusedSignInShowsTheErrorAndLeavesTheProgramNotActivated()
         {
             var screens = server.InProgramDomain<Screens>();
-            Assert.Equal("LoginFormControl: L_LOGIN_ERROR, activated: False", screens.SignIn(NewEmail(), "secret"));
+            Assert.Equal("LoginFormControl: " + screens.T("L_LOGIN_ERROR") + ", activated: False", screens.SignIn(NewEmail(), "secret"));
             Assert.Empty(screens.Errors);
         }
 
@@ -35,7 +37,7 @@ namespace TaskBuilder.Tests.Accounts
         public void OnlineRegistrationGoesThroughItsPages()
         {
             var screens = server.InProgramDomain<Screens>();
-            Assert.Equal(new[] { "OnlineRegStep2Control", "OnlineRegConfirmControl", "OnlineRegConfirmControl: L_CONFIRM_CODE_ERROR", "OnlineRegFinishControl" },
+            Assert.Equal(new[] { "OnlineRegStep2Control", "OnlineRegConfirmControl", "OnlineRegConfirmControl: " + screens.T("L_CONFIRM_CODE_ERROR"), "OnlineRegFinishControl" },
                          screens.Register(server, NewEmail()));
             Assert.Empty(screens.Errors);
         }
@@ -46,8 +48,22 @@ namespace TaskBuilder.Tests.Accounts
             var email = NewEmail();
             var screens = server.InProgramDomain<Screens>();
             screens.Register(server, email);
-            Assert.Equal(new[] { "ResetPassConfirmControl", "ResetPassConfirmControl: L_CONFIRM_CODE_ERROR", "ResetPassFinishControl" },
+            Assert.Equal(new[] { "ResetPassConfirmControl", "ResetPassConfirmControl: " + screens.T("L_CONFIRM_CODE_ERROR"), "ResetPassFinishControl" },
                          screens.ResetPassword(server, email));
+            Assert.Empty(screens.Errors);
+        }
+
+        [Fact]
+        public void UpdateCheckFindsTheNewerReleaseAndItsPageOffersIt()
+        {
+            Directory.CreateDirectory(Path.Combine(server.DataDir, "publish"));
+            File.WriteAllBytes(Path.Combine(server.DataDir, "publish", "TaskBuilder-1.2.0.exe"), new byte[] { 1, 2, 3 });
+            File.WriteAllText(Path.Combine(server.DataDir, "publish", "files.json"),
+                "[{\"Id\":\"" + Guid.NewGuid() + "\",\"Name\":\"TaskBuilder-1.2.0.exe\",\"Version\":\"12000\"," +
+                "\"CategoryFile\":\"Printoformer\",\"CategoryRelease\":\"Stable\",\"File\":\"TaskBuilder-1.2.0.exe\"}]");
+
+            var screens = server.InProgramDomain<Screens>();
+            Assert.Equal("PXUpdateControl: " + string.Format(screens.T("L_UPDATE_INFO"), "1.2.0"), screens.Update());
             Assert.Empty(screens.Errors);
         }
 
@@ -62,6 +78,8 @@ namespace TaskBuilder.Tests.Accounts
 
             public Screens()
             {
+                // as the main window does before it builds any screen
+                new Trans(Path.Combine(Main.polygonPath, "translations"));
                 Application.ThreadException += (s, e) =>
                 {
                     if (!(e.Exception is EntryPointNotFoundException && e.Exception.Message.Contains("Caret")))
@@ -95,7 +113,9 @@ namespace TaskBuilder.Tests.Accounts
             InitialFormContainer container;
             Control Page => Field<Form>(container, "commonForm").Controls[0];
 
-            // the page's name, and the error it shows (no translation is loaded in this domain: texts are their keys)
+            public string T(string key) => Trans.T(key);
+
+            // the page's name, and the error it shows
             string State(string errorLabel = null)
             {
                 var label = errorLabel == null ? null : Field<Label>(Page, errorLabel);
@@ -143,6 +163,20 @@ namespace TaskBuilder.Tests.Accounts
                 Type(Page, "codeTB", code);
                 Click(Page, "confirmButton");
                 return new[] { step2, confirm, wrong, WaitFor("OnlineRegFinishControl") };
+            }
+
+            // the check the program makes at start (silent), then the update page
+            public string Update()
+            {
+                manager.NetworkServicesEnabled = true;
+                GlobalAccountManager.SetInstance(manager);
+                var check = PXUpdateControl.checkForUpdates(true);
+                Pump(() => check.IsCompleted);
+                if (!check.Result)
+                    return "no update found";
+                Open(InitialFormType.iftUpdatePX);
+                container.SetUpdateMode(true);
+                return State() + ": " + Field<Label>(Page, "infoLabel").Text;
             }
 
             public string[] ResetPassword(WebApiServerFixture server, string email)
