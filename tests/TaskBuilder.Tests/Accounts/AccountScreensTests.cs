@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.AccountManagement.ContainerForms;
 using TaskBuilder.view.ServiceForms;
+using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
 using Xunit;
 
@@ -64,6 +66,22 @@ namespace TaskBuilder.Tests.Accounts
 
             var screens = server.InProgramDomain<Screens>();
             Assert.Equal("PXUpdateControl: " + string.Format(screens.T("L_UPDATE_INFO"), "1.2.0"), screens.Update());
+            Assert.Empty(screens.Errors);
+        }
+
+        [Fact]
+        public void SurveyPageSendsTheChosenAnswerAndCloses()
+        {
+            var id = Guid.NewGuid();
+            Directory.CreateDirectory(Path.Combine(server.DataDir, "polling"));
+            File.WriteAllText(Path.Combine(server.DataDir, "polling", "speed.json"),
+                "{\"Id\":\"" + id + "\",\"SDateUtc\":\"2020-01-01T00:00:00Z\",\"EDateUtc\":\"2100-01-01T00:00:00Z\",\"Language\":\"en\"," +
+                "\"Type\":\"Single\",\"Text\":\"How fast is slicing?\",\"Variants\":[\"Fast\",\"Slow\"]}");
+
+            var screens = server.InProgramDomain<Screens>();
+            Assert.Equal(new[] { "PollingControl: How fast is slicing? (Fast, Slow)", "closed" }, screens.AnswerSurvey("Slow"));
+            Assert.Contains("\"PollId\":\"" + id + "\"", File.ReadAllText(Path.Combine(server.DataDir, "polling-responses.jsonl")));
+            Assert.Contains("\"Response_Single\":\"Slow\"", File.ReadAllText(Path.Combine(server.DataDir, "polling-responses.jsonl")));
             Assert.Empty(screens.Errors);
         }
 
@@ -177,6 +195,24 @@ namespace TaskBuilder.Tests.Accounts
                 Open(InitialFormType.iftUpdatePX);
                 container.SetUpdateMode(true);
                 return State() + ": " + Field<Label>(Page, "infoLabel").Text;
+            }
+
+            // as after a slice: the first survey of the user's language, shown in the container and answered
+            public string[] AnswerSurvey(string variant)
+            {
+                GlobalSlicingManager.SetInstance(new STLSliceClass());
+                var list = manager.GetPollingListAsync("en");
+                Pump(() => list.IsCompleted);
+                var info = manager.GetPollingInfoAsync(list.Result.Item2[0].Id.ToString());
+                Pump(() => info.IsCompleted);
+                Open(InitialFormType.iftPolling);
+                container.SetPollingParams(info.Result.Item2);
+                var answers = Field<Panel>(Page, "answersPanel").Controls.OfType<RadioButton>().ToList();
+                var shown = State() + ": " + Field<Label>(Page, "questionLabel").Text + " (" + string.Join(", ", answers.Select(a => a.Text)) + ")";
+                answers.Single(a => a.Text == variant).Checked = true;
+                Click(Page, "sendButton");
+                Pump(() => container.IsDisposed);
+                return new[] { shown, container.IsDisposed ? "closed" : "open" };
             }
 
             public string[] ResetPassword(WebApiServerFixture server, string email)
