@@ -90,19 +90,14 @@ namespace TaskBuilder.Tests.Accounts
             readonly AccountManager manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
             readonly System.Collections.Generic.List<string> errors = new System.Collections.Generic.List<string>();
 
-            // Exceptions of the screens' event handlers, but MyTextBox's user32 ShowCaret/HideCaret, which Mono lacks (its
-            // fields get the focus on every page; without a handler Mono disposes the form)
+            // Exceptions of the screens' event handlers (without a handler Mono disposes the form)
             public string[] Errors => errors.ToArray();
 
             public Screens()
             {
                 // as the main window does before it builds any screen
                 new Trans(Path.Combine(Main.polygonPath, "translations"));
-                Application.ThreadException += (s, e) =>
-                {
-                    if (!(e.Exception is EntryPointNotFoundException && e.Exception.Message.Contains("Caret")))
-                        errors.Add(e.Exception.ToString());
-                };
+                Application.ThreadException += (s, e) => errors.Add(e.Exception.ToString());
             }
 
             static T Field<T>(object owner, string name) =>
