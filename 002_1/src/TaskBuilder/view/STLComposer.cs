@@ -37,7 +37,11 @@ namespace TaskBuilder.view
         public event EventHandler PrepareSlicing;
         public event EventHandler CancelSlicing;
 
-        private bool selectionUpdating;
+        /// <summary>The name of a model off the print area is shown in italics.</summary>
+        private Font outsideFont;
+
+        /// <summary>The printer has one nozzle: the nozzle of a model or part can't be changed.</summary>
+        private bool singleNozzle;
 
         public STLComposer()
         {
@@ -96,7 +100,6 @@ namespace TaskBuilder.view
 
         private void treeSTLObjects_SelectionChanged(object sender, ObjectEventArgs e)
         {
-            if (selectionUpdating) return;
             foreach (STL stl in Models)
             {
                 List<TreeListViewNode> selected = treeSTLObjects.SelectedNodes.Where(n => (n.Tag as IMeshSurface)?.LinkToSTL == stl).ToList();
@@ -170,7 +173,10 @@ namespace TaskBuilder.view
             stl.oldOutside = stl.outside;
             stl.outside = !STLInfo.IsInsideTable(new STLInfo(stl.NozzleIndex, stl.xMaxNegativeZ, stl.xMinNegativeZ, stl.yMaxNegativeZ, stl.yMinNegativeZ, stl.zMaxNegativeZ, stl.zMinNegativeZ), ps, 0);
             if (stl.node != null && stl.node.SubItems.Count > 0)
-                stl.node.SubItems[0].FormatStyle.Font = stl.outside ? new Font(Font, FontStyle.Italic) : Font;
+            {
+                if (outsideFont == null) outsideFont = new Font(Font, FontStyle.Italic);
+                stl.node.SubItems[0].FormatStyle.Font = stl.outside ? outsideFont : Font;
+            }
             UpdateSTLDimensions();
             Update3D();
         }
@@ -284,6 +290,7 @@ namespace TaskBuilder.view
         /// <summary>On a printer with one nozzle (singleNozzle) every part is printed by nozzle 1.</summary>
         public void ChangeNodesAndSTL(bool singleNozzle)
         {
+            this.singleNozzle = singleNozzle;
             if (singleNozzle)
             {
                 foreach (STL stl in Models)
@@ -296,6 +303,21 @@ namespace TaskBuilder.view
             }
             UpdateNodesTree();
             Update3D();
+        }
+
+        /// <summary>A click on a nozzle cell of a model or part gives it to the other nozzle (undoable).</summary>
+        private void treeSTLObjects_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (singleNozzle || e.Button != MouseButtons.Left) return;
+            TreeListViewNode node = treeSTLObjects.GetNodeAt(e.Location);
+            TreeListViewSubItem cell = treeSTLObjects.GetSubItem(node, e.Location);
+            if (node == null || cell == null || (cell.Index != 1 && cell.Index != 2) || node.Level > 1 || !(cell.Value is int)) return;
+            ThreeDControl control = Main.main?.threedview;
+            if (control == null) return;
+            int parentIndex = node.Parent == null ? -1 : node.Parent.Index;
+            ChangeSoploSTLMemento change = new ChangeSoploSTLMemento(node.Level, parentIndex, node.Index, cell.Index, (int)cell.Value);
+            History?.Do(change.Restore(new STLTreeListView(this, control)));
+            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(node));
         }
 
         #endregion
@@ -565,32 +587,44 @@ namespace TaskBuilder.view
             RemoveModels();
         }
 
-        /// <summary>Joins the selected models into the first of them, each as its own part.</summary>
+        /// <summary>Joins the selected models into one new model, each as its own part (undoable).</summary>
         public void MergeModels()
         {
             List<STL> models = SelectedSTLs;
             if (models.Count < 2) return;
-            foreach (STL stl in models) stl.saveSTLtransformation();
-            STL target = models[0];
-            target.Position = new Coord3D();
-            History?.BeginCompoundDo();
+            foreach (STL stl in models) BakePlacement(stl);
+            STL merged = models[0].copySTL();
+            merged.Position = new Coord3D();
+            merged.trans = Matrix4.Identity;
             foreach (STL stl in models.Skip(1))
+                merged.CopyFromSTL(stl);
+            merged.planes_is_find = false;
+            merged.ForceUpdateBoundingBox();
+
+            TreeListViewNodeCollection removed = new TreeListViewNodeCollection();
+            List<int> removedIndexes = new List<int>();
+            treeSTLObjects.SuspendUpdate();
+            foreach (STL stl in models.OrderBy(m => m.node.Index))
             {
-                stl.Position = new Coord3D();
-                target.CopyFromSTL(stl);
-                int index = stl.node.Index;
-                TreeListViewNode node = stl.node;
-                treeSTLObjects.Nodes.Remove(node);
-                cont.models.Remove(stl);
-                History?.Do(new RemoveSTLMemento(index, node));
+                removed.Add(stl.node);
+                removedIndexes.Add(stl.node.Index);
             }
-            History?.EndCompoundDo();
-            target.planes_is_find = false;
-            target.ForceViewRegeneration();
-            AddShellsToNode(target.node, target);
-            treeSTLObjects.SelectedNode = target.node;
-            updateSTLState(target, true);
-            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(target.node));
+            foreach (STL stl in models.OrderByDescending(m => m.node.Index))
+            {
+                treeSTLObjects.Nodes.Remove(stl.node);
+                cont.models.Remove(stl);
+            }
+            TreeListViewNode node = CreateModelNode(merged);
+            treeSTLObjects.Nodes.Add(node);
+            treeSTLObjects.ResumeUpdate();
+            cont.models.AddLast(merged);
+            TreeListViewNodeCollection added = new TreeListViewNodeCollection() { node };
+            History?.Do(new SplitSTLMemento(removed, removedIndexes, added, new List<int>() { node.Index }));
+
+            treeSTLObjects.SelectedNode = node;
+            updateSTLState(merged, true);
+            treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(node));
+            UpdateMinWidth();
         }
 
         /// <summary>Splits each selected model into its separate bodies (triangles joined by shared vertices).</summary>
@@ -598,7 +632,7 @@ namespace TaskBuilder.view
         {
             foreach (STL stl in SelectedSTLs)
             {
-                stl.saveSTLtransformation();
+                BakePlacement(stl);
                 List<List<STLTriangle>> bodies = Bodies(stl.list);
                 if (bodies.Count < 2) continue;
                 TreeListViewNodeCollection removed = new TreeListViewNodeCollection();
@@ -635,6 +669,28 @@ namespace TaskBuilder.view
             }
             treeSTLObjects_SelectionChanged(this, new ObjectEventArgs(null));
             Update3D();
+        }
+
+        /// <summary>Moves a model's placement (its transformation and position) into its vertices.</summary>
+        private static void BakePlacement(STL stl)
+        {
+            stl.UpdateMatrix();
+            foreach (STLTriangle t in stl.list)
+            {
+                FPoint3ToVector(stl.TransformPoint(t.p1), out Vector3 a);
+                FPoint3ToVector(stl.TransformPoint(t.p2), out Vector3 b);
+                FPoint3ToVector(stl.TransformPoint(t.p3), out Vector3 c);
+                t.p1 = a;
+                t.p2 = b;
+                t.p3 = c;
+                Vector3 n = Vector3.Cross(b - a, c - a);
+                t.normal = n.LengthSquared > 0 ? n.Normalized() : n;
+            }
+            stl.trans = Matrix4.Identity;
+            stl.Position = new Coord3D();
+            stl.Rotation = new Coord3D();
+            stl.Scale = new Coord3D(1, 1, 1);
+            stl.ForceUpdateBoundingBox();
         }
 
         private static List<List<STLTriangle>> Bodies(List<STLTriangle> triangles)
