@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TaskBuilder.core.application;
 using TaskBuilder.Properties;
 
 namespace TaskBuilder.view.utils
