@@ -1,0 +1,78 @@
+namespace TaskBuilder.view.utils
+{
+    /// <summary>
+    /// Default values of the slicing settings panel's tabs. Numbers and patterns are the defaults of the shipped setting
+    /// definitions (data/fdmprinter.def.json); a *List value is the key of that default in the SlicingUtils list the tabs index.
+    /// </summary>
+    public static partial class Utils
+    {
+        // Layers and walls
+        public const int BaseTopLayersCount = 4;                      // top_layers
+        public const int BaseBottomLayersCount = 4;                   // bottom_layers
+        public const int BaseTopBottomPattern = 0;                    // SkinPatternsList: lines
+        public const int BaseInsetDirection = 0;                      // WallPrintingOrderPatternsList: order_10_in
+        public const float BaseSkinOverlap = 5f;                      // skin_overlap, %
+        public const float BasePerimOverlap = 10f;                    // infill_overlap, % (0 when infill is thicker than a layer)
+
+        // Seam
+        public const int BaseSeamType = 0;                            // ProSeamTypesList: back
+        public const int BaseSeamUsingCorners = 1;                    // SeamCornersTypesList: z_seam_corner_inner
+        public const int BaseSeamCross = 0;                           // NewSeamCrossTypesList: z_seam_cross_none
+        public const float BaseSeamAngle = 0f;                        // z_seam_bb_center_angle
+
+        // Infill
+        public const float BasePrototypeInfillDensity = 20f;          // infill_sparse_density (draft)
+        public const float BaseRobastInfillDensity = 40f;             // infill_sparse_density (strength)
+        public const string BaseInfillPatternDraft = "lightning";     // InfillPatternsList
+        public const string BaseInfillPatternStrength = "grid";       // infill_pattern
+        public static readonly int[] BaseInfillAngles = new int[0];   // infill_angles: [ ] (the engine's own angles)
+        public const bool BaseInfillConnectZigZag = false;            // zig_zaggify_infill
+        public const int BaseInfillLayersFreq = 1;                    // infill / support infill of every layer
+        public const int BaseFastInfillLayersFreq = 2;                // every second layer, twice as thick (thin layers, draft)
+
+        // Support
+        public const int BaseSupportStructure = 0;                    // SupportStructuresList: normal
+        public const int BaseSupportType = 0;                         // SupportTypesList: everywhere
+        public const int BaseSupportPattern = 4;                      // SupportPatternsList: zigzag
+        public const int BaseSupportInitialLayerPattern = 4;          // SupportInitialLayerPatternsList: zigzag
+        public const int BaseSupportInitialLayerLineDistance = 0;     // SupportInitialLayerLineDistanceList: =support_line_distance
+        public const int BaseSupportInfillRate = 15;                  // support_infill_rate, %
+        public const float BaseSupportAngle = 50f;                    // support_angle
+        public const float BaseSupportInfillInnerOffset = 0f;         // support_infill_inner_offset
+        public static readonly int[] BaseSupportInterfaceInfillAnglesOneNozzle = new int[] { 0 };  // support_interface_infill_angles
+        public static readonly int[] BaseSupportInterfaceInfillAnglesTwoNozzles = new int[] { 0 }; // support_interface_infill_angles
+
+        // Support interface blocks (roof, under roof, above bottom, bottom); soluble support gets one wall as the tabs' support wall
+        public const int BaseSupportRoofPattern = 0;                  // SupportInterfacePatternsList: lines
+        public const int BaseSupportUnderRoofPattern = 0;             // SupportSubInterfacePatternsList: lines
+        public const int BaseSupportAboveBottomPattern = 0;           // SupportSubInterfacePatternsList: lines
+        public const int BaseSupportBottomPattern = 0;                // SupportInterfacePatternsList: lines
+        public const int BaseSupportRoofWallCount = 0;                // support_roof_wall_count
+        public const int BaseSupportUnderRoofWallCount = 0;           // support_under_roof_wall_count
+        public const int BaseSupportAboveBottomWallCount = 0;         // support_above_bottom_wall_count
+        public const int BaseSupportBottomWallCount = 0;              // support_bottom_wall_count
+        public const int BaseSupportRoofWallCountSoluble = 1;
+        public const int BaseSupportUnderRoofWallCountSoluble = 1;
+        public const int BaseSupportAboveBottomWallCountSoluble = 1;
+        public const int BaseSupportBottomWallCountSoluble = 1;
+
+        // Adhesion
+        public const int BaseAdhesionType = 0;                        // AdhezionTypesList: skirt
+        public const int BaseAdhesionExtruderNozzle = 0;              // adhesion_extruder_nr
+        public const int BaseBrimLocation = 0;                        // BrimLocationsList: outside
+        public const float BaseSkirtGap = 3f;                         // skirt_gap
+        public const float BaseRaftAirgap = 0.3f;                     // raft_airgap
+        public const float BaseRaftZOverlap = 0.15f;                  // layer_0_z_overlap
+
+        // Other
+        public const bool BaseMagicSpiralize = false;                 // magic_spiralize, smooth_spiralized_contours
+        public const bool BaseMoldEnabled = false;                    // mold_enabled
+        public const bool BaseDraftShieldEnabled = false;             // draft_shield_enabled
+        public const int BaseSlicingTolerance = 0;                    // SlicingToleranceList: middle
+        public const int BaseMagicPrintOrder = 0;                     // PrintOrderList: support
+        public const bool BaseAdaptiveLayerHeightEnabled = false;     // adaptive_layer_height_enabled
+        public const bool BaseIroningEnable = false;                  // ironing_enabled
+        public const int BaseIroningPattern = 1;                      // IroningPatternsList: zigzag
+        public const bool BaseIroningOnlyHighestLayer = false;        // ironing_only_highest_layer
+    }
+}
