@@ -359,18 +359,5 @@ namespace TaskBuilder.view.VelraNixPro
 
             StandardPresetChanged?.Invoke(this, EventArgs.Empty);
         }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -26,6 +26,7 @@ namespace TaskBuilder.view.utils
         public const string BaseInfillPatternDraft = "lightning";     // InfillPatternsList
         public const string BaseInfillPatternStrength = "grid";       // infill_pattern
         public static readonly int[] BaseInfillAngles = new int[0];   // infill_angles: [ ] (the engine's own angles)
+        public static readonly int[] BaseSolidInfillAngles = new int[] { 45, 135 }; // infill_angles of 100 % lines infill: crossing lines layer by layer
         public const bool BaseInfillConnectZigZag = false;            // zig_zaggify_infill
         public const int BaseInfillLayersFreq = 1;                    // infill / support infill of every layer
         public const int BaseFastInfillLayersFreq = 2;                // every second layer, twice as thick (thin layers, draft)

@@ -1,15 +1,10 @@
-using GenericUndoRedo;
-using LidorSystems.Common.DataTypes.Geometries;
-using PeldaVia.Log;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using TaskBuilder.helpers.Window.MaterialAdditionalFields;
 using TaskBuilder.model;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
-using static LidorSystems.IntegralUI.Lists.ComboBox;
 
 namespace TaskBuilder.view.VelraNixPro
 {

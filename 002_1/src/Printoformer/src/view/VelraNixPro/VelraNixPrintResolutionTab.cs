@@ -6,7 +6,6 @@ using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
 using TaskBuilder.view.Presets.DataContracts;
 using Slicer.Engine.Types;
-using Slicer.Engine.MachineDefinitions.Implementations;
 
 namespace TaskBuilder.view.VelraNixPro
 {
@@ -56,7 +55,6 @@ namespace TaskBuilder.view.VelraNixPro
         public event EventHandler<object> LocalValueChanged;
         public event EventHandler StandardPresetChanged;
 
-        IContainer components;
         Background background1;
         Background background2;
         Background background3;
