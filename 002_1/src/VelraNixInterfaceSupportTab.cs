@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TaskBuilder.view.Presets.DataContracts;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
-using TaskBuilder.resource;
 using Slicer.Engine.Types;
 
 namespace TaskBuilder.view.VelraNixPro {
@@ -22,7 +21,6 @@ namespace TaskBuilder.view.VelraNixPro {
         private Dictionary<String, PresetsValueItem> globalDict;
         private Dictionary<int, Dictionary<String, PresetsValueItem>> extrudersDict;
 
-        private IContainer components;
         private Background topBackground;
         private Label supportRoofPatternLabel;
         private MyTextBox supportRoofHeight;

@@ -2,11 +2,9 @@ using System;
 using System.Resources;
 using System.Windows.Forms;
 
-using MasterSlave;
 
 using NLog;
 
-using TaskBuilder.Localization;
 using TaskBuilder.model;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
@@ -260,15 +258,6 @@ namespace TaskBuilder.view.VelraNixPro
 		{
 			var eventSender = sender as MyTextBox;
 			eventSender.ErrorState = false;
-		}
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
 		}
 	}
 }

@@ -1,15 +1,8 @@
-using TaskBuilder.view.Coordinates;
 using System.Windows.Forms;
-using TaskBuilder.view.Point3D;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.utils;
-using LidorSystems.IntegralUI.Containers;
 using TaskBuilder.Properties;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.VPElements.LidorSystems.IntegralUI.Menus;
-using TaskBuilder.view.VPElements.LidorSystems.IntegralUI.UI_Extender.Providers;
-using TaskBuilder.view.VPElements.LidorSystems.IntegralUI.UI_Extender.Objects;
-using TaskBuilder.view.VPElements.LidorSystems.IntegralUI.UI_Extender.Borders;
 
 namespace TaskBuilder.view.VelraNixPro
 {
@@ -48,10 +41,10 @@ namespace TaskBuilder.view.VelraNixPro
                     SetSupportInterfaceEnableState(SupportInterfaceBlock.Bottom, (isSupportEnabled) ? true : false);
                     SetSupportInterfaceEnableState(SupportInterfaceBlock.AboveBottom, (isSupportEnabled) ? false : false);
 
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.Roof, new float[] { w1, w2 });
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.UnderRoof, new float[] { w1, w2 });
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.AboveBottom, new float[] { w1, w2 });
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.Bottom, new float[] { w1, w2 });
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.Roof, new float[] { w1, w2 }, 0);
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.UnderRoof, new float[] { w1, w2 }, 0);
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.AboveBottom, new float[] { w1, w2 }, 0);
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.Bottom, new float[] { w1, w2 }, 0);
 
                     SetSupportInterfaceRoofHeight(SupportInterfaceBlock.Roof, layerH * 7.0f);
                     SetSupportInterfaceRoofHeight(SupportInterfaceBlock.UnderRoof, layerH * 7.0f);
@@ -68,11 +61,11 @@ namespace TaskBuilder.view.VelraNixPro
                     SetSupportInterfacePattern(SupportInterfaceBlock.AboveBottom, Utils.BaseSupportAboveBottomPattern);
                     SetSupportInterfacePattern(SupportInterfaceBlock.Bottom, Utils.BaseSupportBottomPattern);
 
-                    SetSupportInterfaceOffset(SupportInterfaceBlock.Roof, new float[] { w1 * 4, w2 * 4 });
-                    SetSupportInterfaceOffset(SupportInterfaceBlock.Bottom, new float[] { w1 * 4, w2 * 4 });
+                    SetSupportInterfaceOffset(SupportInterfaceBlock.Roof, new float[] { w1 * 4, w2 * 4 }, 0);
+                    SetSupportInterfaceOffset(SupportInterfaceBlock.Bottom, new float[] { w1 * 4, w2 * 4 }, 0);
 
-                    SetSupportInterfaceDensity(SupportInterfaceBlock.Roof, new float[] { 100.0f - (ns1 * 10), 100.0f - (ns2 * 10) });
-                    SetSupportInterfaceDensity(SupportInterfaceBlock.Bottom, new float[] { 100.0f - (ns1 * 10), 100.0f - (ns2 * 10) });
+                    SetSupportInterfaceDensity(SupportInterfaceBlock.Roof, new float[] { 100.0f - (ns1 * 10), 100.0f - (ns2 * 10) }, 0);
+                    SetSupportInterfaceDensity(SupportInterfaceBlock.Bottom, new float[] { 100.0f - (ns1 * 10), 100.0f - (ns2 * 10) }, 0);
 
                     break;
 
@@ -166,8 +159,8 @@ namespace TaskBuilder.view.VelraNixPro
                     SetSupportInterfaceEnableState(SupportInterfaceBlock.AboveBottom, (isSupportEnabled) ? true : false);
 
                     SetSupportInterfaceLineWidth(SupportInterfaceBlock.Roof, new float[] { w1, w2 }, 1);
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.UnderRoof, new float[] { w1, w2 });
-                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.AboveBottom, new float[] { w1, w2 });
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.UnderRoof, new float[] { w1, w2 }, 0);
+                    SetSupportInterfaceLineWidth(SupportInterfaceBlock.AboveBottom, new float[] { w1, w2 }, 0);
                     SetSupportInterfaceLineWidth(SupportInterfaceBlock.Bottom, new float[] { w1, w2 }, 1);
 
                     SetSupportInterfaceRoofHeight(SupportInterfaceBlock.Roof, layerH * 5.0f);

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
-using TaskBuilder.view.cloud;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.VelraNixPro.SlicTranslators;
 using TaskBuilder.model;
-using TaskBuilder.utils;
 using TaskBuilder.view.utils;
 using Slicer.Engine.Types;
 

@@ -1,6 +1,4 @@
 using TaskBuilder.view;
-using TaskBuilder.view.dialogs;
-using TaskBuilder.view.events;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
 using System.Windows.Forms;
