@@ -1,16 +1,5 @@
 using System.Windows.Forms;
-using TaskBuilder.presets.database;
-using TaskBuilder.presets.database.cache;
-using TaskBuilder.view.combinedSettings;
-using TaskBuilder.view.DocBuilder;
-using TaskBuilder.view.javascript;
-using TaskBuilder.view.LidorUITullsAndDataClasses;
-using TaskBuilder.view.settings2.valueTypes;
-using TaskBuilder.view.settings2.valueTypes.object3D;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.xmlEditor;
-using TaskBuilder_8.view.settings2.valueTypes.profiles;
-using static TaskBuilder.view.utils.ViewUtils;
 
 namespace TaskBuilder.view.VelraNixPro
 {
@@ -299,18 +288,18 @@ namespace TaskBuilder.view.VelraNixPro
                             GlobalValueChanged?.Invoke("support_initial_layer_infill_rate", Utils.BaseSupportInitialLayerInfillRate);
 
                             GlobalValueChanged?.Invoke("support_infill_swap_enable", Utils.BaseSupportInfillSwapEnable);
-                            GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_infill_swap_period", Utils.BaseSupportInfillSwapPeriod);
                             GlobalValueChanged?.Invoke("support_infill_swap_range", Utils.BaseSupportInfillSwapRange);
-                            GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
 
                             GlobalValueChanged?.Invoke("support_under_roof_swap_enable", Utils.BaseSupportUnderRoofSwapEnable);
-                            GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_under_roof_swap_period", Utils.BaseSupportUnderRoofSwapPeriod);
                             GlobalValueChanged?.Invoke("support_under_roof_swap_range", Utils.BaseSupportUnderRoofSwapRange);
 
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_enable", Utils.BaseSupportAboveBottomSwapEnable);
-                            GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_period", Utils.BaseSupportAboveBottomSwapPeriod);
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_range", Utils.BaseSupportAboveBottomSwapRange);
 
@@ -326,18 +315,18 @@ namespace TaskBuilder.view.VelraNixPro
                             GlobalValueChanged?.Invoke("support_initial_layer_infill_rate", Utils.BaseSupportInitialLayerInfillRate);
 
                             GlobalValueChanged?.Invoke("support_infill_swap_enable", Utils.BaseSupportInfillSwapEnable);
-                            GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_infill_swap_period", Utils.BaseSupportInfillSwapPeriod);
                             GlobalValueChanged?.Invoke("support_infill_swap_range", Utils.BaseSupportInfillSwapRange);
-                            GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
 
                             GlobalValueChanged?.Invoke("support_under_roof_swap_enable", Utils.BaseSupportUnderRoofSwapEnable);
-                            GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_under_roof_swap_period", Utils.BaseSupportUnderRoofSwapPeriod);
                             GlobalValueChanged?.Invoke("support_under_roof_swap_range", Utils.BaseSupportUnderRoofSwapRange);
 
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_enable", Utils.BaseSupportAboveBottomSwapEnable);
-                            GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", supportExtruderNozzle.State == NozzleType.First ? 0 : 1);
+                            GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", supportExtruderNozzle.State == NozzleSelectorState.nssFirst ? 0 : 1);
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_period", Utils.BaseSupportAboveBottomSwapPeriod);
                             GlobalValueChanged?.Invoke("support_above_bottom_swap_range", Utils.BaseSupportAboveBottomSwapRange);
 

@@ -1,4 +1,3 @@
-using IxMilia.ThreeMf;
 using LidorSystems.IntegralUI.Lists;
 using Slicer.Engine.Types;
 using System;
@@ -32,7 +31,6 @@ namespace TaskBuilder.view.VelraNixPro
         private bool isSeries2;
         private PresetsComboBoxItem prevSupportTypeSelection;
 
-        private IContainer components;
         private Background mainBackground;
         private Background offsetsBackground;
         private Background optiBackground;

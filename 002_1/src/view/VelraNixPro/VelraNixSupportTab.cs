@@ -15,7 +15,7 @@ namespace TaskBuilder.view.VelraNixPro
             var lh = (float)globalDict["layer_height"].Value;
 
             var type = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
-            var st = type == null ? SupportType.Clear : (SupportType)type.Value;
+            var st = type == null ? SupportType.User : (SupportType)type.Value;
 
             if (EngineGeneration == Slicer.Engine.Types.EngineGeneration.Gen_5)
             {
@@ -31,15 +31,6 @@ namespace TaskBuilder.view.VelraNixPro
             SupportInitBySupportPresetType(lh, st);
 
             SupportTypeChanged?.Invoke(st, lh);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace TaskBuilder.view.VelraNixPro
             supportEnable.CheckedChanged += supportEnable_CheckedChanged;
             PresetsComboBoxItem supportType = prevSupportTypeSelection = supportTypeSelection.SelectedItem as PresetsComboBoxItem;
             float layerHeight = (float)globalDict["layer_height"].Value;
-            SupportType flags = (SupportType)(supportType == null ? 0x40000000u : supportType.Value);
+            SupportType flags = (SupportType)(supportType == null ? 0x40000000 : supportType.Value);
             if (EngineGeneration == EngineGeneration.Gen_5 && supportStructure.Checked)
             {
                 flags |= SupportType.TreeFlag;

@@ -344,14 +344,14 @@ namespace TaskBuilder.view.VelraNixPro
 
                 if (supportType == SupportType.Easy)
                 {
-                    GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", nozzleButton.State == NozzleState.Right ? 0 : 1);
-                    GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", nozzleButton.State == NozzleState.Right ? 0 : 1);
-                    GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", nozzleButton.State == NozzleState.Right ? 0 : 1);
-                    GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", nozzleButton.State == NozzleState.Right ? 0 : 1);
+                    GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", nozzleButton.State == NozzleSelectorState.nssFirst ? 0 : 1);
+                    GlobalValueChanged?.Invoke("support_infill_swap_extruder_nr", nozzleButton.State == NozzleSelectorState.nssFirst ? 0 : 1);
+                    GlobalValueChanged?.Invoke("support_under_roof_swap_extruder_nr", nozzleButton.State == NozzleSelectorState.nssFirst ? 0 : 1);
+                    GlobalValueChanged?.Invoke("support_above_bottom_swap_extruder_nr", nozzleButton.State == NozzleSelectorState.nssFirst ? 0 : 1);
                 }
                 else
                 {
-                    GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", nozzleButton.State == NozzleState.Right ? 1 : 0);
+                    GlobalValueChanged?.Invoke("support_extruder_nr_layer_0", nozzleButton.State == NozzleSelectorState.nssFirst ? 1 : 0);
                 }
             }
 

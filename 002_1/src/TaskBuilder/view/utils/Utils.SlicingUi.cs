@@ -57,6 +57,27 @@ namespace TaskBuilder.view.utils
         public const int BaseSupportAboveBottomWallCountSoluble = 1;
         public const int BaseSupportBottomWallCountSoluble = 1;
 
+        // Support density, first layer and nozzle swapping (support_*_swap_*: the support's lines alternate between the nozzles)
+        public const float BaseSupportUnderRoofDensity = 50f;         // support_under_roof_density
+        public const float BaseSupportAboveBottomDensity = 50f;       // support_above_bottom_density
+        public const float BaseSupportInitialLayerInfillRate = 15f;   // support_initial_layer_infill_rate
+        public const int BaseSupportInitialLayerCount = 1;            // support_initial_layer_count
+        public const float BaseInitialLayerLineWidthFactor = 100f;    // initial_layer_line_width_factor, %
+        public const bool BaseSupportIroningEnabled = false;          // support_ironing_enabled
+        public const int BaseSupportLayer0Nozzle = 0;                 // support_extruder_nr_layer_0
+        public const bool BaseSupportInfillSwapEnable = false;        // support_infill_swap_enable
+        public const int BaseSupportInfillSwapNozzle = 0;             // support_infill_swap_extruder_nr
+        public const int BaseSupportInfillSwapPeriod = 2;             // support_infill_swap_period
+        public const int BaseSupportInfillSwapRange = 1;              // support_infill_swap_range
+        public const bool BaseSupportUnderRoofSwapEnable = false;     // support_under_roof_swap_enable
+        public const int BaseSupportUnderRoofSwapNozzle = 0;          // support_under_roof_swap_extruder_nr
+        public const int BaseSupportUnderRoofSwapPeriod = 2;          // support_under_roof_swap_period
+        public const int BaseSupportUnderRoofSwapRange = 1;           // support_under_roof_swap_range
+        public const bool BaseSupportAboveBottomSwapEnable = false;   // support_above_bottom_swap_enable
+        public const int BaseSupportAboveBottomSwapNozzle = 0;        // support_above_bottom_swap_extruder_nr
+        public const int BaseSupportAboveBottomSwapPeriod = 2;        // support_above_bottom_swap_period
+        public const int BaseSupportAboveBottomSwapRange = 1;         // support_above_bottom_swap_range
+
         // Adhesion
         public const int BaseAdhesionType = 0;                        // AdhezionTypesList: skirt
         public const int BaseAdhesionExtruderNozzle = 0;              // adhesion_extruder_nr

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.utils.Settings;
 using static TaskBuilder.view.utils.Utils;
 
 namespace TaskBuilder.view.VelraNixPro
