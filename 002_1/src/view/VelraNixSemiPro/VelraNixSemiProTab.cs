@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TaskBuilder.view.utils;
-using TaskBuilder.PResource;
-using TaskBuilder.manager;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.VelraNixNova;
-using TaskBuilder.model.helpers;
-using static TaskBuilder.view.utils.EvaluatedTextBox;
-using static TaskBuilder.view.utils.ConditionCheckedTrackBar;
-using TaskBuilder.view.utils.ImageCombox;
 
 namespace TaskBuilder.view.VelraNixSemiPro
 {
@@ -445,7 +438,7 @@ namespace TaskBuilder.view.VelraNixSemiPro
 				var supportPresetType = (SupportType)(presetSelectedItem != null ? (uint)presetSelectedItem.Value : 1073741824u);
 				if (UserSupportPreset)
 					supportPresetType = supportPresetType | SupportType.User;
-				SupportInitBySupportPresetType(supportPresetType, fChangeValues: true);
+				SupportInitBySupportPresetType(supportPresetType, supportEnabled: true);
 			}
 
 			// set controls enable/disable state

@@ -1,4 +1,3 @@
-using IxMilia.ThreeMf;
 using LidorSystems.IntegralUI.Lists;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -7,21 +6,13 @@ using TaskBuilder.view.utils;
 using System.Drawing;
 using System;
 using System.Linq;
-using TaskBuilder.service;
-using TaskBuilder.localization;
 using TaskBuilder.model;
-using TaskBuilder.view.DEEditor;
-using Tasks_Builder;
-using LidorSystems.IntegralUI.ContextMenu;
 using TaskBuilder.view;
 using Task = System.Threading.Tasks.Task;
 using System.Windows.Forms.VisualStyles;
 using Newtonsoft.Json;
-using TaskBuilder.data;
 using TaskBuilder;
 using static OpenTK.Graphics.OpenGL.GL;
-using TaskBuilder.view.MainItemControls;
-using Tsp.LayoutPage;
 
 namespace TaskBuilder.view.VelraNixSemiPro
 {

@@ -2,7 +2,6 @@ using Slicer.Engine;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using TaskBuilder.engine;
 using TaskBuilder.model;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
@@ -11,7 +10,6 @@ namespace TaskBuilder.view.VelraNixSemiPro
 {
     public partial class VelraNixSemiProTab : UserControl
     {
-        private bool isMultiNozzleType;
 
         private void supportInterfaceWallCount_ValueChanged(object sender, EventArgs e)
         {

@@ -34,6 +34,7 @@ namespace TaskBuilder.view.utils
         // Support
         public const int BaseSupportStructure = 0;                    // SupportStructuresList: normal
         public const int BaseSupportType = 0;                         // SupportTypesList: everywhere
+        public const int BaseSupportTypeSelection = 1;                // SupportTypeList: base (SupportType.BaseN1, the one a one-nozzle printer has)
         public const int BaseSupportPattern = 4;                      // SupportPatternsList: zigzag
         public const int BaseSupportInitialLayerPattern = 4;          // SupportInitialLayerPatternsList: zigzag
         public const int BaseSupportInitialLayerLineDistance = 0;     // SupportInitialLayerLineDistanceList: =support_line_distance
@@ -56,6 +57,8 @@ namespace TaskBuilder.view.utils
         public const int BaseSupportUnderRoofWallCountSoluble = 1;
         public const int BaseSupportAboveBottomWallCountSoluble = 1;
         public const int BaseSupportBottomWallCountSoluble = 1;
+        public const int BaseSupportInterfaceWallCountOneNozzle = 0;  // support interface walls, support of the model's nozzle(s)
+        public const int BaseSupportInterfaceWallCountTwoNozzle = 1;  // soluble / optimal support of the second nozzle
 
         // Support density, first layer and nozzle swapping (support_*_swap_*: the support's lines alternate between the nozzles)
         public const float BaseSupportUnderRoofDensity = 50f;         // support_under_roof_density

@@ -6,10 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using TaskBuilder.model;
-using TaskBuilder.controller;
-using TaskBuilder.includes;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.states;
 using TaskBuilder.view.VelraNixCommon;
 
 namespace TaskBuilder.view.VelraNixSemiPro
@@ -150,8 +147,8 @@ namespace TaskBuilder.view.VelraNixSemiPro
             MeshSurface root = tree.Nodes[0].Tag as MeshSurface;
             object supEn = root.MeshesVelraNixOverrides["support_enable"].Value;
             int supportTypeIndex = (int)commonDict["support_type_selection"].Value;
-            supportTypeIndex = isMultiNozzleType == false && ((supportTypeIndex & ~((int)SupportType.LibreSupport) & ~((int)SupportType.PlatformTouchingSupport)) > (int)Utils.BaseSupportTypeSelection
-                ? (int)Utils.BaseSupportTypeSelection : supportTypeIndex);
+            supportTypeIndex = isMultiNozzleType == false && ((supportTypeIndex & ~((int)SupportType.User) & ~((int)SupportType.TreeFlag)) > (int)Utils.BaseSupportTypeSelection)
+                ? (int)Utils.BaseSupportTypeSelection : supportTypeIndex;
             supportTypeIndex = supportTypeIndex == 0 ? (int)Utils.BaseSupportTypeSelection : supportTypeIndex;
             if (supEn == null || (bool)supEn)
             {
@@ -162,11 +159,11 @@ namespace TaskBuilder.view.VelraNixSemiPro
                 LocalValueChanged?.Invoke(supportEnable.Tag, supportEnable.Checked);
                 supportEnable.CheckedChanged += supportEnable_CheckedChanged;
                 ChangeSupportEnableState();
-                if (supportTypeIndex == -1 || (supportTypeIndex & (int)SupportType.LibreSupport) == (int)SupportType.LibreSupport)
+                if (supportTypeIndex == -1 || (supportTypeIndex & (int)SupportType.User) == (int)SupportType.User)
                 {
                     if (supportTypeIndex == -1
-                        || supportTypeIndex == (int)SupportType.LibreSupport
-                        || supportTypeIndex == ((int)SupportType.LibreSupport | (int)SupportType.PlatformTouchingSupport))
+                        || supportTypeIndex == (int)SupportType.User
+                        || supportTypeIndex == ((int)SupportType.User | (int)SupportType.TreeFlag))
                     {
                         PresetsComboBoxItem item = supportTypeSelection.Items
                                        .OfType<PresetsComboBoxItem>()
@@ -179,7 +176,7 @@ namespace TaskBuilder.view.VelraNixSemiPro
                     }
                     else
                     {
-                        supportTypeIndex &= ~((int)SupportType.LibreSupport);
+                        supportTypeIndex &= ~((int)SupportType.User);
                         PresetsComboBoxItem item = supportTypeSelection.Items
                                         .OfType<PresetsComboBoxItem>()
                                         .Where(x => x.Value == supportTypeIndex)
