@@ -1,27 +1,16 @@
 #region Using Directives
 
 using LidorSystems.IntegralUI.Lists;
-using LidorSystems.IntegralUI.Containers;
 using LidorSystems.IntegralUI;
-using LidorSystems.IntegralUI.General;
-using LidorSystems.IntegralUI.Interfaces;
-using LidorSystems.IntegralUI.GlobalCaptions;
-using LidorSystems.IntegralUI.Properties;
-using LidorSystems.IntegralUI.Tooltips;
 using TaskBuilder.model;
-using TaskBuilder.utils;
-using TaskBuilder.view.printables;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using TaskBuilder.view.utils;
-using TaskBuilder.model.model;
 using Slicer.Engine.Types;
-using TaskBuilder.model.common;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.VelraNixCommon.Constraints.Types;
 
 #endregion
 

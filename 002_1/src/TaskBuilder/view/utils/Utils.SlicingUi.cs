@@ -85,6 +85,7 @@ namespace TaskBuilder.view.utils
         public const int BaseAdhesionType = 0;                        // AdhezionTypesList: skirt
         public const int BaseAdhesionExtruderNozzle = 0;              // adhesion_extruder_nr
         public const int BaseBrimLocation = 0;                        // BrimLocationsList: outside
+        public const bool BaseBrimOutsideOnly = true;                 // brim_outside_only (4x engine)
         public const float BaseSkirtGap = 3f;                         // skirt_gap
         public const float BaseRaftAirgap = 0.3f;                     // raft_airgap
         public const float BaseRaftZOverlap = 0.15f;                  // layer_0_z_overlap
@@ -96,6 +97,9 @@ namespace TaskBuilder.view.utils
         public const int BaseSlicingTolerance = 0;                    // SlicingToleranceList: middle
         public const int BaseMagicPrintOrder = 0;                     // PrintOrderList: support
         public const bool BaseAdaptiveLayerHeightEnabled = false;     // adaptive_layer_height_enabled
+        public const float BaseAdaptiveLayerHeightThreshold = 0.2f;   // adaptive_layer_height_threshold
+        public const bool BaseThinWallsOptimization = true;           // travel_compensate_overlapping_walls_enabled (4x engine)
+        public const int BaseFillGaps = 1;                            // FillPerimetersGapsList: everywhere (4x engine)
         public const bool BaseIroningEnable = false;                  // ironing_enabled
         public const int BaseIroningPattern = 1;                      // IroningPatternsList: zigzag
         public const bool BaseIroningOnlyHighestLayer = false;        // ironing_only_highest_layer
