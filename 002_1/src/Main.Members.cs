@@ -51,6 +51,9 @@ namespace TaskBuilder
         /// <summary>Print area of the printer chosen in the printer list</summary>
         public static PrinterSettings printerSettings;
 
+        /// <summary>Number format of the values the program writes for the slicing engine (decimal point)</summary>
+        public System.Globalization.NumberFormatInfo provider = new System.Globalization.NumberFormatInfo() { NumberDecimalSeparator = "." };
+
         /// <summary>The model list panel of the model mode</summary>
         public TaskBuilder.view.STLComposer stlComposer1;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.model;
-using TaskBuilder.drawable;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.Presets.DataContracts;
 using TaskBuilder.ViewResources;
@@ -278,7 +277,7 @@ namespace TaskBuilder.view.VelraNixCommon
             float layerHeight = (float)GlobalDictionary["layer_height"].Value;
             SettingsTypeEnum interfaceMode = (SettingsTypeEnum)(settingsType.SelectedItem as PresetsComboBoxItem).Value;
             EngineTypeEnum engineType = EngineTypeEnum.Gen_5x;
-            if (interfaceMode > SettingsTypeEnum.Draft)
+            if (interfaceMode > SettingsTypeEnum.Professional)
             {
                 interfaceMode = SettingsTypeEnum.Professional;
                 engineType = EngineTypeEnum.Gen_4x;

@@ -2,6 +2,7 @@ namespace TaskBuilder.view.VelraNixCommon
 {
     public enum SupportType : uint
     {
+        Advanced = 0x80000000,
         TreeFlag = 0x20000000,
         User = 0x40000000,
         BaseN1 = 0x00000001,

@@ -8,12 +8,8 @@ using GenericUndoRedo;
 using System.Globalization;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Json;
-using TaskBuilder.localization;
-using TaskBuilder.comm.SlicerEngine;
-using TaskBuilder.view.Neo;
 using LidorSystems.IntegralUI.Lists;
 using LidorSystems.IntegralUI.Lists.Style;
-using TaskBuilder.comm.SlicerEngine.Base;
 
 namespace TaskBuilder.view.VelraNixCommon
 {

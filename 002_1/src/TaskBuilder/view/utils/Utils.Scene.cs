@@ -60,13 +60,13 @@ namespace TaskBuilder.view.utils
         }
 
         /// <summary>A copy of the settings with copies of their values.</summary>
-        public static Dictionary<string, PresetsValueItem> Clone(Dictionary<string, PresetsValueItem> dict)
+        public static Dictionary<string, PresetsValueItem> Clone(this Dictionary<string, PresetsValueItem> dict)
         {
             return dict.ToDictionary(e => e.Key, e => (PresetsValueItem)e.Value.Clone());
         }
 
         /// <summary>The settings without the nozzle (colour) ones.</summary>
-        public static Dictionary<string, PresetsValueItem> RemoveColorInfo(Dictionary<string, PresetsValueItem> dict)
+        public static Dictionary<string, PresetsValueItem> RemoveColorInfo(this Dictionary<string, PresetsValueItem> dict)
         {
             return dict.Where(e => !IsColorKey(e.Key)).ToDictionary(e => e.Key, e => e.Value);
         }

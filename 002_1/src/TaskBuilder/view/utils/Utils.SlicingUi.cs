@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TaskBuilder.view.Presets.DataContracts;
+using TaskBuilder.view.VelraNixCommon;
+
 namespace TaskBuilder.view.utils
 {
     /// <summary>
@@ -103,5 +109,50 @@ namespace TaskBuilder.view.utils
         public const bool BaseIroningEnable = false;                  // ironing_enabled
         public const int BaseIroningPattern = 1;                      // IroningPatternsList: zigzag
         public const bool BaseIroningOnlyHighestLayer = false;        // ironing_only_highest_layer
+
+        /// <summary>Makes dest hold copies of the source's values (dest keeps its identity: the tabs hold it).</summary>
+        public static void CloneTo(this Dictionary<string, PresetsValueItem> source, Dictionary<string, PresetsValueItem> dest)
+        {
+            dest.Clear();
+            foreach (var pair in source)
+                dest.Add(pair.Key, (PresetsValueItem)pair.Value.Clone());
+        }
+
+        /// <summary>Copies the nozzles into dest, as many as dest has room for.</summary>
+        public static void CloneTo(this NozzleType[] source, NozzleType[] dest)
+        {
+            Array.Copy(source, dest, Math.Min(source.Length, dest.Length));
+        }
+
+        /// <summary>Makes each extruder's settings in dest hold copies of the source's.</summary>
+        public static void CloneTo(this Dictionary<int, Dictionary<string, PresetsValueItem>> source, Dictionary<int, Dictionary<string, PresetsValueItem>> dest)
+        {
+            foreach (var pair in source)
+            {
+                if (!dest.ContainsKey(pair.Key))
+                    dest.Add(pair.Key, new Dictionary<string, PresetsValueItem>());
+                pair.Value.CloneTo(dest[pair.Key]);
+            }
+        }
+
+        /// <summary>The different values several models have for one setting, e.g. "2, 3" (format for floats, as ToString(format)).</summary>
+        public static string StringFromSeveralFloats(Dictionary<string, PresetsValueItem> values, string format)
+        {
+            return string.Join(", ", values.Values.Select(v => v.ToString(format)).Distinct());
+        }
+
+        /// <summary>Support types that print with the soluble material of the second nozzle (the whole support or its interface).</summary>
+        public static bool IsSolubleSupportType(int supportType)
+        {
+            SupportType type = (SupportType)(uint)supportType & ~(SupportType.User | SupportType.TreeFlag | SupportType.Advanced);
+            return type == SupportType.Soluble || type == SupportType.Optimal;
+        }
+
+        /// <summary>The text in pieces of chunkSize characters (the last one shorter).</summary>
+        public static IEnumerable<string> SplitByChunks(string text, int chunkSize)
+        {
+            for (int i = 0; i < text.Length; i += chunkSize)
+                yield return text.Substring(i, Math.Min(chunkSize, text.Length - i));
+        }
     }
 }

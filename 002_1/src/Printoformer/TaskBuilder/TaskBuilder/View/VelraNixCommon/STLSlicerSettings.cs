@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using TaskBuilder.model;
 using TaskBuilder.Properties;
-using TaskBuilder.utils.pepscommands;
 using TaskBuilder.view.VelraNixBasic;
 using TaskBuilder.view.VelraNixPro;
 using TaskBuilder.view.VelraNixSemiPro;
@@ -51,7 +50,7 @@ namespace TaskBuilder.view.VelraNixCommon
 
             PresetType paramsSetType = InstanceSlicingParams.CurrentPresetType;
             Guid selectedPresetId = InstanceSlicingParams.BasePresets[paramsSetType].Id;
-            if (paramsSetType != PresetType.Custom)
+            if (paramsSetType != PresetType.None)
             {
                 int qualityIndex = InstanceSlicingParams.BasePresets[paramsSetType].QualityIndex;
                 int density = InstanceSlicingParams.BasePresets[paramsSetType].Density;
@@ -375,11 +374,11 @@ namespace TaskBuilder.view.VelraNixCommon
         public Preset UpdatePresetWithNewParams(Preset selectedPreset)
         {
             BasePreset baseSelectedPreset = null;
-            using (Microsoft.Win32.RegistryKey tmpKey = Main.main.polygonRootKey.CreateSubKey("tmp"))
+            using (Microsoft.Win32.RegistryKey tmpKey = Main.polygonRootKey.CreateSubKey("tmp"))
             {
                 baseSelectedPreset = BasePreset.LoadFromRegistry(tmpKey, selectedPreset.PresetType, printerType);
             }
-            Main.main.polygonRootKey.DeleteSubKeyTree("tmp");
+            Main.polygonRootKey.DeleteSubKeyTree("tmp");
             selectedPreset.Nozzles.CloneTo(baseSelectedPreset.Nozzles);
             foreach (var value in baseSelectedPreset.CommonPresetParams)
             {
