@@ -17,7 +17,7 @@ namespace TaskBuilder.model
             this.stl = stl;
             MeshIndex = meshIndex;
             LinkToGroup = meshIndex;
-            NozzleIndex = stl.NozzleIndex;
+            NozzleIndex = stl == null ? 0 : stl.NozzleIndex;   // no model: the "All models" row of the slicing panel
             MeshName = new MeshNamesValueItem();
             SubSurfaces = new Dictionary<int, MeshSurface>();
             Groups = new Dictionary<int, MeshSurface>();

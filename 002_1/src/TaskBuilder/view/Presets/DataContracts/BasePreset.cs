@@ -1,6 +1,8 @@
 using Microsoft.Win32;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using TaskBuilder.view.utils;
 using TaskBuilder.view.VelraNixCommon;
@@ -67,7 +69,11 @@ namespace TaskBuilder.view.Presets.DataContracts
             }
         }
 
-        /// <summary>A level's settings before the user changed anything: 0.4 nozzles, middle quality, the panel's first support and adhesion choices and the per-model defaults.</summary>
+        /// <summary>
+        /// A level's settings before the user changed anything: 0.4 nozzles, middle quality, the panel's first support and
+        /// adhesion choices, and every setting the level's tabs show or slicing reads with the default of the setting
+        /// definitions (data/presets/base_presets.json lists them per level: Global, Extruder, Local).
+        /// </summary>
         private static BasePreset CreateDefault(PresetType presetType, PrinterType printerType)
         {
             BasePreset preset = new BasePreset();
@@ -77,12 +83,30 @@ namespace TaskBuilder.view.Presets.DataContracts
             preset.CommonPresetParams.Add("support_type_selection", new PresetsValueItem(SlicingUtils.SupportTypeList[0].Value));
             if (presetType != PresetType.Basic)
                 preset.CommonPresetParams.Add("adhesion_type", new PresetsValueItem((object)SlicingUtils.AdhezionTypesList[0].PatternName));
+
+            JObject level = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(Main.polygonPath, "presets", "base_presets.json")))[presetType.ToString()];
+            foreach (JProperty setting in ((JObject)level["Global"]).Properties())
+                preset.GlobalPresetParams.Add(setting.Name, new PresetsValueItem(ToValue(setting.Value)));
+            // a one-nozzle preset leaves the second extruder empty (that is how presets tell one nozzle from two)
+            for (int extruder = 0; extruder < preset.Nozzles.Length; extruder++)
+                foreach (JProperty setting in ((JObject)level["Extruder"]).Properties())
+                    preset.ExtrudersPresetParams[extruder].Add(setting.Name, new PresetsValueItem(ToValue(setting.Value)));
+            foreach (JProperty setting in ((JObject)level["Local"]).Properties())
+                preset.LocalPresetParams.Add(setting.Name, new PresetsValueItem(ToValue(setting.Value)));
+
             Dictionary<string, object> perMesh = presetType == PresetType.Extended ? Utils.ExtendedPerMeshBaseParams
                 : presetType == PresetType.ProVelraNix4 ? Utils.ProPerMeshBaseParams_4x : Utils.ProPerMeshBaseParams;
             foreach (var param in perMesh)
-                preset.LocalPresetParams.Add(param.Key, new PresetsValueItem(param.Value));
+                if (!preset.LocalPresetParams.ContainsKey(param.Key))
+                    preset.LocalPresetParams.Add(param.Key, new PresetsValueItem(param.Value));
             preset.LocalPresetParams = Utils.RemoveColorInfo(preset.LocalPresetParams);
             return preset;
+        }
+
+        /// <summary>A JSON value as PresetsValueItem takes it (numbers, text, true/false; an array of ints as it is).</summary>
+        private static object ToValue(JToken token)
+        {
+            return token is JValue value ? value.Value : token;
         }
 
         private static void LoadParams(RegistryKey presetKey, string groupName, Dictionary<string, PresetsValueItem> values)
