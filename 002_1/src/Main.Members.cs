@@ -51,6 +51,12 @@ namespace TaskBuilder
         /// <summary>Print area of the printer chosen in the printer list</summary>
         public static PrinterSettings printerSettings;
 
+        /// <summary>The main window's left panel (the slicing panel's window is placed below its top)</summary>
+        public PanelWithDoubleBuffer left_panel;
+
+        /// <summary>Picture of the plate's models taken when slicing starts (it becomes the task's icon)</summary>
+        public System.Drawing.Bitmap ModelView;
+
         /// <summary>Number format of the values the program writes for the slicing engine (decimal point)</summary>
         public System.Globalization.NumberFormatInfo provider = new System.Globalization.NumberFormatInfo() { NumberDecimalSeparator = "." };
 
