@@ -79,7 +79,7 @@ namespace TaskBuilder.Tests.SlicingUi
             pro.QualityIndex = 2;
             pro.Nozzles = new[] { NozzleType.Nozzle30, NozzleType.Nozzle50 };
             pro.GlobalPresetParams["layer_height"] = new PresetsValueItem(0.1f);
-            pro.LocalPresetParams["wall_line_count"].Value = 5;
+            pro.LocalPresetParams["wall_line_count"].Value = 5f;
             InstanceSlicingParams.CurrentPresetType = PresetType.Pro;
             InstanceSlicingParams.Save(PrinterType.DesignerXPro);
 
@@ -93,7 +93,7 @@ namespace TaskBuilder.Tests.SlicingUi
             Assert.Equal(2, pro.QualityIndex);
             Assert.Equal(new[] { NozzleType.Nozzle30, NozzleType.Nozzle50 }, pro.Nozzles);
             Assert.Equal(0.1f, pro.GlobalPresetParams["layer_height"].Value);
-            Assert.Equal(5, pro.LocalPresetParams["wall_line_count"].Value);
+            Assert.Equal(5f, pro.LocalPresetParams["wall_line_count"].Value);
             Assert.Equal("skirt", pro.CommonPresetParams["adhesion_type"].Value);
         }
     }

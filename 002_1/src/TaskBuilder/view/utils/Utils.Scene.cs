@@ -12,9 +12,9 @@ namespace TaskBuilder.view.utils
         {
             { "infill_sparse_density", 20f },
             { "infill_sparse_thickness", 0.2f },
-            { "wall_line_count", 2 },
-            { "top_layers", 4 },
-            { "bottom_layers", 4 },
+            { "wall_line_count", 2f },
+            { "top_layers", 4f },
+            { "bottom_layers", 4f },
             { "support_enable", false },
             { "support_roof_enable", false },
             { "support_bottom_enable", false },
@@ -66,9 +66,9 @@ namespace TaskBuilder.view.utils
         {
             { "infill_sparse_density", 20f },
             { "infill_sparse_thickness", 0.2f },
-            { "wall_line_count", 2 },
-            { "top_layers", 4 },
-            { "bottom_layers", 4 },
+            { "wall_line_count", 2f },
+            { "top_layers", 4f },
+            { "bottom_layers", 4f },
             { "support_enable", false },
             { "alternate_extra_perimeter", false },
             { "fill_perimeter_gaps", "everywhere" },
@@ -120,9 +120,9 @@ namespace TaskBuilder.view.utils
         {
             { "infill_sparse_density", 20f },
             { "infill_sparse_thickness", 0.2f },
-            { "wall_line_count", 2 },
-            { "top_layers", 4 },
-            { "bottom_layers", 4 },
+            { "wall_line_count", 2f },
+            { "top_layers", 4f },
+            { "bottom_layers", 4f },
             { "support_enable", false },
             { "infill_extruder_nr", 0 },
             { "wall_0_extruder_nr", 0 },
@@ -147,6 +147,9 @@ namespace TaskBuilder.view.utils
             { "z_seam_corner", "z_seam_corner_inner" },
             { "z_seam_cross", "z_seam_cross_none" },
             { "z_seam_type", "back" },
+            { "infill_line_width", 0.4f },
+            { "surface_line_width", 0.4f },
+            { "wall_line_width", 0.4f },
         };
 
         /// <summary>A per-mesh setting that says which nozzle (colour) prints a part of the model.</summary>
