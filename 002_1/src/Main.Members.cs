@@ -66,6 +66,9 @@ namespace TaskBuilder
         /// <summary>The dialog that saves a task file</summary>
         public SaveFileDialog saveJobDialog;
 
+        /// <summary>The local task base ("queue"): task files waiting to be sent to printers. main.cs declares it too: keep one when main.cs joins.</summary>
+        public string tasksPath = Path.Combine(renveraPath, "Tasks");
+
         /// <summary>The task file shown in the editor (a sliced task lives in Temp until it is saved).
         /// main.cs declares it too: keep one when main.cs joins.</summary>
         public string gCode_filename = String.Empty;

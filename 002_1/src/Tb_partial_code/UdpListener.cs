@@ -21,7 +21,8 @@ namespace TaskBuilder.view.utils
         private int _timeOut;
         private Microsoft.Win32.RegistryKey _key;
 
-        private static readonly int UDPBroadcastPort = 49149;
+        private static readonly IPAddress UDPBroadcastAddress = IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["PrinterDiscoveryAddress"] ?? "255.255.255.255");
+        private static readonly int UDPBroadcastPort = int.Parse(System.Configuration.ConfigurationManager.AppSettings["PrinterDiscoveryPort"] ?? "49149");
         private static readonly int UDPBroadcastRetryCnt = 3;
 
         public UdpListener(IPEndPoint endpoint, RegistryKey key)
@@ -78,7 +79,7 @@ namespace TaskBuilder.view.utils
                 while ((!worker.CancellationPending) && (--RetryCnt >= 0))
                 {
                     byte[] autoDiscoverySignature = Encoding.ASCII.GetBytes("PICASO3D");
-                    UDPSearcher.Send(autoDiscoverySignature, autoDiscoverySignature.Length, new IPEndPoint(IPAddress.Broadcast, UDPBroadcastPort));
+                    UDPSearcher.Send(autoDiscoverySignature, autoDiscoverySignature.Length, new IPEndPoint(UDPBroadcastAddress, UDPBroadcastPort));
                     logger.Debug(String.Format("UDPSearcher.Send => Length={0}; Data={1}", autoDiscoverySignature.Length, BitConverter.ToString(autoDiscoverySignature)));
                     System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
                     while ((!worker.CancellationPending) && (_timeOut == 0 || sw.ElapsedMilliseconds < _timeOut))

@@ -1,5 +1,4 @@
 using TaskBuilder.model;
-using TaskBuilder.utils;
 
 namespace TaskBuilder.view.utils
 {

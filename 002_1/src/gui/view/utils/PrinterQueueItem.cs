@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Tftp.Net;
 using TaskBuilder.model;
-using TaskBuilder.utils;
 using TaskBuilder.Properties;
 using System.IO;
 using LidorSystems.IntegralUI.Lists;

@@ -1,0 +1,173 @@
+// Stand-in for a network 3D printer, as the program talks to one: it answers the discovery request ("PICASO3D" over
+// UDP) with a description of itself and takes task files written to it over TFTP (RFC 1350 with the blksize option
+// of RFC 2347/2348) into a folder. Listens on 127.0.0.1 only.
+// Usage: NetPrinter.exe <discovery port> <tftp port> <folder>
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace NetPrinter
+{
+    internal static class Program
+    {
+        const ushort OpWrq = 2, OpData = 3, OpAck = 4, OpOack = 6;
+
+        static string folder;
+
+        static int Main(string[] args)
+        {
+            if (args.Length != 3)
+            {
+                Console.Error.WriteLine("usage: NetPrinter.exe <discovery port> <tftp port> <folder>");
+                return 2;
+            }
+            folder = args[2];
+            Directory.CreateDirectory(folder);
+            UdpClient discovery = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[0])));
+            UdpClient tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[1])));
+            new Thread(() => Discovery(discovery)) { IsBackground = true }.Start();
+            new Thread(() => Tftp(tftp)) { IsBackground = true }.Start();
+            Console.WriteLine("LISTENING");
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+
+        // The answer to "PICASO3D": one record of protocol 1.1 (191 bytes, little-endian), a second-series printer
+        static byte[] Description()
+        {
+            byte[] r = new byte[191];
+            r[0] = 1;                       // device type (protocol major)
+            r[1] = 1;                       // protocol minor: year u16, week u8
+            r[2] = 12;                      // command: printer info
+            r[6] = 191;                     // record length
+            r[8] = 1;                       // hardware revision
+            r[9] = 12;                      // hardware version: 4 + model (DesignerX2)
+            r[10] = 2024 & 0xFF; r[11] = 2024 >> 8; r[12] = 20;   // firmware built 2024, week 20
+            Encoding.UTF8.GetBytes("Stand-in printer").CopyTo(r, 13);
+            Encoding.UTF8.GetBytes("SN-STANDIN-0001").CopyTo(r, 33);
+            new byte[] { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01 }.CopyTo(r, 83);
+            Encoding.UTF8.GetBytes("N1").CopyTo(r, 89); r[99] = 40; Encoding.UTF8.GetBytes("PLA").CopyTo(r, 100);
+            return r;
+        }
+
+        static void Discovery(UdpClient socket)
+        {
+            byte[] answer = Description();
+            while (true)
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] request = socket.Receive(ref from);
+                if (Encoding.ASCII.GetString(request) == "PICASO3D")
+                {
+                    socket.Send(answer, answer.Length, from);
+                    Console.WriteLine("DISCOVERY " + from);
+                }
+            }
+        }
+
+        static void Tftp(UdpClient socket)
+        {
+            while (true)
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] request = socket.Receive(ref from);
+                if (request.Length > 2 && Opcode(request) == OpWrq)
+                {
+                    IPEndPoint client = from;
+                    new Thread(() => Receive(request, client)) { IsBackground = true }.Start();
+                }
+            }
+        }
+
+        // One write request, on a socket of its own (the transfer id), into the folder under the requested name
+        static void Receive(byte[] request, IPEndPoint client)
+        {
+            List<string> fields = Fields(request, 2);
+            string name = Path.GetFileName(fields[0]);
+            int blockSize = 512;
+            for (int i = 2; i + 1 < fields.Count; i += 2)
+            {
+                if (fields[i].ToLowerInvariant() == "blksize")
+                    blockSize = Math.Min(int.Parse(fields[i + 1]), 65464);
+            }
+            using (UdpClient socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                socket.Client.ReceiveTimeout = 5000;
+                byte[] first = blockSize == 512 ? Ack(0) : Packet(OpOack, "blksize", blockSize.ToString());
+                socket.Send(first, first.Length, client);
+                string part = Path.Combine(folder, name + ".part");
+                using (FileStream file = File.Create(part))
+                {
+                    ushort expected = 1;
+                    while (true)
+                    {
+                        IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                        byte[] data;
+                        try
+                        {
+                            data = socket.Receive(ref from);
+                        }
+                        catch (SocketException)
+                        {
+                            Console.WriteLine("TIMEOUT " + name);
+                            return;
+                        }
+                        if (!from.Equals(client) || data.Length < 4 || Opcode(data) != OpData)
+                            continue;
+                        ushort block = (ushort)((data[2] << 8) | data[3]);
+                        if (block == expected)
+                        {
+                            file.Write(data, 4, data.Length - 4);
+                            expected = unchecked((ushort)(expected + 1));
+                        }
+                        byte[] ack = Ack(block);
+                        socket.Send(ack, ack.Length, client);
+                        if (block == unchecked((ushort)(expected - 1)) && data.Length - 4 < blockSize)
+                            break;
+                    }
+                }
+                string path = Path.Combine(folder, name);
+                File.Delete(path);
+                File.Move(part, path);
+                Console.WriteLine("RECEIVED " + name);
+            }
+        }
+
+        static ushort Opcode(byte[] p) => (ushort)((p[0] << 8) | p[1]);
+
+        static byte[] Ack(ushort block) => new byte[] { 0, (byte)OpAck, (byte)(block >> 8), (byte)block };
+
+        static byte[] Packet(ushort opcode, params string[] fields)
+        {
+            MemoryStream m = new MemoryStream();
+            m.WriteByte((byte)(opcode >> 8));
+            m.WriteByte((byte)opcode);
+            foreach (string f in fields)
+            {
+                byte[] b = Encoding.ASCII.GetBytes(f);
+                m.Write(b, 0, b.Length);
+                m.WriteByte(0);
+            }
+            return m.ToArray();
+        }
+
+        static List<string> Fields(byte[] p, int offset)
+        {
+            List<string> fields = new List<string>();
+            int start = offset;
+            for (int i = offset; i < p.Length; i++)
+            {
+                if (p[i] == 0)
+                {
+                    fields.Add(Encoding.ASCII.GetString(p, start, i - start));
+                    start = i + 1;
+                }
+            }
+            return fields;
+        }
+    }
+}
