@@ -69,6 +69,13 @@ namespace TaskBuilder
         /// <summary>The local task base ("queue"): task files waiting to be sent to printers. main.cs declares it too: keep one when main.cs joins.</summary>
         public string tasksPath = Path.Combine(renveraPath, "Tasks");
 
+        /// <summary>Closes the program and starts it again (a setting that needs a restart). Main.2.cs declares it too: keep one when Main.2.cs joins.</summary>
+        public void RestartApplication()
+        {
+            this.Close();
+            Application.Restart();
+        }
+
         /// <summary>The task file shown in the editor (a sliced task lives in Temp until it is saved).
         /// main.cs declares it too: keep one when main.cs joins.</summary>
         public string gCode_filename = String.Empty;
