@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -75,6 +76,12 @@ namespace TaskBuilder
             this.Close();
             Application.Restart();
         }
+
+        /// <summary>How long (ms) a printer search waits for answers after each discovery request (the value is not in the sources)</summary>
+        public static int LookingTimeout = 1000;
+
+        /// <summary>Number format of the figures shown (a point as the decimal separator). main.cs declares it too: keep one when main.cs joins.</summary>
+        public NumberFormatInfo provider = new NumberFormatInfo();
 
         /// <summary>The task file shown in the editor (a sliced task lives in Temp until it is saved).
         /// main.cs declares it too: keep one when main.cs joins.</summary>

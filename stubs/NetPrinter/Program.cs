@@ -1,7 +1,9 @@
 // Stand-in for a network 3D printer, as the program talks to one: it answers the discovery request ("PICASO3D" over
-// UDP) with a description of itself and takes task files written to it over TFTP (RFC 1350 with the blksize option
-// of RFC 2347/2348) into a folder. Listens on 127.0.0.1 only.
-// Usage: NetPrinter.exe <discovery port> <tftp port> <folder>
+// UDP) with a description of itself, takes task files written to it over TFTP (RFC 1350 with the blksize option
+// of RFC 2347/2348) into a folder, and answers the commands to rename it and to start/stop its locating signal (UDP:
+// u8 major, u8 minor, u16 command, u16 0, u16 length, data; the answer repeats the command, result u32 1 = OK).
+// Listens on 127.0.0.1 only.
+// Usage: NetPrinter.exe <discovery port> <tftp port> <command port> <folder>
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,20 +19,23 @@ namespace NetPrinter
         const ushort OpWrq = 2, OpData = 3, OpAck = 4, OpOack = 6;
 
         static string folder;
+        static string name = "Stand-in printer";
 
         static int Main(string[] args)
         {
-            if (args.Length != 3)
+            if (args.Length != 4)
             {
-                Console.Error.WriteLine("usage: NetPrinter.exe <discovery port> <tftp port> <folder>");
+                Console.Error.WriteLine("usage: NetPrinter.exe <discovery port> <tftp port> <command port> <folder>");
                 return 2;
             }
-            folder = args[2];
+            folder = args[3];
             Directory.CreateDirectory(folder);
             UdpClient discovery = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[0])));
             UdpClient tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[1])));
             new Thread(() => Discovery(discovery)) { IsBackground = true }.Start();
             new Thread(() => Tftp(tftp)) { IsBackground = true }.Start();
+            UdpClient commands = new UdpClient(new IPEndPoint(IPAddress.Loopback, int.Parse(args[2])));
+            new Thread(() => Commands(commands)) { IsBackground = true }.Start();
             Console.WriteLine("LISTENING");
             Thread.Sleep(Timeout.Infinite);
             return 0;
@@ -47,7 +52,7 @@ namespace NetPrinter
             r[8] = 1;                       // hardware revision
             r[9] = 12;                      // hardware version: 4 + model (DesignerX2)
             r[10] = 2024 & 0xFF; r[11] = 2024 >> 8; r[12] = 20;   // firmware built 2024, week 20
-            Encoding.UTF8.GetBytes("Stand-in printer").CopyTo(r, 13);
+            Encoding.UTF8.GetBytes(name).CopyTo(r, 13);
             Encoding.UTF8.GetBytes("SN-STANDIN-0001").CopyTo(r, 33);
             new byte[] { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01 }.CopyTo(r, 83);
             Encoding.UTF8.GetBytes("N1").CopyTo(r, 89); r[99] = 40; Encoding.UTF8.GetBytes("PLA").CopyTo(r, 100);
@@ -56,16 +61,49 @@ namespace NetPrinter
 
         static void Discovery(UdpClient socket)
         {
-            byte[] answer = Description();
             while (true)
             {
                 IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
                 byte[] request = socket.Receive(ref from);
                 if (Encoding.ASCII.GetString(request) == "PICASO3D")
                 {
+                    byte[] answer = Description();
                     socket.Send(answer, answer.Length, from);
                     Console.WriteLine("DISCOVERY " + from);
                 }
+            }
+        }
+
+        const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F;
+
+        static void Commands(UdpClient socket)
+        {
+            while (true)
+            {
+                IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                byte[] request = socket.Receive(ref from);
+                if (request.Length < 8)
+                    continue;
+                ushort cmd = BitConverter.ToUInt16(request, 2);
+                if (cmd == CmdRename && request.Length >= 28)
+                {
+                    name = Encoding.UTF8.GetString(request, 8, 20).TrimEnd('\0');
+                    Console.WriteLine("RENAMED " + name);
+                }
+                else if (cmd == CmdLocateOn || cmd == CmdLocateOff)
+                {
+                    Console.WriteLine(cmd == CmdLocateOn ? "LOCATE ON" : "LOCATE OFF");
+                }
+                else
+                {
+                    continue;               // other commands: not in the stand-in
+                }
+                byte[] answer = new byte[12];
+                answer[0] = 1;
+                BitConverter.GetBytes(cmd).CopyTo(answer, 2);
+                answer[6] = 12;
+                answer[8] = 1;                  // IPC_RES_OK
+                socket.Send(answer, answer.Length, from);
             }
         }
 

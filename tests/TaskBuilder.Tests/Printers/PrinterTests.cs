@@ -4,7 +4,6 @@ using System.Net;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
-using TaskBuilder.Tests.Accounts;
 using TaskBuilder.view.utils;
 using Xunit;
 
@@ -40,17 +39,15 @@ namespace TaskBuilder.Tests.Printers
         [Fact]
         public void DiscoveryFindsTheStandInPrinter()
         {
-            AppDomain domain = ProgramDomain.Create(printer.Folder + "-domain",
-                ("PrinterDiscoveryAddress", "127.0.0.1"), ("PrinterDiscoveryPort", printer.DiscoveryPort.ToString()));
+            AppDomain domain = printer.ProgramDomain();
             try
             {
                 Assert.Equal("127.0.0.1|02:00:00:00:00:01|Stand-in printer|SN-STANDIN-0001|DesignerX2|2024.20|40|PLA|True",
-                    ProgramDomain.Run<Discovery>(domain).Find());
+                    TaskBuilder.Tests.Accounts.ProgramDomain.Run<Discovery>(domain).Find());
             }
             finally
             {
                 AppDomain.Unload(domain);
-                Directory.Delete(printer.Folder + "-domain", true);
             }
         }
 

@@ -1,15 +1,25 @@
 using System;
+using System.Configuration;
 using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using Microsoft.Win32;
 
 namespace TaskBuilder.view.utils
 {
     /// <summary>
     /// A network printer as its answer to the discovery request (UdpListener) describes it: addresses, names, versions,
-    /// nozzles and the filament profiles loaded. Stored in the registry under NetPrintersList by its MAC.
+    /// nozzles and the filament profiles loaded. Stored in the registry under NetPrintersList by its MAC. Commands go
+    /// to the printer over UDP (port from the setting PrinterCommandPort): header u8 major, u8 minor, u16 command,
+    /// u16 0, u16 length (little-endian), then the data; the answer repeats the command, result u32 at 8.
     /// </summary>
-    public class Printer
+    public class Printer : IDisposable
     {
+        private static readonly int CommandPort = int.Parse(ConfigurationManager.AppSettings["PrinterCommandPort"] ?? "54321");
+        private const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F;
+        private const int CommandTimeout = 1000, CommandRetries = 3;
+
         private RegistryKey key;
         private byte protocolMajor;
         private byte protocolMinor;
@@ -57,6 +67,107 @@ namespace TaskBuilder.view.utils
 
         /// <summary>Firmware build: year.week, with the bootloader version when the printer gives one</summary>
         public string FirmwareVersion { get; private set; } = String.Empty;
+
+        /// <summary>The printer's tile in the printing mode (Main makes it for an enabled printer)</summary>
+        public PrinterNetControl PrinterGUI { get; set; }
+
+        /// <summary>The printer is blinking and beeping to be found (Search(true))</summary>
+        public bool Searching { get; private set; }
+
+        /// <summary>Starts or stops the printer's locating signal</summary>
+        public async Task<bool> Search(bool on)
+        {
+            bool ok = await Command(on ? CmdLocateOn : CmdLocateOff, new byte[0]);
+            if (ok)
+            {
+                Searching = on;
+            }
+            return ok;
+        }
+
+        /// <summary>Renames the printer (a 20-byte name field on the printer)</summary>
+        public Task<bool> ChangeName(string name)
+        {
+            byte[] data = new byte[Utils.PRINTER_NAME_SIZE];
+            Encoding enc = IsUTFNamesType ? Encoding.UTF8 : Encoding.GetEncoding(1251);
+            byte[] bytes = enc.GetBytes(Utils.GetPreparedItemName(name, IsUTFNamesType, StringNameTypes.PrinterName));
+            Buffer.BlockCopy(bytes, 0, data, 0, bytes.Length);
+            return Command(CmdRename, data);
+        }
+
+        private async Task<bool> Command(ushort cmd, byte[] data)
+        {
+            byte[] packet = new byte[8 + data.Length];
+            packet[0] = 1;
+            BitConverter.GetBytes(cmd).CopyTo(packet, 2);
+            BitConverter.GetBytes((ushort)packet.Length).CopyTo(packet, 6);
+            data.CopyTo(packet, 8);
+            using (UdpClient client = new UdpClient(IP.AddressFamily))
+            {
+                for (int attempt = 0; attempt < CommandRetries; attempt++)
+                {
+                    await client.SendAsync(packet, packet.Length, new IPEndPoint(IP, CommandPort));
+                    Task<UdpReceiveResult> receive = client.ReceiveAsync();
+                    if (await Task.WhenAny(receive, Task.Delay(CommandTimeout)) == receive)
+                    {
+                        byte[] answer = receive.Result.Buffer;
+                        return answer.Length >= 12 && BitConverter.ToUInt16(answer, 2) == cmd && BitConverter.ToUInt32(answer, 8) == (uint)IPCResult.IPC_RES_OK;
+                    }
+                }
+            }
+            return false;
+        }
+
+        /// <summary>Writes the printer under its MAC below the NetPrintersList key; order is its place among the tiles (-1: none)</summary>
+        public void SaveParams(int order)
+        {
+            using (RegistryKey k = key.CreateSubKey(MAC))
+            {
+                if (order >= 0)
+                {
+                    k.SetValue("Order", order);
+                }
+                k.SetValue("IP", IP.ToString());
+                k.SetValue("Name", Name);
+                k.SetValue("Serial", Serial);
+                k.SetValue("Enabled", Enabled ? 1 : 0);
+                k.SetValue("Protocol", new byte[] { protocolMajor, protocolMinor });
+                k.SetValue("Hardware", new byte[] { hardwareVersion, hardwareRevision });
+                k.SetValue("Firmware", FirmwareVersion);
+                k.SetValue("Nozzle1Name", Nozzle1Name);
+                k.SetValue("Nozzle1Type", (int)Nozzle1Type);
+                k.SetValue("Profile1Name", Profile1Name);
+                k.SetValue("Nozzle2Name", Nozzle2Name);
+                k.SetValue("Nozzle2Type", (int)Nozzle2Type);
+                k.SetValue("Profile2Name", Profile2Name);
+            }
+        }
+
+        /// <summary>Takes what a new discovery answer tells about the printer (its tile and the Enabled choice stay)</summary>
+        public void CopyFrom(Printer printer)
+        {
+            IP = printer.IP;
+            Name = printer.Name;
+            Serial = printer.Serial;
+            Activated = printer.Activated;
+            protocolMajor = printer.protocolMajor;
+            protocolMinor = printer.protocolMinor;
+            hardwareVersion = printer.hardwareVersion;
+            hardwareRevision = printer.hardwareRevision;
+            FirmwareVersion = printer.FirmwareVersion;
+            Nozzle1Name = printer.Nozzle1Name;
+            Nozzle1Type = printer.Nozzle1Type;
+            Profile1Name = printer.Profile1Name;
+            Nozzle2Name = printer.Nozzle2Name;
+            Nozzle2Type = printer.Nozzle2Type;
+            Profile2Name = printer.Profile2Name;
+        }
+
+        public void Dispose()
+        {
+            PrinterGUI = null;
+            key = null;
+        }
 
         public void SetProtocolVersion(byte major, byte minor)
         {
