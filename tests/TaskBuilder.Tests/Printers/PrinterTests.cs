@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Threading;
 using System.Windows.Forms;
@@ -29,6 +30,7 @@ namespace TaskBuilder.Tests.Printers
                 var done = new ManualResetEvent(false);
                 var listener = new UdpListener(new IPEndPoint(IPAddress.Loopback, 0), null);
                 listener.PrinterFound += (s, p) => { found = found ?? p; done.Set(); };
+                listener.Completed += (s, e) => done.Set();
                 listener.StartListen(1000);
                 done.WaitOne(10000);
                 listener.StopListen();
@@ -48,6 +50,35 @@ namespace TaskBuilder.Tests.Printers
             finally
             {
                 AppDomain.Unload(domain);
+            }
+        }
+
+        [Fact]
+        public void DiscoveryIgnoresAnAnswerOfAnotherDeviceType()
+        {
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                var answering = new Thread(() =>
+                {
+                    var from = new IPEndPoint(IPAddress.Any, 0);
+                    device.Receive(ref from);
+                    byte[] answer = new byte[191];
+                    answer[0] = 3;  // not a printer (1 or 2); otherwise a well-formed description
+                    answer[1] = 1; answer[2] = 12; answer[6] = 191; answer[9] = 12;
+                    device.Send(answer, answer.Length, from);
+                }) { IsBackground = true };
+                answering.Start();
+                AppDomain domain = TaskBuilder.Tests.Accounts.ProgramDomain.Create(Path.Combine(printer.Folder, "domain-other"),
+                    ("PrinterDiscoveryAddress", "127.0.0.1"), ("PrinterDiscoveryPort", ((IPEndPoint)device.Client.LocalEndPoint).Port.ToString()));
+                try
+                {
+                    Assert.Null(TaskBuilder.Tests.Accounts.ProgramDomain.Run<Discovery>(domain).Find());
+                    Assert.False(answering.IsAlive);
+                }
+                finally
+                {
+                    AppDomain.Unload(domain);
+                }
             }
         }
 
@@ -88,6 +119,24 @@ namespace TaskBuilder.Tests.Printers
             {
                 Assert.Equal(PQIStateType.pqiTFTPUploadFinished, item.TaskState);
                 Assert.Equal(task, File.ReadAllBytes(Path.Combine(printer.Folder, guid.ToString() + ".plgx")));
+            }
+        }
+
+        [Fact]
+        public void TaskFileMissingFromTheTaskBaseIsAnErrorWithoutUpload()
+        {
+            Main.main = (Main)FormatterServices.GetUninitializedObject(typeof(Main));
+            Main.main.tasksPath = Path.Combine(printer.Folder, "no-tasks");
+            Guid guid = Guid.NewGuid();
+            using (var item = new PrinterQueueItem(new Control(), IPAddress.Loopback, printer.TftpPort, new TasksQueueItem
+            {
+                TaskName = "gone", FileName = "gone.plgx", Guid = guid, Qty = 1, TaskState = PQIStateType.pqiTFTPQueueWaiting,
+            }))
+            {
+                item.SendFile();
+                Main.main = null;
+                Assert.Equal(PQIStateType.pqiTFTPErrorState, item.TaskState);
+                Assert.False(File.Exists(Path.Combine(printer.Folder, guid + ".plgx")));
             }
         }
 
