@@ -104,10 +104,11 @@ namespace TaskBuilder.view.utils
             data.CopyTo(packet, 8);
             using (UdpClient client = new UdpClient(IP.AddressFamily))
             {
+                Task<UdpReceiveResult> receive = null;
                 for (int attempt = 0; attempt < CommandRetries; attempt++)
                 {
                     await client.SendAsync(packet, packet.Length, new IPEndPoint(IP, CommandPort));
-                    Task<UdpReceiveResult> receive = client.ReceiveAsync();
+                    receive = receive ?? client.ReceiveAsync();
                     if (await Task.WhenAny(receive, Task.Delay(CommandTimeout)) == receive)
                     {
                         byte[] answer = receive.Result.Buffer;
