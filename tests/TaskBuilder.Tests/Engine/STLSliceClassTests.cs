@@ -10,6 +10,7 @@ using Slicer.Engine.Gen_5;
 using Slicer.Engine.StlFormat;
 using Slicer.Engine.Types;
 using TaskBuilder.view;
+using TaskBuilder.view.Presets;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.utils;
 using TaskBuilder.view.VelraNixCommon;
@@ -34,7 +35,11 @@ namespace TaskBuilder.Tests.Engine
             Main.main = new Main();
             Main.main.navigationPanel = new NavigationPanel();
             Main.main.stlComposer1 = new STLComposer();
-            Main.main.editor = new GCodeEditor();
+            Main.main.threedview = new ThreeDControl();
+            Main.main.jobPreview = new ThreeDView(false);
+            Main.main.jobPreview.models.AddLast(Main.main.jobVisual);
+            Main.main.filament_list = new FilamentList(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+            Main.main.editor = new GCodeEditor(Main.polygonRootKey, new PresetsStorage());
             Main.main.saveJobDialog = new SaveFileDialog();
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the slicing reports through Main.main.Invoke
             GlobalSlicingManager.SetInstance(new STLSliceClass());

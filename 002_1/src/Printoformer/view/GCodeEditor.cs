@@ -1,15 +1,10 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Management.Instrumentation;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI;
-using TaskBuilder.data;
-using TaskBuilder.Data;
-using TaskBuilder.Database;
 using TaskBuilder.model;
 using TaskBuilder.Properties;
 using TaskBuilder.view;

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.view.utils;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.boundbox3d;
 using System.Linq;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.Presets.DataContracts;
@@ -179,10 +178,10 @@ namespace TaskBuilder.view
             long totalTime = 0;
             long timingTimeWOWipe = 0;
 
-            if (estimate != null && estimate.ContainsKey(Slicer.Engine.TimeEstimate.Types.PrintMode.Normal))
+            if (estimate != null && estimate.ContainsKey(Slicer.Engine.TimeEstimate.Types.PrintMode.SingleMaterial))
             {
-                totalTime = (long)estimate[Slicer.Engine.TimeEstimate.Types.PrintMode.Normal].Durations.Sum(x => x.Value);
-                timingTimeWOWipe = estimate[Slicer.Engine.TimeEstimate.Types.PrintMode.Normal].Switches.Sum(x => (long)x.Value);
+                totalTime = (long)estimate[Slicer.Engine.TimeEstimate.Types.PrintMode.SingleMaterial].Durations.Sum(x => x.Value);
+                timingTimeWOWipe = estimate[Slicer.Engine.TimeEstimate.Types.PrintMode.SingleMaterial].Switches.Sum(x => (long)x.Value);
                 totalTime += (long)((timingTimeWOWipe * 0.775) + 0.5);
             }
 

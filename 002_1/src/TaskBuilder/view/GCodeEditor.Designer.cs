@@ -5,11 +5,7 @@ namespace TaskBuilder.view
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Geometry;
-	using System.Media;
 	using TaskBuilder.view.utils;
-	using g3;
-	using TaskBuilder.gcode;
 	
 	
 	

@@ -1,4 +1,3 @@
-using GCode;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,6 @@ using System.Windows.Forms;
 using TaskBuilder.view.Presets.DataContracts;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
-using TaskTime;
 
 namespace TaskBuilder.view
 {
@@ -14,6 +12,7 @@ namespace TaskBuilder.view
     {
         private void proTaskParamsDecode(TreeNode root)
         {
+            TaskParamsClass TaskParams = TaskTime.TaskParams;
             TreeNode resolutionNode = root.Nodes.Add(Trans.T("L_VELRANIX_RESOLUTION"));
             resolutionNode.Nodes.Add(String.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_RESOLUTION_LAYER_HEIGHT"),
                 Utils.MyTryGetValue(TaskParams.Global, "layer_height").ToString("F2"),

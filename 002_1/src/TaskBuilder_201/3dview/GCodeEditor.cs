@@ -1,5 +1,3 @@
-using OpenTK;
-using OpenTK.Graphics.OpenGL;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -443,12 +441,12 @@ namespace TaskBuilder.view
         private Preset UpdatePresetWithNewParams(Preset preset, TaskParamsClass tpc)
         {
             BasePreset res = null;
-            using (Microsoft.Win32.RegistryKey keyDest = Main.main.polygonRootKey.CreateSubKey("tmp"))
+            using (Microsoft.Win32.RegistryKey keyDest = Main.polygonRootKey.CreateSubKey("tmp"))
             {
                 res = BasePreset.LoadFromRegistry(keyDest, preset.PresetType, tpc.PrinterType);
             }
 
-            Main.main.polygonRootKey.DeleteSubKeyTree("tmp");
+            Main.polygonRootKey.DeleteSubKeyTree("tmp");
 
             Utils.CloneTo(preset.Nozzles, res.Nozzles);
             foreach (var kvp in res.CommonPresetParams)

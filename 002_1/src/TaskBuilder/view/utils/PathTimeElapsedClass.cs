@@ -14,6 +14,8 @@ namespace TaskBuilder.view.utils
 
         public float[] TaskTime = { -1, -1, -1, -1 };
         public float[] FilamentLength = new float[2];
+        /// <summary>Filament volume per nozzle when the task gives it (0: from the length)</summary>
+        public float[] FilamentVolume = new float[2];
 
         public float JumpPath;
         public float PillarPath;

@@ -1,8 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using TaskBuilder.model;
+
 namespace TaskBuilder.view.utils
 {
     /// <summary>
-    /// Reads a task file into the G-code editor on its own thread. Only what the files in the build use is here:
-    /// whether a file is being read now (the reading itself, ctor and ThreadProc, comes with the editor's pieces).
+    /// Reads a task file into the G-code editor on its own thread: the service header (;LINES_COUNT_SERVICE=, task id,
+    /// print times, filament lengths, pauses, recommended speed), the preview image and parameter blocks of the new
+    /// format, then the G-code lines with their layer (";LAYER:n" starts layer n + 1). The result goes to the callback
+    /// on the main window's thread.
     /// </summary>
     public class SetContentThread
     {
@@ -12,6 +19,153 @@ namespace TaskBuilder.view.utils
         public static bool IsBusy
         {
             get { return isBusy; }
+        }
+
+        private readonly string fileName;
+        private readonly SetContentThreadCallback callback;
+        private readonly SetProgressInfoDelegate progress;
+        private readonly Guid taskGuid;
+
+        /// <param name="guid">Id a task without one gets (a freshly sliced task); Guid.Empty keeps the file's</param>
+        public SetContentThread(string file, SetContentThreadCallback callback, SetProgressInfoDelegate progress, Guid guid)
+        {
+            fileName = file;
+            this.callback = callback;
+            this.progress = progress;
+            taskGuid = guid;
+            isBusy = true;
+        }
+
+        public void ThreadProc()
+        {
+            var lines = new List<GCodeShort>();
+            var pauses = new List<uint>();
+            var pathTime = new PathTimeElapsedClass();
+            var taskParams = new RecTaskParams() { Guid = taskGuid };
+            LoadGCodeStatus status = LoadGCodeStatus.isOk;
+            try
+            {
+                string[] fileLines = File.ReadAllLines(fileName, GCodeCompressed.enc);
+                int i = 0;
+                int layer = 0;
+                int lastPercent = -1;
+                while (i < fileLines.Length)
+                {
+                    string line = fileLines[i++];
+                    if (line.StartsWith(";LINES_COUNT_SERVICE="))
+                    {
+                        int count = ReadCount(line);
+                        for (int n = 0; n < count && i < fileLines.Length; n++)
+                            ReadServiceLine(fileLines[i++], pathTime, taskParams, pauses);
+                    }
+                    else if (line.StartsWith(";LINES_COUNT_IMAGE="))
+                    {
+                        taskParams.NewParamsType = true;
+                        i += ReadCount(line);
+                    }
+                    else if (line.StartsWith(";LINES_COUNT_PARAMS="))
+                    {
+                        int count = ReadCount(line);
+                        for (int n = 0; n < count && i < fileLines.Length; n++)
+                            ReadParamsLine(fileLines[i++], pathTime.TaskParams);
+                    }
+                    else
+                    {
+                        if (line.StartsWith(";LAYER:"))
+                            layer++;
+                        lines.Add(new GCodeShort() { text = GCodeCompressed.enc.GetBytes(line), layer = layer });
+                    }
+                    int percent = (int)(100L * i / fileLines.Length);
+                    if (percent != lastPercent)
+                    {
+                        lastPercent = percent;
+                        progress?.Invoke(NavigationMode.nmTask, percent, ProgressID.PLG_FILE_READ, null);
+                    }
+                }
+                if (lines.Count == 0)
+                    status |= LoadGCodeStatus.isEmpty;
+            }
+            catch (OutOfMemoryException)
+            {
+                lines.Clear();
+                status = LoadGCodeStatus.isOutOfMemory;
+            }
+            catch (IOException)
+            {
+                status = LoadGCodeStatus.isFileBlocked;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                status = LoadGCodeStatus.isFileBlocked;
+            }
+            pauses.Sort();
+            bool isKiss = Path.GetExtension(fileName).ToLower() == ".plgx";
+            Action done = () =>
+            {
+                isBusy = false;
+                callback(lines, pauses, pathTime, taskParams, status, isKiss);
+            };
+            if (Main.main != null && Main.main.IsHandleCreated)
+                Main.main.Invoke(done);
+            else
+                done();
+        }
+
+        private static int ReadCount(string line)
+        {
+            int.TryParse(line.Substring(line.IndexOf('=') + 1), out int count);
+            return count;
+        }
+
+        /// <summary>A header line: ";TID: id", ";TASK_TIME_x_i=", ";FIL_LENGTH_x_n=", ";PAUSE_x_LAYER=", ";picasoPrintSpeed="</summary>
+        private static void ReadServiceLine(string line, PathTimeElapsedClass pathTime, RecTaskParams taskParams, List<uint> pauses)
+        {
+            string value = line.Substring(line.IndexOf(line.StartsWith(";TID:") ? ':' : '=') + 1).Trim();
+            if (line.StartsWith(";TID:"))
+            {
+                if (Guid.TryParse(value, out Guid id))
+                    taskParams.Guid = id;
+            }
+            else if (line.StartsWith(";TASK_TIME_"))
+            {
+                int index = line[line.IndexOf('=') - 1] - '0';
+                if (index >= 0 && index < pathTime.TaskTime.Length && float.TryParse(value, out float time))
+                    pathTime.TaskTime[index] = time;
+            }
+            else if (line.StartsWith(";FIL_LENGTH_"))
+            {
+                int index = line[line.IndexOf('=') - 1] - '0';
+                if (index >= 0 && index < pathTime.FilamentLength.Length && float.TryParse(value, out float length))
+                    pathTime.FilamentLength[index] = length;
+            }
+            else if (line.StartsWith(";PAUSE_") && line.Contains("_LAYER="))
+            {
+                if (uint.TryParse(value, out uint pauseLayer) && !pauses.Contains(pauseLayer))
+                    pauses.Add(pauseLayer);
+            }
+            else if (line.StartsWith(";picasoPrintSpeed="))
+            {
+                taskParams.UseRecParams = true;
+                int.TryParse(value, out taskParams.RecSpeed);
+            }
+        }
+
+        /// <summary>A parameter line of the slicing (";x_USER_TYPE=", ";x_BUILD=", ";x_SOPLO1_TYPE=" ... as the slicer writes them)</summary>
+        private static void ReadParamsLine(string line, TaskParamsClass taskParams)
+        {
+            int eq = line.IndexOf('=');
+            if (!line.StartsWith(";") || eq < 0)
+                return;
+            string key = line.Substring(0, eq);
+            int.TryParse(line.Substring(eq + 1).Trim(), out int value);
+            if (key.EndsWith("_USER_TYPE"))
+                taskParams.TaskType = value;
+            else if (key.EndsWith("_BUILD"))
+                taskParams.PolygonBuild = value;
+            else if (key.EndsWith("1_TYPE"))
+                taskParams.SoplosType[0] = value;
+            else if (key.EndsWith("2_TYPE"))
+                taskParams.SoplosType[1] = value;
         }
     }
 }

@@ -1,11 +1,5 @@
-using OpenTK;
-using Slicer.Engine;
 using System;
 using System.Windows.Forms;
-using Slicer.Engine.Configs;
-using TaskBuilder.BL;
-using TaskBuilder.DataHooks;
-using LidorSystems.IntegralUI;
 using TaskBuilder.view.utils;
 
 namespace TaskBuilder.view {

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
+using TaskBuilder.view.utils;
+
+namespace TaskBuilder.view
+{
+    /// <summary>
+    /// The local task base ("queue") of the Net mode: the task files in Main.tasksPath as a tree, one node per task
+    /// (its Tag a FileQueueNodeParams); print lists and folders hold task nodes.
+    /// </summary>
+    public class NetControlPolygonTasks : UserControl
+    {
+        public TreeListView treeNetTaskQueue;
+
+        /// <summary>The user asks to edit a filament profile of a task.</summary>
+        public event EventHandler<Filament> ProfilesEditButtonClick;
+
+        public NetControlPolygonTasks()
+        {
+            treeNetTaskQueue = new TreeListView();
+            treeNetTaskQueue.Dock = DockStyle.Fill;
+            treeNetTaskQueue.SelectionMode = SelectionMode.MultiExtended;
+            Controls.Add(treeNetTaskQueue);
+        }
+
+        /// <summary>The tree shows task names only: nothing to translate.</summary>
+        public void translate()
+        {
+        }
+
+        public void SelectAll()
+        {
+            foreach (TreeListViewNode node in treeNetTaskQueue.Nodes)
+                node.Selected = true;
+        }
+
+        /// <summary>Removes the selected tasks from the base, deleting their files; false when none was selected.</summary>
+        public bool RemoveTasks()
+        {
+            var selected = treeNetTaskQueue.SelectedNodes.ToList();
+            if (selected.Count == 0)
+                return false;
+            treeNetTaskQueue.SuspendUpdate();
+            foreach (TreeListViewNode node in selected)
+            {
+                if (node.Tag is FileQueueNodeParams fqnp && fqnp.NodeType == FileQueueNodeType.TaskFileNode)
+                {
+                    string file = Path.Combine(Main.main.tasksPath, fqnp.FileName);
+                    if (File.Exists(file))
+                        File.Delete(file);
+                }
+                if (node.Parent != null)
+                    node.Parent.Nodes.Remove(node);
+                else
+                    treeNetTaskQueue.Nodes.Remove(node);
+            }
+            treeNetTaskQueue.ResumeUpdate();
+            return true;
+        }
+
+        /// <summary>The tree shows no filament names: nothing to refresh when the filament list changes.</summary>
+        public void RefreshFilamentLists()
+        {
+        }
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using TaskBuilder.view;
+using TaskBuilder.view.AccountManagement.Common;
+using TaskBuilder.view.Presets;
+using TaskBuilder.view.utils;
+using Xunit;
+
+namespace TaskBuilder.Tests.Editor
+{
+    // The G-code editor as the main window uses it (task mode): a task file opened through Main.LoadGCodeOrSTL
+    // (SetContentThread -> ResultCallback -> editor.SetLines), a pause set at the shown layer, the task saved as .eptf
+    // through FileWriteAsyncClass as Main.saveButton_Click does. Runs under xvfb-run.
+    public class GCodeEditorTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));
+        private readonly Guid taskId = Guid.NewGuid();
+
+        public GCodeEditorTests()
+        {
+            Directory.CreateDirectory(dir);
+            new Trans(Path.Combine(Main.polygonPath, "translations"));
+            if (GlobalAccountManager.Instance == null)
+                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty) { ShowInfoMessages = false });
+            Main.polygonRootKey = Registry.CurrentUser.CreateSubKey(Main.RootKeyName + "EditorTests");
+            Main.printerSettings = new PrinterSettings();
+            Main.gcodeSettings = new PrinterSettings();
+            Main.main = new Main();
+            Main.main.navigationPanel = new NavigationPanel();
+            Main.main.saveJobDialog = new SaveFileDialog();
+            Main.main.threedview = new ThreeDControl();
+            Main.main.jobPreview = new ThreeDView(false);
+            Main.main.jobPreview.models.AddLast(Main.main.jobVisual);
+            Main.main.filament_list = new FilamentList(Path.Combine(dir, "materials"));
+            Main.main.editor = new GCodeEditor(Main.polygonRootKey, new PresetsStorage(dir));
+            Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the reading thread hands its result over through Invoke
+        }
+
+        public void Dispose()
+        {
+            Main.main.Dispose();
+            Main.main = null;
+            Directory.Delete(dir, true);
+        }
+
+        // A task as the slicer leaves it: service header, image and parameter blocks, three layers
+        private string WriteTask()
+        {
+            string file = Path.Combine(dir, "cube.eptf");
+            File.WriteAllLines(file, new[]
+            {
+                ";LINES_COUNT_SERVICE=3", ";TID: " + taskId, ";TASK_TIME_PRINTOFORMER_0=75", ";FIL_LENGTH_PRINTOFORMER_0=345",
+                ";LINES_COUNT_IMAGE=1", "; image",
+                ";LINES_COUNT_PARAMS=1", ";PRINTOFORMER_USER_TYPE=0",
+                "G28", ";LAYER:0", "G1 Z0.3 F1200", "G1 X10 Y10 E1", ";LAYER:1", "G1 Z0.55", "G1 X20 Y10 E2", ";LAYER:2", "G1 Z0.8", "G1 X20 Y20 E3"
+            });
+            return file;
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        private void Open()
+        {
+            Main.main.LoadGCodeOrSTL(WriteTask());
+            WaitFor(() => !SetContentThread.IsBusy && Main.main.editor.getContentArray().Count > 0);
+        }
+
+        [Fact]
+        public void OpenedTaskFileGoesIntoTheEditorWithLayersAndParams()
+        {
+            Open();
+            GCodeEditor editor = Main.main.editor;
+
+            Assert.Equal(TaskBuilderMode.pmGCode, Main.main.Mode);
+            Assert.Equal("cube.eptf", Main.main.TaskName);
+            Assert.Equal(10, editor.getContentArray().Count);                 // the G-code lines, without the header blocks
+            Assert.Equal(3, editor.getContentArray().Last().layer);
+            Assert.Equal(taskId, editor.TaskParams.Guid);
+            Assert.True(editor.TaskParams.NewParamsType);
+            Assert.Equal(345, editor.TaskTime.FilamentLength[0]);
+            TreeNode root = editor.ParamsTree.Nodes[0];
+            Assert.EndsWith("cube.eptf", root.Text);
+            Assert.True(root.Nodes.Count > 0);
+        }
+
+        [Fact]
+        public void PauseIsSetAtTheShownLayerOnce()
+        {
+            Open();
+            GCodeEditor editor = Main.main.editor;
+            editor.MaxLayer = 3;
+            editor.ShowMaxLayer = 2;
+
+            editor.setPauseButton.PerformClick();
+
+            Assert.Equal(new uint[] { 2 }, Main.main.pauseList);
+            Assert.NotEqual(taskId, editor.TaskParams.Guid);                  // a changed task gets a new id
+        }
+
+        [Fact]
+        public void TaskIsSavedAsEptfWithItsHeader()
+        {
+            Open();
+            Main.main.pauseList.Add(2);
+            string target = Path.Combine(dir, "saved.eptf");
+            int last = 0;
+            var fw = new FileWriteAsyncClass(target, Main.main.gCode_filename, false, Main.main.editor.TaskTime, Main.main.editor.TaskParams, Main.main.pauseList, false, null);
+            fw.FileSaveAsyncProgress += (s, e) => last = e;
+            fw.StartFileWriteAsync();
+            WaitFor(() => last == 65535);
+
+            string[] lines = File.ReadAllLines(target);
+            Assert.StartsWith(";LINES_COUNT_SERVICE=", lines[0]);
+            Assert.Contains(";TID: " + taskId, lines);
+            Assert.Contains(";TASK_TIME_PRINTOFORMER_0=75", lines);
+            Assert.Contains(";FIL_LENGTH_PRINTOFORMER_0=345", lines);
+            Assert.Contains(";PAUSE_PRINTOFORMER_LAYER=2", lines);
+            Assert.Contains("G1 X20 Y20 E3", lines);
+        }
+    }
+}
