@@ -108,15 +108,69 @@ namespace TaskBuilder
         }
 
         /// <summary>
-        /// Opens a sliced task in the task mode (as MainForm.cs has it; keep one when MainForm.cs joins). Reading the
-        /// file into the editor (SetContentThread, LoadResultCallback) waits for the G-code editor's pieces.
+        /// Opens a sliced task in the task mode and reads it into the editor (as MainForm.cs has it, less its message for a
+        /// missing file, GCodeNotFound; keep one when MainForm.cs joins).
         /// </summary>
         public void LoadGCodeInThread(String file, TaskBuilder.view.VelraNixCommon.SliceEventArgs slicingParams)
         {
             if (File.Exists(file))
             {
                 lastSlicingParams = slicingParams;
+
                 Mode = TaskBuilderMode.pmGCode;
+
+                navigationPanel.SetInfoLabelText(NavigationMode.nmTask, Trans.T("INFO_FILE_LOADING"), ProgressID.PLG_FILE_READ);
+                navigationPanel.SetInfoProgress(NavigationMode.nmTask, 0, ProgressID.PLG_FILE_READ);
+
+                SetContentThread sct = new SetContentThread(file, LoadResultCallback, navigationPanel.SetInfoProgress, Guid.NewGuid());
+
+                var result = new System.Threading.Thread(sct.ThreadProc);
+
+                result.Start();
+            }
+        }
+
+        /// <summary>A sliced task is read: it goes into the editor, unsaved (as MainForm.cs has it, less its log lines, the
+        /// Designer's show-task button and the offer to slice again after empty layers; keep one when MainForm.cs joins)</summary>
+        public void LoadResultCallback(List<GCodeShort> lines, List<uint> pList, PathTimeElapsedClass pathTime, RecTaskParams taskParams, LoadGCodeStatus Warning, bool isKiss)
+        {
+            if (Warning == LoadGCodeStatus.isOk || (Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers || (Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
+            {
+                pauseList = new List<uint>(pList);
+
+                editor.TaskTime = pathTime;
+                editor.TaskParams = taskParams;
+                editor.SetLines(lines, Warning == LoadGCodeStatus.isOk);
+
+                editor.ShowMode = 0;
+                if (isKiss) editor.ShowMaxLayer = editor.MaxLayer = editor.getContentArray().Count > 0 ? editor.getContentArray().Last().layer : 1;
+                else editor.ShowMaxLayer = editor.MaxLayer = 1;
+
+                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
+
+                BringToFront();
+
+                if ((Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
+                {
+                    editor.SetButtonsState(false);
+                }
+
+                GCodeSaved = (Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers;
+            }
+            else
+            {
+                GCodeSaved = true;
+
+                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
+                if ((Warning & LoadGCodeStatus.isFileBlocked) == LoadGCodeStatus.isFileBlocked)
+                {
+                    MessageBox.Show(Trans.T("MB_FILE_IS_BLOCKED_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+
+                if ((Warning & LoadGCodeStatus.isOutOfMemory) == LoadGCodeStatus.isOutOfMemory)
+                {
+                    MessageBox.Show(Trans.T("MB_MEMORY_ALLOCATION_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

@@ -48,6 +48,7 @@ namespace TaskBuilder.Tests.Engine
         public void Dispose()
         {
             GlobalSlicingManager.FreeInstance();
+            for (int i = 0; i < 500 && SetContentThread.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }   // the task is read into the editor
             Main.main.Dispose();
             Main.main = null;
         }
@@ -72,6 +73,8 @@ namespace TaskBuilder.Tests.Engine
                 if (y != null) Assert.InRange(y.Value, 15 - 1e-3, 25 + 1e-3);
             }
             Assert.Equal(Enumerable.Range(0, 40).Select(i => Math.Round(0.3 + i * 0.25, 3)), layerZ.Select(z => Math.Round(z, 3)));
+            for (int i = 0; i < 500 && (SetContentThread.IsBusy || Main.main.editor.getContentArray().Count == 0); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Assert.Equal(40, Main.main.editor.getContentArray().Last().layer);   // the task is read into the editor, layer by layer
         }
 
         [Fact]
