@@ -10,6 +10,7 @@ using Slicer.Engine.Gen_5;
 using Slicer.Engine.StlFormat;
 using Slicer.Engine.Types;
 using TaskBuilder.view;
+using TaskBuilder.view.Presets;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.utils;
 using TaskBuilder.view.VelraNixCommon;
@@ -34,7 +35,11 @@ namespace TaskBuilder.Tests.Engine
             Main.main = new Main();
             Main.main.navigationPanel = new NavigationPanel();
             Main.main.stlComposer1 = new STLComposer();
-            Main.main.editor = new GCodeEditor();
+            Main.main.threedview = new ThreeDControl();
+            Main.main.jobPreview = new ThreeDView(false);
+            Main.main.jobPreview.models.AddLast(Main.main.jobVisual);
+            Main.main.filament_list = new FilamentList(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
+            Main.main.editor = new GCodeEditor(Main.polygonRootKey, new PresetsStorage());
             Main.main.saveJobDialog = new SaveFileDialog();
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the slicing reports through Main.main.Invoke
             GlobalSlicingManager.SetInstance(new STLSliceClass());
@@ -43,6 +48,7 @@ namespace TaskBuilder.Tests.Engine
         public void Dispose()
         {
             GlobalSlicingManager.FreeInstance();
+            for (int i = 0; i < 500 && SetContentThread.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }   // the task is read into the editor
             Main.main.Dispose();
             Main.main = null;
         }
@@ -67,6 +73,8 @@ namespace TaskBuilder.Tests.Engine
                 if (y != null) Assert.InRange(y.Value, 15 - 1e-3, 25 + 1e-3);
             }
             Assert.Equal(Enumerable.Range(0, 40).Select(i => Math.Round(0.3 + i * 0.25, 3)), layerZ.Select(z => Math.Round(z, 3)));
+            for (int i = 0; i < 500 && (SetContentThread.IsBusy || Main.main.editor.getContentArray().Count == 0); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Assert.Equal(40, Main.main.editor.getContentArray().Last().layer);   // the task is read into the editor, layer by layer
         }
 
         [Fact]
