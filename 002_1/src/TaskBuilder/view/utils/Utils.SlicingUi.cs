@@ -118,12 +118,6 @@ namespace TaskBuilder.view.utils
                 dest.Add(pair.Key, (PresetsValueItem)pair.Value.Clone());
         }
 
-        /// <summary>Copies the nozzles into dest, as many as dest has room for.</summary>
-        public static void CloneTo(this NozzleType[] source, NozzleType[] dest)
-        {
-            Array.Copy(source, dest, Math.Min(source.Length, dest.Length));
-        }
-
         /// <summary>Makes each extruder's settings in dest hold copies of the source's.</summary>
         public static void CloneTo(this Dictionary<int, Dictionary<string, PresetsValueItem>> source, Dictionary<int, Dictionary<string, PresetsValueItem>> dest)
         {
@@ -133,12 +127,6 @@ namespace TaskBuilder.view.utils
                     dest.Add(pair.Key, new Dictionary<string, PresetsValueItem>());
                 pair.Value.CloneTo(dest[pair.Key]);
             }
-        }
-
-        /// <summary>The different values several models have for one setting, e.g. "2, 3" (format for floats, as ToString(format)).</summary>
-        public static string StringFromSeveralFloats(Dictionary<string, PresetsValueItem> values, string format)
-        {
-            return string.Join(", ", values.Values.Select(v => v.ToString(format)).Distinct());
         }
 
         /// <summary>Support types that print with the soluble material of the second nozzle (the whole support or its interface).</summary>
