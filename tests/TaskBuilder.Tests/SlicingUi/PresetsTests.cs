@@ -10,6 +10,8 @@ using Xunit;
 namespace TaskBuilder.Tests.SlicingUi
 {
     // The user's presets (presets/presets.json with its .recovery backup) and the base presets of a printer (registry).
+    // In the slicing panel's collection: both use InstanceSlicingParams (static), so they must not run at the same time.
+    [Collection("Scene")]
     public class PresetsTests
     {
         static string NewFolder()
