@@ -57,6 +57,12 @@ namespace TaskBuilder
         /// <summary>Print area of the printer chosen in the printer list</summary>
         public static PrinterSettings printerSettings;
 
+        /// <summary>The main window's left panel (the slicing panel's window is placed below its top)</summary>
+        public PanelWithDoubleBuffer left_panel;
+
+        /// <summary>Picture of the plate's models taken when slicing starts (it becomes the task's icon)</summary>
+        public System.Drawing.Bitmap ModelView;
+
         /// <summary>The model list panel of the model mode</summary>
         public TaskBuilder.view.STLComposer stlComposer1;
 

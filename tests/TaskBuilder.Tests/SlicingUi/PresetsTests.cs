@@ -10,6 +10,8 @@ using Xunit;
 namespace TaskBuilder.Tests.SlicingUi
 {
     // The user's presets (presets/presets.json with its .recovery backup) and the base presets of a printer (registry).
+    // In the slicing panel's collection: both use InstanceSlicingParams (static), so they must not run at the same time.
+    [Collection("Scene")]
     public class PresetsTests
     {
         static string NewFolder()
@@ -79,7 +81,7 @@ namespace TaskBuilder.Tests.SlicingUi
             pro.QualityIndex = 2;
             pro.Nozzles = new[] { NozzleType.Nozzle30, NozzleType.Nozzle50 };
             pro.GlobalPresetParams["layer_height"] = new PresetsValueItem(0.1f);
-            pro.LocalPresetParams["wall_line_count"].Value = 5;
+            pro.LocalPresetParams["wall_line_count"].Value = 5f;
             InstanceSlicingParams.CurrentPresetType = PresetType.Pro;
             InstanceSlicingParams.Save(PrinterType.DesignerXPro);
 
@@ -93,7 +95,7 @@ namespace TaskBuilder.Tests.SlicingUi
             Assert.Equal(2, pro.QualityIndex);
             Assert.Equal(new[] { NozzleType.Nozzle30, NozzleType.Nozzle50 }, pro.Nozzles);
             Assert.Equal(0.1f, pro.GlobalPresetParams["layer_height"].Value);
-            Assert.Equal(5, pro.LocalPresetParams["wall_line_count"].Value);
+            Assert.Equal(5f, pro.LocalPresetParams["wall_line_count"].Value);
             Assert.Equal("skirt", pro.CommonPresetParams["adhesion_type"].Value);
         }
     }

@@ -64,7 +64,7 @@ namespace TaskBuilder.view.utils
             return StringFromSeveral(values, v => v.Value is int n ? (n + 1).ToString() : v.ToString());
         }
 
-        public static void CloneTo(NozzleType[] source, NozzleType[] target)
+        public static void CloneTo(this NozzleType[] source, NozzleType[] target)
         {
             Array.Copy(source, target, Math.Min(source.Length, target.Length));
         }
