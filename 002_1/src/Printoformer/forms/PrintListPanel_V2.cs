@@ -1,21 +1,13 @@
-using GenericUndoRedo;
 using LidorSystems.IntegralUI;
-using LidorSystems.IntegralUI.Collections;
 using LidorSystems.IntegralUI.Lists;
-using Newtonsoft.Json;
-using NLog;
-using Picaso3D.WebApi;
-using Slicer.Engine;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace TaskBuilder.view.utils

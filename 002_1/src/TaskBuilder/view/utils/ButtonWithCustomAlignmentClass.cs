@@ -27,6 +27,10 @@ namespace TaskBuilder.view.utils
             }
         }
 
+        /// <summary>The mouse is over the button (its owner keeps the hovered look while set)</summary>
+        [Browsable(false)]
+        public bool Hovered { get; set; }
+
         public ContentAlignment TextAndImageAlign
         {
             get { return textAndImageAlign; }

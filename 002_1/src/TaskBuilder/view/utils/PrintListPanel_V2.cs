@@ -3,17 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
-using System.ComponentModel.Design;
 using System.Drawing;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Newtonsoft.Json;
-using PeldaVia.WebApi;
 using TaskBuilder.Properties;
 using TaskBuilder.ViewResources;
-using TaskBuilder.settings;
-using TaskBuilder.view.subWindow;
 using TaskBuilder.view.utils;
 
 

@@ -18,6 +18,8 @@ namespace TaskBuilder.view.utils
     {
         private static readonly int CommandPort = int.Parse(ConfigurationManager.AppSettings["PrinterCommandPort"] ?? "54321");
         private const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F;
+        // profile commands: codes not in the tree nor in the public hints (printers.md 4.4); the stand-in printer uses the same
+        private const ushort CmdRenameProfile = 0x1A, CmdDeleteProfile = 0x1B;
         private const int CommandTimeout = 1000, CommandRetries = 3;
 
         private RegistryKey key;
@@ -95,7 +97,31 @@ namespace TaskBuilder.view.utils
             return Command(CmdRename, data);
         }
 
+        /// <summary>Renames a filament profile on the printer (16-byte Guid, then the name in the profile name field)</summary>
+        public Task<Tuple<bool, IPCResult>> RenameProfile(Guid profile, string name)
+        {
+            byte[] data = new byte[16 + Filament.ProfileNameLength + 1];
+            profile.ToByteArray().CopyTo(data, 0);
+            Encoding enc = IsUTFNamesType ? Encoding.UTF8 : Encoding.GetEncoding(1251);
+            byte[] bytes = enc.GetBytes(Utils.GetPreparedItemName(name, IsUTFNamesType, StringNameTypes.ProfileName));
+            Buffer.BlockCopy(bytes, 0, data, 16, Math.Min(bytes.Length, Filament.ProfileNameLength));
+            return Request(CmdRenameProfile, data);
+        }
+
+        /// <summary>Deletes a filament profile from the printer</summary>
+        public Task<Tuple<bool, IPCResult>> DeleteProfile(Guid profile)
+        {
+            return Request(CmdDeleteProfile, profile.ToByteArray());
+        }
+
         private async Task<bool> Command(ushort cmd, byte[] data)
+        {
+            Tuple<bool, IPCResult> result = await Request(cmd, data);
+            return result.Item1 && result.Item2 == IPCResult.IPC_RES_OK;
+        }
+
+        /// <summary>Sends a command; Item1: the printer answered it, Item2: its result</summary>
+        private async Task<Tuple<bool, IPCResult>> Request(ushort cmd, byte[] data)
         {
             byte[] packet = new byte[8 + data.Length];
             packet[0] = 1;
@@ -112,11 +138,12 @@ namespace TaskBuilder.view.utils
                     if (await Task.WhenAny(receive, Task.Delay(CommandTimeout)) == receive)
                     {
                         byte[] answer = receive.Result.Buffer;
-                        return answer.Length >= 12 && BitConverter.ToUInt16(answer, 2) == cmd && BitConverter.ToUInt32(answer, 8) == (uint)IPCResult.IPC_RES_OK;
+                        bool answered = answer.Length >= 12 && BitConverter.ToUInt16(answer, 2) == cmd;
+                        return Tuple.Create(answered, answered ? (IPCResult)BitConverter.ToUInt32(answer, 8) : 0);
                     }
                 }
             }
-            return false;
+            return Tuple.Create(false, (IPCResult)0);
         }
 
         /// <summary>Writes the printer under its MAC below the NetPrintersList key; order is its place among the tiles (-1: none)</summary>
