@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,6 +56,32 @@ namespace TaskBuilder.Tests.Printers
                 panel.ShowPrinterSettings();
                 Assert.True(Named("noConnectionPanel").Visible);
                 Assert.Equal(0, progress.Progress);
+            }
+        }
+
+        [Fact]
+        public void PauseButtonPausesAPrintingPrinterAndResumesAPausedOne()
+        {
+            new Trans(Path.Combine(Main.polygonPath, "translations"));
+            var printer = new Printer(null) { Name = "Stand-in printer", Nozzle1Type = 40 };
+            printer.SetHardwareVersion(12, 0);
+            var pnc = new PrinterNetControl { Printer = printer, ConnectionState = true, State = NetPrinterState.npstPrinting, Status = NetPrinterStatus.npsMainPrint };
+            using (var panel = new PrintListPanel_V2(pnc))
+            {
+                var asked = new List<string>();
+                panel.StartTaskPrinting += (s, e) => asked.Add("start");
+                panel.PausePrintingTask += (s, e) => asked.Add("pause");
+                panel.ResumePrintingTask += (s, e) => asked.Add("resume");
+                Control pause = All(panel).Single(c => c.Name == "pauseButton");
+                MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                click.Invoke(pause, new object[] { EventArgs.Empty });
+                pnc.State = NetPrinterState.npstPaused;
+                pnc.Status = NetPrinterStatus.npsPrintPaused;
+                panel.ShowPrinterSettings();
+                click.Invoke(pause, new object[] { EventArgs.Empty });
+
+                Assert.Equal(new[] { "pause", "resume" }, asked);
             }
         }
     }
