@@ -409,8 +409,13 @@ namespace TaskBuilder.view.utils
 
     private void preheatButton_EnabledChanged(object sender, EventArgs e)
     {
-      preheatButton.BackgroundImage = TaskBuilder.Properties.Resources.PreheatOn;
-      preheatButton.ForeColor = Color.White;
+      // a disabled button shows "Preheat" in its plain look; ShowPrinterSettings gives an enabled one its state's look
+      if (!preheatButton.Enabled)
+      {
+        preheatButton.Hovered = false;
+        preheatButton.BackgroundImage = TaskBuilder.Properties.Resources.PreheatOn;
+        preheatButton.ForeColor = Color.White;
+      }
     }
 
     private void preheatButton_MouseEnter(object sender, EventArgs e)
