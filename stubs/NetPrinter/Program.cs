@@ -1,12 +1,14 @@
 // Stand-in for a network 3D printer, as the program talks to one: it answers the discovery request ("PICASO3D" over
 // UDP) with a description of itself, takes task files written to it over TFTP (RFC 1350 with the blksize option
 // of RFC 2347/2348) into a folder, and answers the commands to rename it and to start/stop its locating signal (UDP:
-// u8 major, u8 minor, u16 command, u16 0, u16 length, data; the answer repeats the command, result u32 1 = OK).
+// u8 major, u8 minor, u16 command, u16 0, u16 length, data; the answer repeats the command, result u32 1 = OK), and to
+// rename or delete one of its filament profiles (by its Guid).
 // Listens on 127.0.0.1 only.
 // Usage: NetPrinter.exe <discovery port> <tftp port> <command port> <folder>
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -74,7 +76,7 @@ namespace NetPrinter
             }
         }
 
-        const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F;
+        const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F, CmdRenameProfile = 0x1A, CmdDeleteProfile = 0x1B;
 
         static void Commands(UdpClient socket)
         {
@@ -89,6 +91,15 @@ namespace NetPrinter
                 {
                     name = Encoding.UTF8.GetString(request, 8, 20).TrimEnd('\0');
                     Console.WriteLine("RENAMED " + name);
+                }
+                else if (cmd == CmdRenameProfile && request.Length >= 24)
+                {
+                    Console.WriteLine("PROFILE RENAMED " + new Guid(new ArraySegment<byte>(request, 8, 16).ToArray()) + " " +
+                        Encoding.UTF8.GetString(request, 24, request.Length - 24).TrimEnd('\0'));
+                }
+                else if (cmd == CmdDeleteProfile && request.Length >= 24)
+                {
+                    Console.WriteLine("PROFILE DELETED " + new Guid(new ArraySegment<byte>(request, 8, 16).ToArray()));
                 }
                 else if (cmd == CmdLocateOn || cmd == CmdLocateOff)
                 {
