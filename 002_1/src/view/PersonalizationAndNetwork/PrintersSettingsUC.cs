@@ -104,6 +104,7 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
 				{
 					item.Selected = true;
 				}
+				item.Click += PrinterSelector_Click;
 			}
 			cameraButtonBox.Checked = GlobalAccountManager.Instance.LeftButtonCamera;
 			infMessBox.Checked = GlobalAccountManager.Instance.ShowInfoMessages;
@@ -126,6 +127,14 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
 			deAuthorizeLabel.Click += deAuthorizeLabel_Click;
 			deAuthorizeLabel.Visible = GlobalAccountManager.Instance.NetworkServicesEnabled;
 			translate();
+		}
+
+		/// <summary>A printer model was ticked or unticked (UsingPrinters changed)</summary>
+		public event EventHandler UsingPrintersChanged;
+
+		private void PrinterSelector_Click(object sender, EventArgs e)
+		{
+			UsingPrintersChanged?.Invoke(this, EventArgs.Empty);
 		}
 
 		private void SpeedOptimization_CheckedChanged(object sender, EventArgs e)
