@@ -59,10 +59,11 @@ namespace TaskBuilder.view.PersonalizationAndNetwork.ContainerForms
             printersTab.Tag = ConfigFormMode.cfmPrinters;
             networkTab.Location = new Point(200, 0);
             networkTab.Tag = ConfigFormMode.cfmNetwork;
-            closeButton.Text = "\u2715";
+            closeButton.Text = "\u00D7";
             closeButton.TextAlign = ContentAlignment.MiddleCenter;
             closeButton.Cursor = Cursors.Hand;
             closeButton.Size = new Size(40, 40);
+            closeButton.Font = new Font(Font.FontFamily, 20f, GraphicsUnit.Pixel);
             closeButton.Dock = DockStyle.Right;
             closeButton.Click += (s, e) => Close();
             headerPanel.Controls.AddRange(new Control[] { closeButton, printersTab, networkTab });
