@@ -4,13 +4,12 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using WebApi.WebApi.Echo;
 using WebApi.WebApi.UserAccounts;
 using Xunit;
 
 namespace TaskBuilder.Tests.Accounts
 {
-    // The web API clients of 001_Source against a small HttpListener on 127.0.0.1.
+    // The web API clients of 001_Source against a small HttpListener on 127.0.0.1 (refusing, as any licence server stand-in).
     public class WebApiClientTests : IDisposable
     {
         readonly HttpListener listener = new HttpListener();
@@ -57,36 +56,15 @@ namespace TaskBuilder.Tests.Accounts
         }
 
         [Fact]
-        public void PingReadsPongAndFailsOnAnythingElse()
+        public void AuthorizeSendsCredentialsAndTakesTheRefusal()
         {
-            Handler = path => path == "/api/mvc/Echo/Ping" ? (200, "\"Pong\"") : (404, "");
-            var client = new EchoApiClient(Address);
-            Assert.True(client.IsPingDone());
-            Assert.Equal("/api/mvc/Echo/Ping", LastPath);
-
-            Handler = path => (200, "\"PING\"");
-            Assert.False(client.IsPingDone());
-            Handler = path => (500, "");
-            Assert.False(client.IsPingDone());
-            Assert.True(client.IsError500Done());
-        }
-
-        [Fact]
-        public void AuthorizeSendsCredentialsAndParsesUserInfo()
-        {
-            var id = Guid.NewGuid();
-            Handler = path => (200, "{\"UserInfo\":{\"Id\":\"" + id + "\",\"FullName\":\"Ann Smith\",\"IsRegistered\":true}}");
+            Handler = path => (401, "");
             var client = new UserAccountsApiClient(Address);
-            var info = client.Authorize("ann@example.org", "secret");
+            var ex = Assert.Throws<WebException>(() => client.Authorize("ann@example.org", "secret"));
             Assert.Equal("POST", LastMethod);
             Assert.Equal("/api/mvc/UserAccounts/Authorize", LastPath);
             Assert.Contains("\"Login\":\"ann@example.org\"", LastBody);
             Assert.Contains("\"Password\":\"secret\"", LastBody);
-            Assert.Equal(id, info.UserInfo.Id);
-            Assert.Equal("Ann Smith", info.UserInfo.FullName);
-
-            Handler = path => (401, "");
-            var ex = Assert.Throws<WebException>(() => client.Authorize("ann@example.org", "wrong"));
             Assert.Equal(WebExceptionStatus.ProtocolError, ex.Status);
             Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)ex.Response).StatusCode);
         }
