@@ -2,7 +2,8 @@
 // UDP) with a description of itself, takes task files written to it over TFTP (RFC 1350 with the blksize option
 // of RFC 2347/2348) into a folder, and answers the commands to rename it and to start/stop its locating signal (UDP:
 // u8 major, u8 minor, u16 command, u16 0, u16 length, data; the answer repeats the command, result u32 1 = OK), and to
-// rename or delete one of its filament profiles (by its Guid).
+// rename or delete one of its filament profiles by its Guid: a .ppf file it received into the folder, renamed to
+// <name>.ppf or deleted; a Guid that no such file holds gets IPC_RES_ERR_DATA_NOT_FOUND.
 // Listens on 127.0.0.1 only.
 // Usage: NetPrinter.exe <discovery port> <tftp port> <command port> <folder>
 using System;
@@ -77,6 +78,7 @@ namespace NetPrinter
         }
 
         const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F, CmdRenameProfile = 0x1A, CmdDeleteProfile = 0x1B;
+        const uint ResOk = 1, ResDataNotFound = 20;     // IPC_RES_OK, IPC_RES_ERR_DATA_NOT_FOUND
 
         static void Commands(UdpClient socket)
         {
@@ -87,19 +89,37 @@ namespace NetPrinter
                 if (request.Length < 8)
                     continue;
                 ushort cmd = BitConverter.ToUInt16(request, 2);
+                uint result = ResOk;
                 if (cmd == CmdRename && request.Length >= 28)
                 {
                     name = Encoding.UTF8.GetString(request, 8, 20).TrimEnd('\0');
                     Console.WriteLine("RENAMED " + name);
                 }
-                else if (cmd == CmdRenameProfile && request.Length >= 24)
+                else if ((cmd == CmdRenameProfile || cmd == CmdDeleteProfile) && request.Length >= 24)
                 {
-                    Console.WriteLine("PROFILE RENAMED " + new Guid(new ArraySegment<byte>(request, 8, 16).ToArray()) + " " +
-                        Encoding.UTF8.GetString(request, 24, request.Length - 24).TrimEnd('\0'));
-                }
-                else if (cmd == CmdDeleteProfile && request.Length >= 24)
-                {
-                    Console.WriteLine("PROFILE DELETED " + new Guid(new ArraySegment<byte>(request, 8, 16).ToArray()));
+                    Guid guid = new Guid(new ArraySegment<byte>(request, 8, 16).ToArray());
+                    string file = ProfileFile(guid);
+                    if (file == null)
+                    {
+                        result = ResDataNotFound;
+                        Console.WriteLine("PROFILE NOT FOUND " + guid);
+                    }
+                    else if (cmd == CmdRenameProfile)
+                    {
+                        string newName = Encoding.UTF8.GetString(request, 24, request.Length - 24).TrimEnd('\0');
+                        string path = Path.Combine(folder, Path.GetFileName(newName) + ".ppf");
+                        if (path != file)
+                        {
+                            File.Delete(path);
+                            File.Move(file, path);
+                        }
+                        Console.WriteLine("PROFILE RENAMED " + guid + " " + newName);
+                    }
+                    else
+                    {
+                        File.Delete(file);
+                        Console.WriteLine("PROFILE DELETED " + guid);
+                    }
                 }
                 else if (cmd == CmdLocateOn || cmd == CmdLocateOff)
                 {
@@ -113,9 +133,41 @@ namespace NetPrinter
                 answer[0] = 1;
                 BitConverter.GetBytes(cmd).CopyTo(answer, 2);
                 answer[6] = 12;
-                answer[8] = 1;                  // IPC_RES_OK
+                BitConverter.GetBytes(result).CopyTo(answer, 8);
                 socket.Send(answer, answer.Length, from);
             }
+        }
+
+        const ushort TagProfileGuid = 1120;
+
+        // The .ppf file in the folder that holds the profile: after the 18-byte header (magic 2C 26 62 C2), one TLV
+        // (u16 tag, u16 length, value) per profile, whose value is the profile's TLVs, the Guid among them in
+        // big-endian order
+        static string ProfileFile(Guid guid)
+        {
+            foreach (string file in Directory.GetFiles(folder, "*.ppf"))
+            {
+                byte[] data = File.ReadAllBytes(file);
+                if (data.Length < 18 || BitConverter.ToUInt32(data, 0) != 0xC262262C)
+                    continue;
+                for (int i = 18; i + 4 <= data.Length; i += 4 + BitConverter.ToUInt16(data, i + 2))
+                {
+                    int end = Math.Min(data.Length, i + 4 + BitConverter.ToUInt16(data, i + 2));
+                    for (int j = i + 4; j + 4 <= end; j += 4 + BitConverter.ToUInt16(data, j + 2))
+                    {
+                        if (BitConverter.ToUInt16(data, j) == TagProfileGuid && BitConverter.ToUInt16(data, j + 2) == 16 && j + 20 <= end)
+                        {
+                            byte[] b = new ArraySegment<byte>(data, j + 4, 16).ToArray();
+                            Array.Reverse(b, 0, 4);
+                            Array.Reverse(b, 4, 2);
+                            Array.Reverse(b, 6, 2);
+                            if (new Guid(b) == guid)
+                                return file;
+                        }
+                    }
+                }
+            }
+            return null;
         }
 
         static void Tftp(UdpClient socket)

@@ -43,9 +43,10 @@ namespace TaskBuilder.Tests.Printers
                     if (!Monitor.Wait(lines, 20000)) throw new TimeoutException("the stand-in printer didn't say " + line);
         }
 
-        // An application domain of the program whose .config points discovery and commands at the stand-in
+        // An application domain of the program whose .config points discovery, commands and TFTP at the stand-in
         public AppDomain ProgramDomain() => TaskBuilder.Tests.Accounts.ProgramDomain.Create(Path.Combine(Folder, "domain"),
-            ("PrinterDiscoveryAddress", "127.0.0.1"), ("PrinterDiscoveryPort", DiscoveryPort.ToString()), ("PrinterCommandPort", CommandPort.ToString()));
+            ("PrinterDiscoveryAddress", "127.0.0.1"), ("PrinterDiscoveryPort", DiscoveryPort.ToString()), ("PrinterCommandPort", CommandPort.ToString()),
+            ("PrinterTftpPort", TftpPort.ToString()));
 
         public void Dispose()
         {
