@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using TaskBuilder.view.AccountManagement.Common;
-using WebApi.WebApi.CustomerPolling.DataContracts;
 using Xunit;
 
 namespace TaskBuilder.Tests.Accounts
@@ -17,8 +16,6 @@ namespace TaskBuilder.Tests.Accounts
         {
             this.server = server;
         }
-
-        static string NewEmail() => "user" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.org";
 
         [Fact]
         public void PingFindsServerOnlineAndProgramOfflineWhenItIsDown()
@@ -37,44 +34,6 @@ namespace TaskBuilder.Tests.Accounts
         }
 
         [Fact]
-        public void OnlineRegistrationIsConfirmedWithTheIssuedCodeOnly()
-        {
-            var program = server.InProgramDomain<Program>();
-            var email = NewEmail();
-            Assert.Equal(WebApiConnectionResult.Ok, program.Register(email));
-            var code = server.WaitForLine("REGISTRATION CODE " + email);
-            Assert.Equal(WebApiConnectionResult.WrongCode, program.ConfirmRegistration("0" + code));
-            Assert.Equal(WebApiConnectionResult.Ok, program.ConfirmRegistration(code));
-            Assert.Equal(WebApiConnectionResult.AccountExist, program.Register(email));
-            Assert.False(program.Activated);
-        }
-
-        [Fact]
-        public void PasswordResetIsConfirmedWithTheIssuedCode()
-        {
-            var program = server.InProgramDomain<Program>();
-            var email = NewEmail();
-            Assert.Equal(WebApiConnectionResult.AccountNotExist, program.ChangePassword(email));
-            program.Register(email);
-            program.ConfirmRegistration(server.WaitForLine("REGISTRATION CODE " + email));
-
-            Assert.Equal(WebApiConnectionResult.Ok, program.ChangePassword(email));
-            var code = server.WaitForLine("PASSWORD CODE " + email);
-            Assert.Equal(WebApiConnectionResult.WrongCode, program.ConfirmChangePassword(email, "0" + code));
-            Assert.Equal(WebApiConnectionResult.Ok, program.ConfirmChangePassword(email, code));
-            server.WaitForLine("NEW PASSWORD " + email);
-        }
-
-        [Fact]
-        public void RefusedSignInLeavesTheProgramNotActivated()
-        {
-            var program = server.InProgramDomain<Program>();
-            Assert.Equal(WebApiConnectionResult.WrongCredentials, program.SignIn(NewEmail(), "secret"));
-            Assert.False(program.Activated);
-            Assert.False(program.TokenActual);
-        }
-
-        [Fact]
         public void CloudProfilesTreeAndProfileArePagedIn()
         {
             var profile = new byte[70000];
@@ -85,22 +44,6 @@ namespace TaskBuilder.Tests.Accounts
             var program = server.InProgramDomain<Program>();
             Assert.Equal(new[] { "PLA/Basic PLA" }, program.ProfilesTree());
             Assert.Equal(profile, program.Profile("PLA/Basic PLA"));
-        }
-
-        [Fact]
-        public void SurveyIsListedShownAndAnswered()
-        {
-            var id = Guid.NewGuid();
-            Directory.CreateDirectory(Path.Combine(server.DataDir, "polling"));
-            File.WriteAllText(Path.Combine(server.DataDir, "polling", "slicer.json"),
-                "{\"Id\":\"" + id + "\",\"SDateUtc\":\"2020-01-01T00:00:00Z\",\"EDateUtc\":\"2100-01-01T00:00:00Z\",\"Language\":\"en\"," +
-                "\"Type\":\"Single\",\"Text\":\"How fast is slicing?\",\"Variants\":[\"Fast\",\"Slow\"]}");
-
-            var program = server.InProgramDomain<Program>();
-            Assert.Equal(new[] { "How fast is slicing?: Fast, Slow" }, program.Surveys("en"));
-            Assert.Empty(program.Surveys("de"));
-            Assert.Equal(WebApiConnectionResult.Ok, program.Answer(id, "Fast"));
-            Assert.Contains("\"Response_Single\":\"Fast\"", File.ReadAllText(Path.Combine(server.DataDir, "polling-responses.jsonl")));
         }
 
         [Fact]
@@ -125,14 +68,6 @@ namespace TaskBuilder.Tests.Accounts
             readonly AccountManager manager = new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty);
 
             public EchoResult Echo() => manager.Echo();
-            public WebApiConnectionResult Register(string email) =>
-                manager.RegisterAsync(new RegistrationParams { FullName = "Ann Smith", EMail = email, Phone = "+10000000000", Locale = "en" }).Result;
-            public WebApiConnectionResult ConfirmRegistration(string code) => manager.ConfirmRegistrationAsync(code).Result;
-            public WebApiConnectionResult ChangePassword(string email) => manager.ChangePasswordAsync(email).Result;
-            public WebApiConnectionResult ConfirmChangePassword(string email, string code) => manager.ConfirmChangePasswordAsync(email, code).Result;
-            public WebApiConnectionResult SignIn(string login, string password) =>
-                manager.AuthorizeAsync(new LoginParams { Login = login, Password = password }).Result;
-            public bool Activated => manager.AccountActivated;
 
             // the S1 tree as "folder/file" paths
             public string[] ProfilesTree()
@@ -150,21 +85,6 @@ namespace TaskBuilder.Tests.Accounts
                 return file.Data;
             }
 
-            public string[] Surveys(string language)
-            {
-                var list = manager.GetPollingListAsync(language).Result;
-                Assert.Equal(WebApiConnectionResult.Ok, list.Item1);
-                return list.Item2.Select(h =>
-                {
-                    var info = manager.GetPollingInfoAsync(h.Id.ToString()).Result;
-                    Assert.Equal(WebApiConnectionResult.Ok, info.Item1);
-                    return info.Item2.Text + ": " + string.Join(", ", info.Item2.Variants);
-                }).ToArray();
-            }
-
-            public WebApiConnectionResult Answer(Guid id, string variant) =>
-                manager.SetPollingResponseAsync(new PollingResponse { PollId = id, Response_Text = string.Empty, Response_Single = variant }).Result;
-
             public string[] Releases()
             {
                 Assert.Equal(WebApiConnectionResult.Ok, manager.GetReleaseInfoAsync().Result);
@@ -177,7 +97,6 @@ namespace TaskBuilder.Tests.Accounts
                 Assert.Equal(WebApiConnectionResult.Ok, result.Item1);
                 return result.Item2;
             }
-            public bool TokenActual => manager.AccountContext.IsActual();
 
             public override object InitializeLifetimeService() => null;
         }

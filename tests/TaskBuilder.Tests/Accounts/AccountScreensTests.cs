@@ -38,9 +38,11 @@ namespace TaskBuilder.Tests.Accounts
         [Fact]
         public void OnlineRegistrationGoesThroughItsPages()
         {
+            var email = NewEmail();
             var screens = server.InProgramDomain<Screens>();
             Assert.Equal(new[] { "OnlineRegStep2Control", "OnlineRegConfirmControl", "OnlineRegConfirmControl: " + screens.T("L_CONFIRM_CODE_ERROR"), "OnlineRegFinishControl" },
-                         screens.Register(server, NewEmail()));
+                         screens.Register(server, email));
+            Assert.Equal("OnlineRegAccountExistControl", screens.RegisterExisting(email));
             Assert.Empty(screens.Errors);
         }
 
@@ -49,6 +51,7 @@ namespace TaskBuilder.Tests.Accounts
         {
             var email = NewEmail();
             var screens = server.InProgramDomain<Screens>();
+            Assert.Equal("ResetPassLoginControl: " + screens.T("L_RESET_PASS_LOGIN_ERROR"), screens.ResetUnknownAccount(email));
             screens.Register(server, email);
             Assert.Equal(new[] { "ResetPassConfirmControl", "ResetPassConfirmControl: " + screens.T("L_CONFIRM_CODE_ERROR"), "ResetPassFinishControl" },
                          screens.ResetPassword(server, email));
@@ -159,7 +162,8 @@ namespace TaskBuilder.Tests.Accounts
                 return WaitFor("LoginFormControl", "loginFormErrorLabel") + ", activated: " + manager.AccountActivated;
             }
 
-            public string[] Register(WebApiServerFixture server, string email)
+            // fills in both registration pages and sends them; returns the second page's name
+            string SubmitRegistration(string email)
             {
                 Open(InitialFormType.iftOnlineRegStep1);
                 Type(Page, "nameTB", "Ann Smith");
@@ -168,6 +172,12 @@ namespace TaskBuilder.Tests.Accounts
                 Click(Page, "continueButton");
                 var step2 = State();
                 Click(Page, "continueButton");
+                return step2;
+            }
+
+            public string[] Register(WebApiServerFixture server, string email)
+            {
+                var step2 = SubmitRegistration(email);
                 var confirm = WaitFor("OnlineRegConfirmControl");
                 var code = server.WaitForLine("REGISTRATION CODE " + email);
                 Type(Page, "codeTB", "0" + code);
@@ -176,6 +186,13 @@ namespace TaskBuilder.Tests.Accounts
                 Type(Page, "codeTB", code);
                 Click(Page, "confirmButton");
                 return new[] { step2, confirm, wrong, WaitFor("OnlineRegFinishControl") };
+            }
+
+            // a second registration of a confirmed account
+            public string RegisterExisting(string email)
+            {
+                SubmitRegistration(email);
+                return WaitFor("OnlineRegAccountExistControl");
             }
 
             // the check the program makes at start (silent), then the update page
@@ -210,11 +227,22 @@ namespace TaskBuilder.Tests.Accounts
                 return new[] { shown, container.IsDisposed ? "closed" : "open" };
             }
 
-            public string[] ResetPassword(WebApiServerFixture server, string email)
+            void RequestReset(string email)
             {
                 Open(InitialFormType.iftPassChangeLogin);
                 Type(Page, "loginTB", email);
                 Click(Page, "resetButton");
+            }
+
+            public string ResetUnknownAccount(string email)
+            {
+                RequestReset(email);
+                return WaitFor("ResetPassLoginControl", "loginFormErrorLabel");
+            }
+
+            public string[] ResetPassword(WebApiServerFixture server, string email)
+            {
+                RequestReset(email);
                 var confirm = WaitFor("ResetPassConfirmControl");
                 var code = server.WaitForLine("PASSWORD CODE " + email);
                 Type(Page, "codeTB", "0" + code);
