@@ -2,7 +2,7 @@
 // AccountManager. Listens on http://127.0.0.1:<port>/ only and keeps its state in memory and in a data folder:
 //   WebApiServer.exe <port> <folder>
 // Echo answers PONG. Registration and password reset keep accounts and confirmation codes in memory and print each
-// code (and each issued password) on the console, as the real server would e-mail it. Survey (<folder>/polling/*.json),
+// code on the console, as the real server would e-mail it (it holds no passwords). Survey (<folder>/polling/*.json),
 // publish files (<folder>/publish/files.json and the files it names), customer data (<folder>/customerdata/),
 // metrics (<folder>/metrics.jsonl) and cloud material profiles (<folder>/profiles/S1|S2/**.ppf) come from and go to
 // the folder. Signing in activates the program, so this is a licence server too: Authorize, CreateAuthToken and
@@ -84,8 +84,6 @@ namespace WebApiServer
                 switch (route)
                 {
                     case "echo/ping": Reply(ctx, 200, "\"PONG\""); break;
-                    case "echo/error_500": Reply(ctx, 500, ""); break;
-                    case "echo/error_403": Reply(ctx, 403, ""); break;
 
                     // licence server: no one is signed in here
                     case "useraccounts/authorize":
@@ -192,7 +190,7 @@ namespace WebApiServer
             }
             account.Confirmed = true;
             account.RegistrationCode = null;
-            Console.WriteLine($"REGISTERED {account.Email} PASSWORD {NewPassword()}");
+            Console.WriteLine($"REGISTERED {account.Email}");
             Reply(ctx, 200, Json(Success(UserInfo(account))));
         }
 
@@ -219,14 +217,8 @@ namespace WebApiServer
                 return;
             }
             account.PasswordCode = null;
-            Console.WriteLine($"NEW PASSWORD {account.Email} {NewPassword()}");
+            Console.WriteLine($"PASSWORD CONFIRMED {account.Email}");
             Reply(ctx, 200, Json(Success(new { })));
-        }
-
-        static string NewPassword()
-        {
-            const string chars = "abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ23456789";
-            return new string(Enumerable.Range(0, 10).Select(i => chars[random.Next(chars.Length)]).ToArray());
         }
 
         // ---------------- survey and publish files ----------------
