@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Slicer.Engine.TimeEstimate;
 using Slicer.Engine.TimeEstimate.Types;
@@ -44,6 +45,27 @@ namespace TaskBuilder.Tests.TimeEstimate
 
                 ((ComboBox)Find(control, "speedProfileType_2")).SelectedIndex = 2;
                 Assert.Equal(string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 1, 50), Find(control, "resultLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void EditorsTimeCountsToolChangesAsTheFormDoes()
+        {
+            var task = Task(PrinterType.DesignerXPro2);
+            foreach (PrintMode mode in new[] { PrintMode.SingleMaterial, PrintMode.DoubleMaterial })
+            {
+                task.TimeEstimate[mode].Durations[0] = 5400;
+                task.TimeEstimate[mode].Durations[1] = 600;
+                task.TimeEstimate[mode].Switches[0] = 4645;                     // x 0.775 s: 1 h
+            }
+            string expected = string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 2, 40);
+            using (var control = new TimeCalculateControl())
+            using (var strip = new TimeEstimatedControl())
+            {
+                control.SetTimeInfo(task);
+                Assert.Equal(expected, Find(control, "resultLabel").Text);
+                strip.PrepareEstimatedTimeFrame(task.TimeEstimate);
+                Assert.Equal(expected, strip.Controls.OfType<LinkLabel>().Single().Text);
             }
         }
 

@@ -59,12 +59,18 @@ namespace TaskBuilder.view.utils
             progressBar.Value = Math.Max(progressBar.Minimum, Math.Min(progressBar.Maximum, progress));
         }
 
-        /// <summary>Shows the estimated time of the task (the modes' first, both nozzles, as the logo's figures count it).</summary>
+        /// <summary>
+        /// Shows the estimated time of the task (the modes' first, both nozzles, with 0.775 s a tool change, as the logo's
+        /// figures and the time calculation form count it).
+        /// </summary>
         public void PrepareEstimatedTimeFrame(Dictionary<PrintMode, TimeEstimateSeries2> estimate)
         {
             long timeSeconds = 0;
             if (estimate != null && estimate.ContainsKey(PrintMode.SingleMaterial))
+            {
                 timeSeconds = (long)estimate[PrintMode.SingleMaterial].Durations.Sum(x => x.Value);
+                timeSeconds += (long)((estimate[PrintMode.SingleMaterial].Switches.Sum(x => (long)x.Value) * 0.775) + 0.5);
+            }
             timeLink.Text = string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), timeSeconds / 3600, (timeSeconds % 3600) / 60);
             ShowOnly(timeLink);
         }
