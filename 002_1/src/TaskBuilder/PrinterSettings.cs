@@ -9,7 +9,8 @@ namespace TaskBuilder
     /// </summary>
     public class PrinterSettings
     {
-        // width, depth, height of the print area for each printer type
+        // width, depth, height of the print area for each printer type: the machine_width, machine_depth and
+        // machine_height of the type's data/Printer/*.def.json (SlicingUtils.PrintersList), which the engine slices in
         private static readonly Dictionary<PrinterType, float[]> areas = new Dictionary<PrinterType, float[]>()
         {
             { PrinterType.Designer, new float[] { 200, 200, 150 } },

@@ -24,12 +24,29 @@ namespace TaskBuilder.Tests.Settings
         static Dictionary<int, Dictionary<string, string>> NoExtruderOverrides => new Dictionary<int, Dictionary<string, string>>();
 
         [Fact]
+        public void EachPrintersPlateIsTheVolumeTheEngineSlices()
+        {
+            var registry = new SettingRegistry();
+            registry.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data"));
+            foreach (var printer in TaskBuilder.view.VelraNixCommon.SlicingUtils.PrintersList)
+            {
+                var general = registry.CreateSettingContext(printer.Value, new[] { "renvera_xpro_aa0.4.inst.cfg", "renvera_xpro_aa0.4.inst.cfg" },
+                    "pxpro_global_Normal_Quality.inst.cfg", new[] { "series2_base_speed.inst.cfg" }, new Dictionary<string, string>())
+                    .EvaluateRequestSettings(new Dictionary<string, string>(), NoExtruderOverrides).Item2.General;
+                var plate = new PrinterSettings();
+                plate.SetDimensions(printer.Key);
+                Assert.Equal(printer.Key + ": " + plate.PrintAreaWidth + " " + plate.PrintAreaDepth + " " + plate.PrintAreaHeight,
+                             printer.Key + ": " + general["machine_width"] + " " + general["machine_depth"] + " " + general["machine_height"]);
+            }
+        }
+
+        [Fact]
         public void PrinterNozzleAndQualityGiveValuesAndFormulaResults()
         {
             var context = CreateContext(new Dictionary<string, string> { { "machine_use_task_stats", "True" } });
             var result = context.EvaluateRequestSettings(new Dictionary<string, string>(), NoExtruderOverrides).Item2;
 
-            Assert.Equal("210", result.General["machine_height"]);             // printer override
+            Assert.Equal("175", result.General["machine_height"]);             // printer override
             Assert.Equal("2", result.General["machine_extruder_count"]);
             Assert.Equal("0.2", result.General["layer_height"]);               // quality
             Assert.Equal("120", result.General["speed_print"]);                // speed profile
