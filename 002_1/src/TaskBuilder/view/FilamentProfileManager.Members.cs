@@ -16,7 +16,7 @@ using TaskBuilder.view.VelraNixCommon;
 namespace TaskBuilder.view
 {
     /// <summary>
-    /// Members of the profile manager that its other pieces use but none declares
+    /// The profile manager's constructor, the fields and helpers its other parts share (keyboard, list drawing, modes)
     /// </summary>
     public partial class FilamentProfileManager
     {

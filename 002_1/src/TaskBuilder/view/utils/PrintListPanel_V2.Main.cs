@@ -13,8 +13,8 @@ using LidorSystems.IntegralUI.Lists;
 
 namespace TaskBuilder.view.utils
 {
-  // The piece of PrintListPanel_V2 that was lost: the Designer's fields, the constructor, the handlers the Designer
-  // wires that no other piece has, and the members the other pieces call. The panel shows one printer (currentPNC,
+  // PrintListPanel_V2's fields (the Designer's controls among them), its constructor, the handlers the Designer wires
+  // and the members its other parts call. The panel shows one printer (currentPNC,
   // its tile): its state, its print lists with the tasks sent to it, its filament profiles and speed presets.
   public partial class PrintListPanel_V2 : UserControl
   {

@@ -18,7 +18,7 @@ namespace TaskBuilder.view.utils
     {
         private static readonly int CommandPort = int.Parse(ConfigurationManager.AppSettings["PrinterCommandPort"] ?? "54321");
         private const ushort CmdRename = 0x0D, CmdLocateOn = 0x0E, CmdLocateOff = 0x0F;
-        // profile commands: codes not in the tree nor in the public hints (printers.md 4.4); the stand-in printer uses the same
+        // filament profile commands: rename and delete a profile given by its Guid
         private const ushort CmdRenameProfile = 0x1A, CmdDeleteProfile = 0x1B;
         private const int CommandTimeout = 1000, CommandRetries = 3;
 

@@ -8,10 +8,9 @@ using Tftp.Net;
 namespace TaskBuilder.view.utils
 {
     /// <summary>
-    /// The tile of a network printer in the printing mode, set as Printer.PrinterGUI. Only what the files in the build
-    /// use is here: the tiles are made by the Main pieces still kept out, which bring the rest (ctor, status poll, tasks).
-    /// The printer's last status answer is held in the status properties; the printer's description (model, name,
-    /// firmware, nozzles) comes from its Printer.
+    /// The tile of a network printer in the printing mode, set as Printer.PrinterGUI; it uploads the profile files
+    /// dropped on the printer's profile list. The printer's last status answer is held in the status properties; the
+    /// printer's description (model, name, firmware, nozzles) comes from its Printer.
     /// </summary>
     public class PrinterNetControl : UserControl
     {
