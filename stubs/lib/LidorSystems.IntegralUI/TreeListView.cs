@@ -60,18 +60,6 @@ namespace LidorSystems.IntegralUI.Lists
             base.InsertItem(index, item);
             owner.NodesChanged();
         }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            owner.NodesChanged();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            owner.NodesChanged();
-        }
     }
 
     /// <summary>The selected nodes of a TreeListView, in the order they were selected.</summary>
@@ -188,7 +176,6 @@ namespace LidorSystems.IntegralUI.Lists
         // ---- events ----
         public event ObjectEventHandler AfterSelect;
         public event ObjectEventHandler ItemSelectionChanged;
-        public event ObjectEventHandler AfterExpand;
         public event ObjectEventHandler AfterCollapse;
         public event ObjectEditEventHandler AfterLabelEdit;
         public event ItemDragEventHandler ItemDrag;
@@ -216,8 +203,6 @@ namespace LidorSystems.IntegralUI.Lists
             return null;
         }
 
-        public TreeListViewNode GetNodeAt(int x, int y) => GetNodeAt(new Point(x, y));
-
         /// <summary>The sub-item of the node whose cell holds the point, or null.</summary>
         public TreeListViewSubItem GetSubItem(TreeListViewNode node, Point pt)
         {
@@ -236,24 +221,6 @@ namespace LidorSystems.IntegralUI.Lists
                 return;
             int max = Math.Max(0, vScroll.Maximum - vScroll.LargeChange + 1);
             vScroll.Value = Math.Max(0, Math.Min(max, pt.Y));
-        }
-
-        public void EnsureVisible(TreeListViewNode node)
-        {
-            int y = 0;
-            foreach (TreeListViewNode n in VisibleNodes())
-            {
-                if (n == node)
-                {
-                    int top = vScroll.Visible ? vScroll.Value : 0;
-                    if (y < top)
-                        SetScrollPos(new Point(0, y));
-                    else if (y + RowHeight(n) > top + ContentArea.Height)
-                        SetScrollPos(new Point(0, y + RowHeight(n) - ContentArea.Height));
-                    return;
-                }
-                y += RowHeight(n) + NodeSpacing;
-            }
         }
 
         // ---- editing ----
@@ -306,8 +273,6 @@ namespace LidorSystems.IntegralUI.Lists
             UpdateLayoutAndPaint();
             ItemSelectionChanged?.Invoke(this, new ObjectEventArgs(node));
         }
-
-        internal void RaiseAfterExpand(TreeListViewNode node) => AfterExpand?.Invoke(this, new ObjectEventArgs(node));
 
         internal void RaiseAfterCollapse(TreeListViewNode node) => AfterCollapse?.Invoke(this, new ObjectEventArgs(node));
 
@@ -626,33 +591,6 @@ namespace LidorSystems.IntegralUI.Lists
             if (vScroll.Visible)
                 SetScrollPos(new Point(0, vScroll.Value - Math.Sign(e.Delta) * 3 * vScroll.SmallChange));
             base.OnMouseWheel(e);
-        }
-
-        protected override bool IsInputKey(Keys keyData)
-        {
-            Keys k = keyData & Keys.KeyCode;
-            return k == Keys.Up || k == Keys.Down || k == Keys.Left || k == Keys.Right || base.IsInputKey(keyData);
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            TreeListViewNode cur = SelectedNode;
-            List<TreeListViewNode> all = new List<TreeListViewNode>(VisibleNodes());
-            int i = cur == null ? -1 : all.IndexOf(cur);
-            switch (e.KeyCode)
-            {
-                case Keys.Down when i + 1 < all.Count:
-                    SelectByUser(all[i + 1], e.Modifiers); EnsureVisible(all[i + 1]); break;
-                case Keys.Up when i > 0:
-                    SelectByUser(all[i - 1], e.Modifiers); EnsureVisible(all[i - 1]); break;
-                case Keys.Right when cur != null:
-                    cur.Expand(); break;
-                case Keys.Left when cur != null:
-                    cur.Collapse(); break;
-                case Keys.F2 when cur != null:
-                    cur.BeginEdit(); break;
-            }
-            base.OnKeyDown(e);
         }
 
         /// <summary>Selects a node as a click does: BeforeSelect may refuse; Ctrl adds or removes, Shift takes

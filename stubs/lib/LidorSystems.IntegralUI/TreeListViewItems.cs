@@ -120,22 +120,6 @@ namespace LidorSystems.IntegralUI.Lists
             base.InsertItem(index, item);
             owner.Changed();
         }
-
-        protected override void RemoveItem(int index)
-        {
-            Control c = this[index];
-            base.RemoveItem(index);
-            c.Parent?.Controls.Remove(c);
-            owner.Changed();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Control c in this)
-                c.Parent?.Controls.Remove(c);
-            base.ClearItems();
-            owner.Changed();
-        }
     }
 
     public class TreeListViewSubItemCollection : Collection<TreeListViewSubItem>
@@ -154,29 +138,6 @@ namespace LidorSystems.IntegralUI.Lists
             item.Changed();
         }
 
-        protected override void SetItem(int index, TreeListViewSubItem item)
-        {
-            this[index].Parent = null;
-            item.Parent = owner;
-            base.SetItem(index, item);
-            item.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            TreeListViewSubItem s = this[index];
-            base.RemoveItem(index);
-            s.Changed();
-            s.Parent = null;
-        }
-
-        protected override void ClearItems()
-        {
-            owner.TreeListView?.NodesChanged();
-            foreach (TreeListViewSubItem s in this)
-                s.Parent = null;
-            base.ClearItems();
-        }
     }
 
     /// <summary>A row of the TreeListView: its sub-items fill the columns; its child nodes show under it when expanded.</summary>
@@ -275,7 +236,6 @@ namespace LidorSystems.IntegralUI.Lists
             if (tree != null)
             {
                 tree.NodesChanged();
-                tree.RaiseAfterExpand(this);
             }
         }
 
@@ -353,12 +313,6 @@ namespace LidorSystems.IntegralUI.Lists.Collections
             Tree?.NodesChanged();
         }
 
-        protected override void SetItem(int index, TreeListViewNode item)
-        {
-            RemoveItem(index);
-            InsertItem(index, item);
-        }
-
         protected override void RemoveItem(int index)
         {
             TreeListViewNode n = this[index];
@@ -381,12 +335,6 @@ namespace LidorSystems.IntegralUI.Lists.Collections
             }
             base.ClearItems();
             tree?.NodesChanged();
-        }
-
-        public void AddRange(TreeListViewNode[] nodes)
-        {
-            foreach (TreeListViewNode n in nodes)
-                Add(n);
         }
     }
 }

@@ -13,17 +13,11 @@ namespace OpenTK
     public class GLControl : UserControl
     {
         private static bool toolkitReady;
-        private readonly GraphicsMode mode;
         private IGraphicsContext context;
         private IWindowInfo windowInfo;
 
-        public GLControl() : this(GraphicsMode.Default)
+        public GLControl()
         {
-        }
-
-        public GLControl(GraphicsMode mode)
-        {
-            this.mode = mode ?? GraphicsMode.Default;
             SetStyle(ControlStyles.Opaque | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
             DoubleBuffered = false;
         }
@@ -31,26 +25,6 @@ namespace OpenTK
         /// <summary>The control's OpenGL context (null until the control has its window).</summary>
         [Browsable(false)]
         public IGraphicsContext Context => context;
-
-        [Browsable(false)]
-        public IWindowInfo WindowInfo => windowInfo;
-
-        [Browsable(false)]
-        public GraphicsMode GraphicsMode => context?.GraphicsMode ?? mode;
-
-        /// <summary>Waits for the screen's vertical retrace on SwapBuffers.</summary>
-        [DefaultValue(false)]
-        public bool VSync
-        {
-            get => context != null && context.SwapInterval > 0;
-            set
-            {
-                if (context == null)
-                    return;
-                context.MakeCurrent(windowInfo);
-                context.SwapInterval = value ? 1 : 0;
-            }
-        }
 
         /// <summary>Makes the control's context current on the calling thread.</summary>
         public void MakeCurrent()
@@ -107,7 +81,7 @@ namespace OpenTK
                 toolkitReady = true;
             }
             windowInfo = CreateWindowInfo(Handle);
-            context = new GraphicsContext(mode, windowInfo);
+            context = new GraphicsContext(GraphicsMode.Default, windowInfo);
             context.MakeCurrent(windowInfo);
             ((IGraphicsContextInternal)context).LoadAll();
         }

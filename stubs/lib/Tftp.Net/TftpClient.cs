@@ -23,18 +23,12 @@ namespace Tftp.Net
 
     public class TftpTransferProgress
     {
-        public TftpTransferProgress(long transferredBytes, long totalBytes)
+        public TftpTransferProgress(long transferredBytes)
         {
             TransferredBytes = transferredBytes;
-            TotalBytes = totalBytes;
         }
 
         public long TransferredBytes { get; }
-
-        /// <summary>Size of the stream sent, or -1 when the stream can't tell.</summary>
-        public long TotalBytes { get; }
-
-        public override string ToString() => TotalBytes >= 0 ? $"{TransferredBytes}/{TotalBytes} bytes" : $"{TransferredBytes} bytes";
     }
 
     /// <summary>Why a transfer failed: an ERROR packet of the server (its code and message), a time-out or a
@@ -71,8 +65,6 @@ namespace Tftp.Net
 
         /// <summary>Starts sending the stream in the background; the events tell how it goes.</summary>
         void Start(Stream data);
-
-        void Cancel();
     }
 
     public class TftpClient
@@ -82,10 +74,6 @@ namespace Tftp.Net
         public TftpClient(IPAddress ip, int port)
         {
             server = new IPEndPoint(ip, port);
-        }
-
-        public TftpClient(IPAddress ip) : this(ip, 69)
-        {
         }
 
         /// <summary>A write request of the file name to the server, started by ITftpTransfer.Start.</summary>
@@ -134,11 +122,6 @@ namespace Tftp.Net
             worker.Start();
         }
 
-        public void Cancel()
-        {
-            Dispose();
-        }
-
         public void Dispose()
         {
             stopped = true;
@@ -153,7 +136,7 @@ namespace Tftp.Net
             }
             catch (Exception ex) when (stopped && (ex is SocketException || ex is ObjectDisposedException))
             {
-                // cancelled: no events
+                // disposed: no events
             }
             catch (TftpFailure f)
             {
@@ -173,7 +156,6 @@ namespace Tftp.Net
 
         private void Send(Stream data)
         {
-            long total = data.CanSeek ? data.Length - data.Position : -1;
             int blockSize = DefaultBlockSize;
 
             // WRQ: opcode, file name, mode, and the blksize option when another size is wanted
@@ -213,7 +195,7 @@ namespace Tftp.Net
                 sent += n;
                 if (stopped)
                     return;
-                OnProgress?.Invoke(this, new TftpTransferProgress(sent, total));
+                OnProgress?.Invoke(this, new TftpTransferProgress(sent));
                 if (n < blockSize)
                     break; // a short (or empty) block ends the transfer
             }
