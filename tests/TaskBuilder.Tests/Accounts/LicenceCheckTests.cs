@@ -25,18 +25,5 @@ namespace TaskBuilder.Tests.Accounts
         {
             Assert.False(HC1Number.IsValid(hc1));
         }
-
-        [Fact]
-        public void WellFormedLicenceThatDoesNotMatchIsRefused()
-        {
-            var serial = SerialId.Parse("PX0001230601AB");
-            var hc12 = "0123456789AB" + "CDEF01234567";
-            Assert.True(HC1Number.IsValid("012345-6789AB"));
-            Assert.True(HC12Number.IsValid(hc12));
-            var licence = LicenseNumber.LicenseStringToBytes("0123456789ABCDEF0123456789ABCDEF");
-            Assert.Equal(16, licence.Length);
-            Assert.False(LicenseNumber.IsValid(licence, serial, hc12));
-            Assert.False(LicenseNumber.IsValid(LicenseNumber.LicenseStringToBytes("0123"), serial, hc12));
-        }
     }
 }

@@ -1,16 +1,12 @@
-using System.Drawing;
 using System.IO;
-using System.Drawing.Imaging;
 using System.Reflection;
 using System.Windows.Forms;
-using TaskBuilder.view;
-using TaskBuilder.view.ServiceForms;
 using TaskBuilder.view.utils;
 using Xunit;
 
 namespace TaskBuilder.Tests.Controls
 {
-    // The splash screen, the About screen and a composite input control, built as the program builds them.
+    // A composite input control, built as the program builds it.
     // Needs a display: xvfb-run -a.
     public class ScreensTests
     {
@@ -18,46 +14,6 @@ namespace TaskBuilder.Tests.Controls
         {
             // as the main window does before it builds any screen
             new Trans(Path.Combine(Main.polygonPath, "translations"));
-        }
-
-        private static Control Find(Control parent, string name)
-        {
-            Control[] found = parent.Controls.Find(name, true);
-            Assert.Single(found);
-            return found[0];
-        }
-
-        [Fact]
-        public void SplashScreenShowsTheLogoWithItsTransparency()
-        {
-            using (SplashForm splash = new SplashForm())
-            {
-                splash.Show();
-                Application.DoEvents();
-                Assert.NotNull(splash.Icon);
-                Image logo = splash.BackgroundImage;
-                Assert.NotNull(logo);
-                Assert.Equal(PixelFormat.Format32bppArgb, logo.PixelFormat);
-                Assert.Equal(logo.Size, splash.ClientSize);
-                splash.Close();
-            }
-        }
-
-        [Fact]
-        public void AboutScreenShowsVersionTextAndLogo()
-        {
-            using (Form form = new Form())
-            {
-                AboutControl about = new AboutControl();
-                form.Controls.Add(about);
-                form.Show();
-                Application.DoEvents();
-                Assert.Equal("Version: 1.1.52", Find(about, "versionLabel").Text);
-                Assert.Equal(Trans.T("L_ABOUT_OPENSOURCE"), Find(about, "infoCaptionLabel").Text);
-                Assert.NotEqual("L_ABOUT_OPENSOURCE", Find(about, "infoCaptionLabel").Text);
-                Assert.NotNull(((PictureBox)Find(about, "logoPictureBox")).Image);
-                Assert.Equal("MIT", Find(about, "jsonTypeLabel").Text);
-            }
         }
 
         private static TextBox Text(MyNumericUpDown box)

@@ -89,7 +89,19 @@ namespace TaskBuilder.Tests.Engine
             Assert.Equal(TaskBuilderMode.pmModel, Main.main.Mode);
         }
 
-        private static void Slice(Dictionary<string, string> overrides)
+        [Fact]
+        public void CancelledSlicingLeavesTheEditorsTaskAsItWas()
+        {
+            Main.main.gCode_filename = "earlier.eptf";
+
+            Slice(new Dictionary<string, string>(), slicing => slicing.StopSlicing());   // as the models list's cancel does
+
+            Assert.Equal("earlier.eptf", Main.main.gCode_filename);
+            Assert.True(Main.main.GCodeSaved);
+            Assert.Equal(TaskBuilderMode.pmModel, Main.main.Mode);
+        }
+
+        private static void Slice(Dictionary<string, string> overrides, Action<STLSliceClass> afterStart = null)
         {
             ISlicingEngine engine = new SlicingEngine_x5();
             var context = engine.CreateRegistry(DataPath).CreateSettingContext("renvera_xpro.def.json",
@@ -109,6 +121,7 @@ namespace TaskBuilder.Tests.Engine
                     { mesh, new Dictionary<string, string> { { "extruder_nr", "0" }, { "mesh_position_x", "= -machine_width/2" }, { "mesh_position_y", "= -machine_depth/2" } } }
                 }
             });
+            afterStart?.Invoke(slicing);
             var clock = Stopwatch.StartNew();
             while (slicing.IsBusy() && clock.Elapsed.TotalSeconds < 60)
                 Application.DoEvents();   // the slicing's progress and result come through Main.main.Invoke

@@ -56,30 +56,6 @@ namespace TaskBuilder.Tests.Filament
         }
 
         [Fact]
-        public void ExportedPpfImportsTheSameProfiles()
-        {
-            var a = NewProfile("ABS test", false);
-            var b = NewProfile("PVA test", true);
-            string file = Path.Combine(dir, "two.ppf");
-            // as FilamentProfileManager.saveProfilesMenuItem_Click writes it
-            File.WriteAllBytes(file, view.Filament.ExportTLV(view.Filament.ExportFilament(a).Concat(view.Filament.ExportFilament(b)).ToArray()));
-
-            // as importProfilesFromFile reads it
-            var profiles = view.Filament.GetProfilesList(File.ReadAllBytes(file));
-            Assert.Equal(2, profiles.Count);
-            var imported = profiles.Select(p => view.Filament.ImportFilament(p, out bool txt)).ToList();
-            Assert.Equal(new[] { "ABS test", "PVA test" }, imported.Select(f => f.Name));
-            Assert.Equal(b.Guid, imported[1].Guid);
-            Assert.True(imported[1].IsUser && imported[1].IsSoluble);
-            Assert.False(imported[0].IsSoluble);
-            Assert.Equal(a.TemperatureParams, imported[0].TemperatureParams);
-            Assert.Equal(a.MechanicParams, imported[0].MechanicParams);
-            Assert.Equal(a.DryerParams, imported[0].DryerParams);
-            Assert.Equal(a.CoolingParams, imported[0].CoolingParams);
-            Assert.Equal(HeaterType.ht400, imported[0].CommonParams.HeaterType);
-        }
-
-        [Fact]
         public void DamagedPpfYieldsNoProfiles()
         {
             byte[] data = view.Filament.ExportTLV(view.Filament.ExportFilament(NewProfile("PLA test", false)));

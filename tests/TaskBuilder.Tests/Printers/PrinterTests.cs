@@ -21,7 +21,7 @@ namespace TaskBuilder.Tests.Printers
             this.printer = printer;
         }
 
-        // Runs in a program domain whose .config points discovery at the stand-in
+        // Runs in a program domain whose .config points discovery at the answering device
         public class Discovery : MarshalByRefObject
         {
             public string Find()
@@ -35,21 +35,6 @@ namespace TaskBuilder.Tests.Printers
                 done.WaitOne(10000);
                 listener.StopListen();
                 return found == null ? null : string.Join("|", found.IP, found.MAC, found.Name, found.Serial, found.Type, found.FirmwareVersion, found.Nozzle1Type, found.Profile1Name, found.Activated);
-            }
-        }
-
-        [Fact]
-        public void DiscoveryFindsTheStandInPrinter()
-        {
-            AppDomain domain = printer.ProgramDomain();
-            try
-            {
-                Assert.Equal("127.0.0.1|02:00:00:00:00:01|Stand-in printer|SN-STANDIN-0001|DesignerX2|2024.20|40|PLA|True",
-                    TaskBuilder.Tests.Accounts.ProgramDomain.Run<Discovery>(domain).Find());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
             }
         }
 

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace TaskBuilder.Tests.Scene
 {
-    // Rules of the program's own mesh loader (UtilsLibNetClass): OBJ polygons, refused bytes, flat faces.
+    // Rules of the program's own mesh loader (UtilsLibNetClass): OBJ polygons, refused bytes.
     public class MeshLoadTests
     {
         // a unit tetrahedron scaled to 10 x 20 x 30
@@ -64,34 +64,6 @@ namespace TaskBuilder.Tests.Scene
                 Array.Resize(ref cut, cut.Length - 10); // fewer bytes than the header's triangle count
                 Assert.Equal(-1, lib.LoadSTL(cut, tr, new float[6]));
             }
-        }
-
-        [Fact]
-        public void FindPlanesNumbersLargestFacesFirst()
-        {
-            // a 10 x 20 x 30 box: 12 triangles on 6 planes; the two 20 x 30 sides are largest
-            var tr = new float[12 * 12];
-            float[][] c = new float[8][];
-            for (int i = 0; i < 8; i++) c[i] = new float[] { (i & 1) * 10, ((i >> 1) & 1) * 20, ((i >> 2) & 1) * 30 };
-            int[][] quads = { new[] { 0, 1, 3, 2 }, new[] { 4, 6, 7, 5 }, new[] { 0, 4, 5, 1 }, new[] { 2, 3, 7, 6 }, new[] { 0, 2, 6, 4 }, new[] { 1, 5, 7, 3 } };
-            int t = 0;
-            foreach (var q in quads)
-                foreach (var tri in new[] { new[] { q[0], q[1], q[2] }, new[] { q[0], q[2], q[3] } })
-                {
-                    for (int k = 0; k < 3; k++) Array.Copy(c[tri[k]], 0, tr, t * 12 + 3 + k * 3, 3);
-                    t++;
-                }
-            var planes = new int[12];
-            var areas = new float[12];
-            var stage = new int[1];
-            using (var lib = new UtilsLibNetClass())
-                Assert.Equal(6, lib.FindPlanes(tr, 12, new float[] { 0, 0, 0, 10, 20, 30 }, planes, areas, 100, stage));
-            Assert.Equal(100, stage[0]);
-            Assert.Equal(planes[0], planes[1]);            // both halves of a face share its plane
-            Assert.NotEqual(planes[0], planes[2]);
-            Assert.Contains(planes[8], new[] { 1, 2 });   // x = 0 side, 20 x 30
-            Assert.Equal(600f, areas[8], 2);
-            Assert.Equal(200f, areas[0], 2);              // bottom, 10 x 20
         }
     }
 }

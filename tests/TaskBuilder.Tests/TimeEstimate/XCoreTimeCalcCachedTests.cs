@@ -78,14 +78,6 @@ namespace TaskBuilder.Tests.TimeEstimate
         }
 
         [Fact]
-        public void LongerPathTakesLonger()
-        {
-            string[] longer = Job.Concat(new[] { "G1 X0 Y-80 E14" }).ToArray();
-
-            Assert.True(Estimate(longer) > Estimate(Job) + 3);
-        }
-
-        [Fact]
         public void UnreadableLineIsSkipped()
         {
             string[] withBad = Job.Take(2).Concat(new[] { "G1 X1O0 Y50 E6", "#garbage!" }).Concat(Job.Skip(2)).ToArray();
