@@ -6,7 +6,6 @@ using System.Drawing;
 using TaskBuilder.view;
 using TaskBuilder.view.utils;
 using TaskBuilder.model;
-using Newtonsoft.Json;
 using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.AccountManagement.Controls;

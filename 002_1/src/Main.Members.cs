@@ -5,6 +5,18 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using GenericUndoRedo;
 using System.Linq;
+using System.Drawing;
+using System.Threading;
+using System.Runtime.InteropServices;
+using OpenTK;
+using TaskBuilder.view;
+using TaskBuilder.view.Presets;
+using TaskBuilder.view.VelraNixCommon;
+using TaskBuilder.view.PersonalizationAndNetwork.ContainerForms;
+using TaskBuilder.view.AccountManagement;
+using TaskBuilder.view.AccountManagement.ContainerForms;
+using TaskBuilder.view.AccountManagement.Controls;
+using TaskBuilder.view.TransformationForms;
 using System.Diagnostics;
 using System.ServiceModel;
 using LidorSystems.IntegralUI.Lists;
@@ -57,9 +69,6 @@ namespace TaskBuilder
         /// <summary>Print area of the printer chosen in the printer list</summary>
         public static PrinterSettings printerSettings;
 
-        /// <summary>The main window's left panel (the slicing panel's window is placed below its top)</summary>
-        public PanelWithDoubleBuffer left_panel;
-
         /// <summary>Picture of the plate's models taken when slicing starts (it becomes the task's icon)</summary>
         public System.Drawing.Bitmap ModelView;
 
@@ -69,34 +78,11 @@ namespace TaskBuilder
         /// <summary>Undo and redo of the changes to the plate's models</summary>
         public UndoRedoHistory<STLTreeListView> history;
 
-        /// <summary>The navigation panel: mode buttons and the progress lines of running jobs</summary>
-        public NavigationPanel navigationPanel;
-
         /// <summary>The G-code editor of the task mode</summary>
         public TaskBuilder.view.GCodeEditor editor;
 
-        /// <summary>The dialog that saves a task file</summary>
-        public SaveFileDialog saveJobDialog;
-
-        /// <summary>The local task base ("queue"): task files waiting to be sent to printers. main.cs declares it too: keep one when main.cs joins.</summary>
-        public string tasksPath = Path.Combine(renveraPath, "Tasks");
-
-        /// <summary>Closes the program and starts it again (a setting that needs a restart). Main.2.cs declares it too: keep one when Main.2.cs joins.</summary>
-        public void RestartApplication()
-        {
-            this.Close();
-            Application.Restart();
-        }
-
-        /// <summary>How long (ms) a printer search waits for answers after each discovery request (the value is not in the sources)</summary>
+        /// <summary>How long (ms) a printer search waits for answers after each discovery request</summary>
         public static int LookingTimeout = 1000;
-
-        /// <summary>The task file shown in the editor (a sliced task lives in Temp until it is saved).
-        /// main.cs declares it too: keep one when main.cs joins.</summary>
-        public string gCode_filename = String.Empty;
-
-        /// <summary>The task in the editor is saved (or there is none). main.cs declares it too: keep one when main.cs joins.</summary>
-        public bool GCodeSaved = true;
 
         /// <summary>Name of the task in the editor</summary>
         public string TaskName { get; set; } = String.Empty;
@@ -113,397 +99,511 @@ namespace TaskBuilder
         /// <summary>The slicing parameters of the task in the editor (to slice it again)</summary>
         private TaskBuilder.view.VelraNixCommon.SliceEventArgs lastSlicingParams;
 
-        /// <summary>The window title before the task name. main.cs declares it too: keep one when main.cs joins.</summary>
-        public string basicTitle = "";
+        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
-        /// <summary>Window title: the program's name and the task's (as MainForm.cs has it; keep one when MainForm.cs joins)</summary>
-        public string Title
-        {
-            get { return this.Text; }
-            set { this.Text = value != string.Empty ? basicTitle + " - " + value : basicTitle; }
-        }
+        /// <summary>Raised when the user chooses another language: every window translates its texts</summary>
+        public static event languageChangedEvent languageChanged;
 
-        /// <summary>
-        /// Opens a sliced task in the task mode and reads it into the editor (as MainForm.cs has it, less its message for a
-        /// missing file, GCodeNotFound; keep one when MainForm.cs joins).
-        /// </summary>
-        public void LoadGCodeInThread(String file, TaskBuilder.view.VelraNixCommon.SliceEventArgs slicingParams)
-        {
-            if (File.Exists(file))
-            {
-                lastSlicingParams = slicingParams;
+        /// <summary>The program's translations (data/translations)</summary>
+        public Trans trans;
 
-                Mode = TaskBuilderMode.pmGCode;
+        /// <summary>The slicing presets (data/presets and the user's)</summary>
+        public PresetsStorage PresetsStorage;
 
-                navigationPanel.SetInfoLabelText(NavigationMode.nmTask, Trans.T("INFO_FILE_LOADING"), ProgressID.PLG_FILE_READ);
-                navigationPanel.SetInfoProgress(NavigationMode.nmTask, 0, ProgressID.PLG_FILE_READ);
-
-                SetContentThread sct = new SetContentThread(file, LoadResultCallback, navigationPanel.SetInfoProgress, Guid.NewGuid());
-
-                var result = new System.Threading.Thread(sct.ThreadProc);
-
-                result.Start();
-            }
-        }
-
-        /// <summary>A sliced task is read: it goes into the editor, unsaved (as MainForm.cs has it, less its log lines, the
-        /// Designer's show-task button and the offer to slice again after empty layers; keep one when MainForm.cs joins)</summary>
-        public void LoadResultCallback(List<GCodeShort> lines, List<uint> pList, PathTimeElapsedClass pathTime, RecTaskParams taskParams, LoadGCodeStatus Warning, bool isKiss)
-        {
-            if (Warning == LoadGCodeStatus.isOk || (Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers || (Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
-            {
-                pauseList = new List<uint>(pList);
-
-                editor.TaskTime = pathTime;
-                editor.TaskParams = taskParams;
-                editor.SetLines(lines, Warning == LoadGCodeStatus.isOk);
-
-                editor.ShowMode = 0;
-                if (isKiss) editor.ShowMaxLayer = editor.MaxLayer = editor.getContentArray().Count > 0 ? editor.getContentArray().Last().layer : 1;
-                else editor.ShowMaxLayer = editor.MaxLayer = 1;
-
-                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
-
-                BringToFront();
-
-                if ((Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
-                {
-                    editor.SetButtonsState(false);
-                }
-
-                GCodeSaved = (Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers;
-            }
-            else
-            {
-                GCodeSaved = true;
-
-                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
-                if ((Warning & LoadGCodeStatus.isFileBlocked) == LoadGCodeStatus.isFileBlocked)
-                {
-                    MessageBox.Show(Trans.T("MB_FILE_IS_BLOCKED_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-
-                if ((Warning & LoadGCodeStatus.isOutOfMemory) == LoadGCodeStatus.isOutOfMemory)
-                {
-                    MessageBox.Show(Trans.T("MB_MEMORY_ALLOCATION_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-        }
-
-        /// <summary>Number format of the figures the editor shows ("." decimal separator). main.cs declares it too: keep one when main.cs joins.</summary>
-        public System.Globalization.NumberFormatInfo provider = new System.Globalization.NumberFormatInfo() { NumberDecimalSeparator = "." };
-
-        /// <summary>The layer slider beside the 3D view (the Designer's field; keep one when MyApp/Main.Designer.cs joins)</summary>
-        public VerticalSlider slider = new VerticalSlider();
-
-        /// <summary>The Net mode's panel: the local task base and the printers' tasks. main.cs declares it too: keep one when main.cs joins.</summary>
+        /// <summary>The Net mode's panel: the local task base and the printers' tasks</summary>
         public TaskBuilder.view.NetControl netControl;
 
-        /// <summary>The 3D preview of the task in the editor. main.cs declares it too: keep one when main.cs joins.</summary>
+        /// <summary>The 3D preview of the task in the editor</summary>
         public TaskBuilder.view.ThreeDView jobPreview;
 
-        /// <summary>The task's G-code paths in jobPreview. main.cs declares it too: keep one when main.cs joins.</summary>
-        public TaskBuilder.model.GCodeVisual jobVisual = new TaskBuilder.model.GCodeVisual();
-
-        /// <summary>The print area of the task in the editor. main.cs declares it too: keep one when main.cs joins.</summary>
+        /// <summary>Print areas: of the models' plate and of the task in the editor</summary>
+        public PrinterSettings stlSettings;
         public static PrinterSettings gcodeSettings;
 
-        /// <summary>The task mode's save button (the Designer's field; keep one when MyApp/Main.Designer.cs joins)</summary>
-        public ButtonWithCustomAlignmentClass saveButton = new ButtonWithCustomAlignmentClass();
+        /// <summary>The link to a printer over a serial port</summary>
+        public PrinterConnection conn;
 
-        /// <summary>Redraws the 3D view (as Source/TaskBuilder/Main.cs has it; keep one when it joins)</summary>
-        public void Update3D()
-        {
-            if (this.threedview == null)
-                return;
-            this.threedview.UpdateChanges();
-        }
+        /// <summary>The printer chosen in the printer list</summary>
+        public PrinterItem selectedPrinter;
 
-        /// <summary>Free bytes on the drive (as main.2.cs has it; keep one when it joins)</summary>
-        public static long GetTotalFreeSpace(string driveName)
+        /// <summary>The network printers found or stored, by MAC, and their registry key</summary>
+        public Dictionary<string, Printer> NetPrintersList;
+        public RegistryKey NetPrintersListKey;
+
+        /// <summary>What the printer tiles show: tasks, print lists, info or profiles</summary>
+        public PrinterNetControlMode PNCMode
         {
-            foreach (DriveInfo drive in DriveInfo.GetDrives())
+            get { return pncMode; }
+            set
             {
-                if (drive.IsReady && drive.Name == driveName)
-                {
-                    return drive.TotalFreeSpace;
-                }
+                pncMode = value;
+                foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
+                    pnc.Mode = value;
+                SetNetModeButtons();
             }
-            return long.MaxValue;
+        }
+        private PrinterNetControlMode pncMode = PrinterNetControlMode.pncTasks;
+
+        /// <summary>The window shown over the main window (a transformation, the slicing settings, the profiles, ...), and the shadow under it</summary>
+        public Form childForm;
+        public STLSliceShadow shadowForm;
+        public bool showChildForm;
+        private FilamentProfileManager fpmChildForm;
+        private ConfigurationForm cfChildForm;
+        private STLSlicerParent stlSlicerXPROForm;
+        private bool updatingChildPosition;
+
+        /// <summary>The models' placement when a transformation window opened (to undo or reset it)</summary>
+        private Dictionary<STL, Matrix4> initialTrans;
+        private Dictionary<STL, Matrix4> currentTrans;
+        private Dictionary<STL, Vector3> initialPoint;
+        private Dictionary<STL, Vector3> initialPosition;
+        private Dictionary<STL, Vector3> initialScale;
+        private Dictionary<STL, Quaternion> initialRotation;
+        private Dictionary<STL, float> initialOffset;
+        private Dictionary<STL, Dictionary<int, List<STLTriangle>>> initialTrianglesList;
+        private bool reallyMirrored;
+        private TransformationAxis Transformation = TransformationAxis.None;
+
+        /// <summary>Released when the first answer of the web API's ping arrives</summary>
+        private SemaphoreSlim pingPongResult;
+
+        /// <summary>The icon of a printer's critical error</summary>
+        public Icon CriticalErrorIcon;
+
+        /// <summary>The G-code preview: the editor's lines it is built from, the one being built and the thread building it</summary>
+        public List<GCodeShort> previewArray0;
+        public volatile GCodeVisual newVisual;
+        public bool recalcJobPreview;
+        private Thread previewThread;
+        public bool isKissMode;
+
+        /// <summary>Frames left until the window is drawn again</summary>
+        public int refreshCounter;
+
+        /// <summary>The title bar: the point it was grabbed at, its drag and double click, the window's place before it snapped to a screen edge</summary>
+        private int X, Y;
+        private bool leftButtonHold;
+        private bool isDoubleClick;
+        private bool isDocked;
+        private Size sizeBeforeDocked;
+        private Point locationBeforeDocked;
+        private int SnapDist = 20;
+        private Rectangle sizeGripRectangle;
+
+        /// <summary>The queue's context menu was opened with the left button</summary>
+        private bool LeftButtonPressed;
+
+        /// <summary>How often (ms) the printers are searched for</summary>
+        public static int LookingPeriod = 10000;
+
+        private const int WS_MINIMIZEBOX = 0x20000;
+
+        private const uint FLASHW_STOP = 0;
+        private const uint FLASHW_CAPTION = 1;
+        private const uint FLASHW_TRAY = 2;
+        private const uint FLASHW_ALL = 3;
+        private const uint FLASHW_TIMERNOFG = 12;
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct FLASHWINFO
+        {
+            public uint cbSize;
+            public IntPtr hwnd;
+            public uint dwFlags;
+            public uint uCount;
+            public uint dwTimeout;
         }
 
-        /// <summary>
-        /// Opens a task file in the editor: the task-file branch of MainForm.cs's LoadGCodeOrSTL (models, filament profiles
-        /// and presets, its other branches, come with MainForm.cs; keep one when it joins).
-        /// </summary>
-        public void LoadGCodeOrSTL(String file, string taskName = null)
-        {
-            if (File.Exists(file))
-            {
-                if (SetContentThread.IsBusy)
-                {
-                    MessageBox.Show(Trans.T("MB_ALREADY_LOADING_TASK"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
-                else
-                {
-                    bool save = false;
-                    if (!GCodeSaved && editor.getContentArray().Count > 0)
-                    {
-                        if (GlobalAccountManager.Instance.ShowInfoMessages)
-                        {
-                            DialogResult res = MessageBox.Show(Trans.T("MB_NOT_SAVED_TASK"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                            switch (res)
-                            {
-                                case DialogResult.Yes:
-                                    this.saveJobDialog.FileName = TaskName;
-                                    if (saveJobDialog.ShowDialog() == DialogResult.OK)
-                                    {
-                                        save = true;
-                                        FileWriteAsyncClass newTask = new FileWriteAsyncClass(this.saveJobDialog.FileName, gCode_filename, save, editor.TaskTime, editor.TaskParams, pauseList);
-                                        DelayedDeleteTaskList.Add(newTask);
-                                        newTask.FileSaveAsyncProgress += Fw_FileSaveAsyncProgress;
-                                        navigationPanel.SetInfoLabelText(NavigationMode.nmTask, string.Format(Trans.T("INFO_FILE_WRITING"), Path.GetFileName(saveJobDialog.FileName)), ProgressID.PLG_FILE_WRITE, newTask.UUID);
-                                        newTask.StartFileWriteAsync();
-                                        GCodeSaved = true;
-                                    }
-                                    break;
-                                case DialogResult.No:
-                                    GCodeSaved = true;
-                                    break;
-                                case DialogResult.Cancel:
-                                    return;
-                            }
-                        }
-                        else
-                        {
-                            GCodeSaved = true;
-                        }
-                    }
+        [DllImport("user32.dll")]
+        [return: MarshalAs(UnmanagedType.Bool)]
+        private static extern bool FlashWindowEx(ref FLASHWINFO pwfi);
 
+        [DllImport("user32.dll")]
+        private static extern IntPtr GetForegroundWindow();
+
+        [DllImport("user32.dll")]
+        private static extern int GetWindowThreadProcessId(IntPtr hWnd, out int lpdwProcessId);
+
+        [DllImport("user32.dll", EntryPoint = "DestroyIcon")]
+        private static extern bool DestroyIconHandle(IntPtr handle);
+
+        /// <summary>Frees an icon made from a bitmap's handle (Mono's icons hold no system handle)</summary>
+        private static bool DestroyIcon(IntPtr handle)
+        {
+            return !IsMono && DestroyIconHandle(handle);
+        }
+
+        /// <summary>The node kinds of the task base's order file (QueueOrder_v2.plqo); a line of a plain task has none</summary>
+        public static readonly Dictionary<string, FileQueueNodeType> StringToNodeType = new Dictionary<string, FileQueueNodeType>()
+        {
+            { "PPL", FileQueueNodeType.PrintListNode },
+            { "PPLI", FileQueueNodeType.PrintListItemNode },
+            { "FL", FileQueueNodeType.FolderNode },
+            { "FLI", FileQueueNodeType.FolderItemNode },
+        };
+
+        /// <summary>The file given on the command line: Main_Shown opens it</summary>
+        public void SetOpenFileName(string fileName)
+        {
+            OpenFileName = fileName ?? String.Empty;
+        }
+
+        private void Main_Load(object sender, EventArgs e)
+        {
+            SetNetModeButtons();
+        }
+
+        private void Main_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            NLog.LogManager.Flush();
+        }
+
+        /// <summary>The navigation panel's mode buttons: models, task, printing</summary>
+        private void navigationPanel_SelectedModeChanged(object sender, NavigationMode e)
+        {
+            switch (e)
+            {
+                case NavigationMode.nmModel:
+                    Mode = TaskBuilderMode.pmModel;
+                    break;
+                case NavigationMode.nmTask:
                     Mode = TaskBuilderMode.pmGCode;
+                    break;
+                case NavigationMode.nmNet:
+                    Mode = TaskBuilderMode.pmPrint;
+                    break;
+            }
+            assign3DView();
+        }
 
-                    editor.SetPanelState(false);
-                    if (save == false && File.Exists(gCode_filename))
-                    {
-                        try
-                        {
-                            if (Path.GetDirectoryName(gCode_filename) == Path.Combine(renveraPath, "Temp"))
-                            {
-                                File.Delete(gCode_filename);
-                            }
-                        }
-                        catch
-                        {
-                            foreach (var task in DelayedDeleteTaskList)
-                            {
-                                if (task.SourceFileName == gCode_filename) task.NeedFileDelete = true;
-                            }
-                        }
-                    }
+        /// <summary>The printer tiles show their printer's last state</summary>
+        private void StateTimer_Tick(object sender, EventArgs e)
+        {
+            foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
+                pnc.UpdateInfo();
+            activationLabel.Visible = activationLabel.ActivationInfoState != ActivationInfoType.aitNone && activationLabel.ActivationInfoState != ActivationInfoType.aitWaitingPingPong;
+        }
 
-                    TaskName = taskName == null ? Path.GetFileName(file) : taskName;
-                    Title = taskName == null ? Path.GetFileName(file) : taskName;
-                    gCode_filename = file;
+        // the print mode's buttons: what the printer tiles show (the view combo's items: info, tasks, lists, profiles)
+        private void tasksModeButton_Click(object sender, EventArgs e)
+        {
+            cbViewMode.SelectedIndex = 1;
+        }
 
-                    navigationPanel.SetInfoLabelText(NavigationMode.nmTask, Trans.T("INFO_FILE_LOADING"), ProgressID.PLG_FILE_READ);
-                    navigationPanel.SetInfoProgress(NavigationMode.nmTask, 0, ProgressID.PLG_FILE_READ);
+        private void listsModeButton_Click(object sender, EventArgs e)
+        {
+            cbViewMode.SelectedIndex = 2;
+        }
 
-                    var sct = new SetContentThread(file, ResultCallback, navigationPanel.SetInfoProgress, Guid.Empty);
-                    var result = new System.Threading.Thread(sct.ThreadProc);
-                    result.Start();
-                }
+        private void infoModeButton_Click(object sender, EventArgs e)
+        {
+            cbViewMode.SelectedIndex = 0;
+        }
+
+        private void SetNetModeButtons()
+        {
+            infoModeButton.Active = PNCMode == PrinterNetControlMode.pncInfo;
+            tasksModeButton.Active = PNCMode == PrinterNetControlMode.pncTasks;
+            listsModeButton.Active = PNCMode == PrinterNetControlMode.pncLists;
+        }
+
+        private void tasksModeButton_MouseEnter(object sender, EventArgs e) { SetHovered(sender, true); }
+        private void tasksModeButton_MouseLeave(object sender, EventArgs e) { SetHovered(sender, false); }
+        private void listsModeButton_MouseEnter(object sender, EventArgs e) { SetHovered(sender, true); }
+        private void listsModeButton_MouseLeave(object sender, EventArgs e) { SetHovered(sender, false); }
+        private void infoModeButton_MouseEnter(object sender, EventArgs e) { SetHovered(sender, true); }
+        private void infoModeButton_MouseLeave(object sender, EventArgs e) { SetHovered(sender, false); }
+
+        private static void SetHovered(object sender, bool hovered)
+        {
+            ButtonWithCustomAlignmentClass button = (ButtonWithCustomAlignmentClass)sender;
+            button.Hovered = hovered;
+            button.Invalidate();
+        }
+
+        /// <summary>Files dragged over the printers' panel: task files, models, profiles and presets</summary>
+        private void netLayoutPanel_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+
+        /// <summary>Files dropped on the printers' panel open as File > Load opens them</summary>
+        private void netLayoutPanel_DragDrop(object sender, DragEventArgs e)
+        {
+            string[] files = e.Data.GetData(DataFormats.FileDrop) as string[];
+            if (files == null)
+                return;
+            foreach (string file in files)
+                LoadGCodeOrSTL(file);
+        }
+
+        /// <summary>A click beside the printer tiles (or a tile's local storage) shows the local task base</summary>
+        private void netLayoutPanel_Click(object sender, EventArgs e)
+        {
+            foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
+                pnc.Selected = false;
+            netControl.IsPolygonTasks = true;
+        }
+
+        /// <summary>The activation label opens what the licence state asks for: the offline or the online registration</summary>
+        private void activationLabel_Click(object sender, EventArgs e)
+        {
+            switch (activationLabel.ActivationInfoState)
+            {
+                case ActivationInfoType.aitActivate:
+                    ShowOfflineActivationForm();
+                    break;
+                case ActivationInfoType.aitLogin:
+                    ShowOnlineActivationForm();
+                    break;
             }
         }
 
-        /// <summary>A task file is read: it goes into the editor (as MainForm.cs has it, less its log lines and the
-        /// Designer's show-task button; keep one when MainForm.cs joins)</summary>
-        public void ResultCallback(List<GCodeShort> lines, List<uint> pList, PathTimeElapsedClass pathTime, RecTaskParams taskParams, LoadGCodeStatus Warning, bool isKiss)
+        /// <summary>The task base's context menu: saves the task under the mouse as a file of the user's</summary>
+        private void saveAsMenuItem_Click(object sender, EventArgs e)
         {
-            if (Warning == LoadGCodeStatus.isOk || (Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers || (Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
+            ContextMenuItemsCollection items = contextSaveAsMenu.Tag as ContextMenuItemsCollection;
+            FileQueueNodeParams nodeParams = items?.HostNode?.Tag as FileQueueNodeParams;
+            if (nodeParams == null)
+                return;
+            string source = Path.Combine(tasksPath, nodeParams.FileName);
+            if (!File.Exists(source))
             {
-                pauseList = new List<uint>(pList);
-
-                editor.TaskTime = pathTime;
-                editor.TaskParams = taskParams;
-                editor.SetLines(lines, Warning == LoadGCodeStatus.isOk || (Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty);
-
-                editor.ShowMode = 0;
-                if (isKiss) editor.ShowMaxLayer = editor.MaxLayer = editor.getContentArray().Count > 0 ? editor.getContentArray().Last().layer : 1;
-                else editor.ShowMaxLayer = editor.MaxLayer = 1;
-
-                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
-
-                if ((Warning & LoadGCodeStatus.isEmpty) == LoadGCodeStatus.isEmpty)
-                {
-                    editor.SetButtonsState(false);
-                }
-
-                if ((Warning & LoadGCodeStatus.isEmptyLayers) == LoadGCodeStatus.isEmptyLayers)
-                {
-                    MessageBox.Show(Trans.T("MB_EMPTY_LAYERS_ERROR"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
+                GCodeNotFound.execute(source);
+                return;
             }
-            else
-            {
-                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_READ);
-
-                if ((Warning & LoadGCodeStatus.isFileBlocked) == LoadGCodeStatus.isFileBlocked)
-                {
-                    MessageBox.Show(Trans.T("MB_FILE_IS_BLOCKED_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-
-                if ((Warning & LoadGCodeStatus.isOutOfMemory) == LoadGCodeStatus.isOutOfMemory)
-                {
-                    MessageBox.Show(Trans.T("MB_MEMORY_ALLOCATION_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-        }
-
-        /// <summary>Saves the task in the editor as a task file (as main.2.cs has it; keep one when it joins)</summary>
-        public void saveButton_Click(object sender, System.EventArgs e)
-        {
-            saveJobDialog.FileName = TaskName;
-            saveJobDialog.DefaultExt = ".eptf".Remove(0, 1);
-            saveJobDialog.Filter = String.Format("GCode|*{0}|All files|*.*", ".eptf");
+            saveJobDialog.FileName = nodeParams.TaskName;
+            saveJobDialog.DefaultExt = "eptf";
+            saveJobDialog.Filter = "GCode|*.eptf|All files|*.*";
             if (saveJobDialog.ShowDialog() == DialogResult.OK)
-            {
-                if (File.Exists(gCode_filename))
-                {
-                    FileInfo gCode_file = new FileInfo(gCode_filename);
-
-                    String diskName = Path.GetPathRoot(saveJobDialog.FileName);
-                    long OneMegobyte = 10 * 1024 * 1024;
-                    long fileLength = gCode_file.Length;
-                    long diskFreeSpace = GetTotalFreeSpace(diskName);
-
-                    if (diskFreeSpace < fileLength + OneMegobyte)
-                    {
-                        MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_NO_FREE_SPACE_ON_DISK2"), TaskBuilder.view.utils.Trans.T("MB_SAVE_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        return;
-                    }
-                }
-                else
-                {
-                    MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_NO_FILE_ON_DISK"), TaskBuilder.view.utils.Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    return;
-                }
-
-                FileWriteAsyncClass fileWriteThread = new FileWriteAsyncClass(saveJobDialog.FileName, gCode_filename, false, editor.TaskTime, editor.TaskParams, pauseList, false, null);
-
-                DelayedDeleteTaskList.Add(fileWriteThread);
-
-                fileWriteThread.FileSaveAsyncProgress += this.Fw_FileSaveAsyncProgress;
-                navigationPanel.SetInfoLabelText(NavigationMode.nmTask, String.Format(TaskBuilder.view.utils.Trans.T("INFO_FILE_WRITING"), Path.GetFileName(saveJobDialog.FileName)), ProgressID.PLG_FILE_WRITE, fileWriteThread.UUID);
-               
-                fileWriteThread.StartFileWriteAsync();
-                GCodeSaved = true;
-            }
+                File.Copy(source, saveJobDialog.FileName, true);
         }
 
-        private void Fw_FileSaveAsyncProgress(object sender, int e)
+        /// <summary>The task base's context menu: a new folder, in the folder under the mouse or at the top</summary>
+        private void createFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FileWriteAsyncClass fileWriter = sender as FileWriteAsyncClass;
-            if ((e == 65535) || (e == 65534))
-            {
-                DelayedDeleteTaskList.Remove(fileWriter);
-                fileWriter.DeleteSourceFile();
-                navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.PLG_FILE_WRITE, fileWriter.UUID);
-                if (e == 65535)
-                {
-                    DriveInfo[] allDrives = DriveInfo.GetDrives();
-                    foreach (DriveInfo d in allDrives)
-                    {
-                        if ((d.Name == Path.GetPathRoot(fileWriter.FileName)) && (d.DriveType == DriveType.Removable) && (FileWriteAsyncClass.InstanceCount[d.Name] == 0))
-                        {
-                            if (GlobalAccountManager.Instance.ShowInfoMessages)
-                            {
-                                if (MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_USB_EJECT_Q"), TaskBuilder.view.utils.Trans.T("MB_CONFIRM_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                                {
-                                    do
-                                    {
-                                        if (USBFlashRemoveClass.RemoveDrive(Path.GetPathRoot(fileWriter.FileName).Substring(0, 2)))
-                                        {
-                                            if (GlobalAccountManager.Instance.ShowInfoMessages)
-                                            {
-                                                MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_USB_EJECT"), TaskBuilder.view.utils.Trans.T("MB_INFORMATION_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                            }
-                                            break;
-                                        }
-                                    } while (MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_USB_EJECT_ERROR"), TaskBuilder.view.utils.Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Error) != DialogResult.No);
-                                    return;
-                                }
-                            }
-                        }
-                    }
-                }
-                else
-                {
-                    MessageBox.Show(TaskBuilder.view.utils.Trans.T("MB_FILE_SAVE_ERROR"), TaskBuilder.view.utils.Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-            else
-            {
-                navigationPanel.SetInfoProgress(NavigationMode.nmTask, e, ProgressID.PLG_FILE_WRITE, fileWriter.UUID);
-            }
+            TreeListView tree = netControl.ncPolygonTasks.treeNetTaskQueue;
+            TreeListViewNode host = (contextSaveAsMenu.Tag as ContextMenuItemsCollection)?.HostNode;
+            bool inFolder = host != null && (host.Tag as FileQueueNodeParams)?.NodeType == FileQueueNodeType.FolderNode;
+            CreateEmptyFolder(tree, inFolder ? host : null, inFolder ? host.Nodes : tree.Nodes, Guid.NewGuid());
         }
 
-        /// <summary>Tells the program's other instances of the user that the task base changed (as PeldaVia-GCodeEditor/View/Main.cs
-        /// has it; keep one when it joins)</summary>
-        public static void SendQueueNodeChangerMessage(QueueNodeChangerMode mode, object taskInfo = null, int oldIndex = 0, int newIndex = 0, int parentIndex = 0, int level = 0)
+        /// <summary>The task base's context menu: a new, empty print list</summary>
+        private void createPrintlistToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string ourprocessname = Process.GetCurrentProcess().ProcessName;
+            CreateEmptyPrintList(netControl.ncPolygonTasks.treeNetTaskQueue, Guid.NewGuid());
+        }
 
-            int processId = Process.GetCurrentProcess().Id;
-            string currentUserName = Utils.GetProcessOwner(processId);
-            Process[] currentProcesses = Process.GetProcesses();
-            foreach (Process testProcess in currentProcesses) {
-                if (testProcess.ProcessName == ourprocessname && testProcess.Id != processId) {
-                    string testUserName = Utils.GetProcessOwner(testProcess.Id);
-                    if (testUserName == currentUserName) {
-                        ChannelFactory<IQueueNodeChanger> pipeFactory =
-                            new ChannelFactory<IQueueNodeChanger>(
-                                new NetNamedPipeBinding(),
-                                new EndpointAddress(
-                                    "net.pipe://localhost/" + testProcess.Id.ToString() + "/" + "PipeQueueChanging"));
-                        try {
-                            IQueueNodeChanger pipeProxy = pipeFactory.CreateChannel();
-                            pipeProxy.SendQueueNode(mode, taskInfo, oldIndex, newIndex, parentIndex, level);
-                        } finally {
-                            ((IDisposable)pipeFactory)?.Dispose();
-                        }
-                    }
-                }
+        /// <summary>Opens one of the program's windows over the main window (a transformation, a service page) on the
+        /// pattern of ShowCopyForm; null when another is open</summary>
+        private InitialFormContainer ShowContainerForm(InitialFormType formType, WindowLocationType location)
+        {
+            if (childForm != null)
+                return null;
+            InitialFormContainer ifc = new InitialFormContainer();
+            childForm = ifc;
+            ifc.FormClosed += new FormClosedEventHandler(Ifc_FormClosed);
+            ifc.Move += new EventHandler(Ifc_Move);
+            ifc.Location = new Point(Location.X + Padding.Left, Location.Y + HeaderPanel.Height);
+            ifc.Height = DisplayRectangle.Height - HeaderPanel.Height;
+            ifc.Width = DisplayRectangle.Width;
+            DisableMainForm();
+            UpdateChildFormOffset();
+            ifc.PrepareForm(formType, location);
+            ifc.Show(this);
+            ifc.ShowChildForm();
+            return ifc;
+        }
+
+        private void ShowScaleForm()
+        {
+            InitialFormContainer ifc = ShowContainerForm(InitialFormType.iftScale, WindowLocationType.Right);
+            if (ifc == null)
+                return;
+            ifc.TransformationClosed += new EventHandler<DialogResult>(Ifc_TransformationClosed);
+            ifc.TransformationAxisChanged += new EventHandler<TransformationAxis>(Ifc_TransformationAxisChanged);
+            ifc.TransformationValueChanged += new EventHandler<Coord3D>(Ifc_TransformationValueChanged);
+            ifc.TransformationReset += new EventHandler(Ifc_TransformationReset);
+            initialTrans = new Dictionary<STL, Matrix4>();
+            currentTrans = new Dictionary<STL, Matrix4>();
+            initialPoint = new Dictionary<STL, Vector3>();
+            initialPosition = new Dictionary<STL, Vector3>();
+            initialScale = new Dictionary<STL, Vector3>();
+            initialRotation = new Dictionary<STL, Quaternion>();
+            Dictionary<STL, Coord3D> scale = new Dictionary<STL, Coord3D>();
+            Dictionary<STL, Coord3D> dimension = new Dictionary<STL, Coord3D>();
+            foreach (STL stl in stlComposer1.SelectedSTLs)
+            {
+                stl.Scale = new Coord3D(1f, 1f, 1f);
+                scale.Add(stl, stl.Scale);
+                dimension.Add(stl, new Coord3D(stl.xMax - stl.xMin, stl.yMax - stl.yMin, stl.zMax - stl.zMin));
+                initialTrans.Add(stl, stl.trans);
+                currentTrans.Add(stl, stl.trans);
+                initialPoint.Add(stl, new Vector3(stl.xMin, stl.yMin, stl.zMin));
+                initialPosition.Add(stl, new Vector3(stl.Position.x, stl.Position.y, stl.Position.z));
+                initialScale.Add(stl, stl.trans.ExtractScale());
+                initialRotation.Add(stl, stl.trans.ExtractRotation());
             }
+            ifc.SetScaleParams(scale, dimension);
+            threedview.ActivateScaler(true, ifc.ScaleCtrl);
+        }
+
+        private void ShowAboutForm()
+        {
+            ShowContainerForm(InitialFormType.iftAbout, WindowLocationType.Center);
+        }
+
+        private void ShowFeedbackForm()
+        {
+            ShowContainerForm(InitialFormType.iftFeedback, WindowLocationType.Center);
+        }
+
+        /// <summary>The update page: silent when the program looked for updates by itself at its start</summary>
+        private void ShowUpdateForm(bool silent)
+        {
+            ShowContainerForm(InitialFormType.iftUpdatePX, WindowLocationType.Center)?.SetUpdateMode(silent);
+        }
+
+        /// <summary>What is new in this version, once after an update</summary>
+        private void ShowReleaseInfo()
+        {
+            ShowContainerForm(InitialFormType.iftReleaseInfo, WindowLocationType.Center);
+        }
+
+        private void ShowAdviceForm()
+        {
+            ShowContainerForm(InitialFormType.iftAdvice, WindowLocationType.Floating);
+        }
+
+        private void ShowPollingForm(WebApi.WebApi.CustomerPolling.DataContracts.PollingDto polling)
+        {
+            ShowContainerForm(InitialFormType.iftPolling, WindowLocationType.Floating)?.SetPollingParams(polling);
+        }
+
+        private void ShowTimeEstimateForm(TaskParamsClass timeInfo)
+        {
+            ShowContainerForm(InitialFormType.iftTimeEstimate, WindowLocationType.Center)?.SetTimeInfo(timeInfo);
+        }
+
+        /// <summary>The sign-in page of the online registration; its offline link opens the offline registration</summary>
+        private void ShowOnlineActivationForm()
+        {
+            InitialFormContainer ifc = ShowContainerForm(InitialFormType.iftLoginNormal, WindowLocationType.Center);
+            if (ifc != null)
+                ifc.OfflineRegisterClick += (s, e) => { ifc.Close(); BeginInvoke((Action)ShowOfflineActivationForm); };
         }
 
         /// <summary>
-        /// Puts a task file at the top of the task base tree, selected (PeldaVia-GCodeEditor/View/Main.cs's, which also reads
-        /// the header's figures for the tree's details: keep that one when it joins). The node keeps the task's id (;TID:).
+        /// Builds the G-code preview of the task's lines (previewArray0) on the preview thread. timer_Tick puts it in
+        /// jobPreview once newVisual is set, redraws the 3D view, and starts the next build when jobPreviewThreadFinished.
         /// </summary>
-        public static void InsertFileNameToTreeListView(TreeListView tree, FileInfo finfo, string taskName = "")
+        public class JobUpdater
         {
-            tree.SelectedNodes.Clear();
-            string guessTaskName = ((taskName == "") ? Path.GetFileNameWithoutExtension(finfo.Name) : taskName);
-            TreeListViewNode tempGuideNode = new TreeListViewNode();
-            TreeListViewSubItem tempGuideSubItem = new TreeListViewSubItem();
-            tempGuideSubItem.Text = guessTaskName;
-            tempGuideSubItem.Tag = guessTaskName;
-            tempGuideNode.SubItems.Add(tempGuideSubItem);
-
-            FileQueueNodeParams nodeParams = new FileQueueNodeParams()
+            public void DoWork()
             {
-                FileName = Path.GetFileName(finfo.Name),
-                TaskName = guessTaskName
-            };
-            string tid = File.ReadLines(finfo.FullName).Take(64).FirstOrDefault(l => l.StartsWith(";TID:"));
-            if (tid != null)
-                Guid.TryParse(tid.Substring(";TID:".Length).Trim(), out nodeParams.TaskParams.Guid);
-            nodeParams.TaskParams.TaskSize = finfo.Length;
-            nodeParams.TaskParams.TaskCreationTime = finfo.CreationTime;
-            nodeParams.NodeType = FileQueueNodeType.TaskFileNode;
-            tempGuideNode.Tag = nodeParams;
-            tree.Nodes.Insert(0, tempGuideNode);
-            tempGuideNode.Selected = true;
+                Main main = Main.main;
+                GCodeVisual visual = null;
+                try
+                {
+                    visual = new GCodeVisual(main.previewArray0 ?? new List<GCodeShort>());
+                }
+                catch (OutOfMemoryException)
+                {
+                }
+                main.previewArray0 = null;
+                main.newVisual = visual;
+                main.jobPreviewThreadFinished = true;
+                try
+                {
+                    if (main.IsHandleCreated && !main.IsDisposed)
+                        main.BeginInvoke((Action)(() => main.navigationPanel?.HideInfoText(NavigationMode.nmTask, ProgressID.SHOW_IMAGE)));
+                }
+                catch (InvalidOperationException)
+                {
+                    // the window is closing
+                }
+            }
         }
+
+        // the controls of InitializeComponent (MyApp/Main.Designer.cs)
+        private System.ComponentModel.Container components;
+        private System.Windows.Forms.OpenFileDialog openGCode;
+        public System.Windows.Forms.SaveFileDialog saveJobDialog;
+        private System.Windows.Forms.Timer timer;
+        private System.Windows.Forms.MenuStrip menu;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem loadGCodeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripStartHistory;
+        private System.Windows.Forms.ToolStripSeparator toolStripEndHistory;
+        private System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem languageToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem profileManagerToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem polygonConfigToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem EduMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkForUpdatesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem feedbackToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutPolygonXToolStripMenuItem;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass topView;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass frontView;
+        private System.Windows.Forms.Panel HeaderPanel;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.Panel MinPanel;
+        private System.Windows.Forms.Panel ClosePanel;
+        private System.Windows.Forms.Panel MaxPanel;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Timer UDPServerTimer;
+        private System.Windows.Forms.Timer StateTimer;
+        public System.Windows.Forms.ContextMenuStrip contextSaveAsMenu;
+        private System.Windows.Forms.ToolStripMenuItem saveAsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem createFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createPrintlistToolStripMenuItem;
+        private TaskBuilder.view.AccountManagement.Controls.ActivationInfoLabel activationLabel;
+        public TaskBuilder.view.utils.PanelWithDoubleBuffer left_panel;
+        private TaskBuilder.view.utils.PanelWithDoubleBuffer netPrintPanel;
+        private TaskBuilder.view.utils.MyFlowLayoutPanel netLayoutPanel;
+        private TaskBuilder.view.utils.PanelWithDoubleBuffer netModesPanel;
+        private TaskBuilder.view.utils.CustomComboBoxBN cbViewMode;
+        private System.Windows.Forms.Label lbViewMode;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass tasksModeButton;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass listsModeButton;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass infoModeButton;
+        private TaskBuilder.view.utils.PanelWithDoubleBuffer tabPage3DView;
+        private TaskBuilder.view.utils.CustomComboBoxBN motionColorsMode;
+        private TaskBuilder.view.utils.TransparentLabel motionColorsLabel;
+        private TaskBuilder.view.utils.ColorCheckBox firstNozzleColor;
+        private TaskBuilder.view.utils.ColorCheckBox secondNozzleColor;
+        private TaskBuilder.view.utils.ColorCheckBox extLoopsColor;
+        private TaskBuilder.view.utils.ColorCheckBox seamColorCheckBox;
+        private TaskBuilder.view.utils.ColorCheckBox intLoopsColor;
+        private TaskBuilder.view.utils.ColorCheckBox infillColor;
+        private TaskBuilder.view.utils.ColorCheckBox topBottomColor;
+        private TaskBuilder.view.utils.ColorCheckBox supportColor;
+        private TaskBuilder.view.utils.ColorCheckBox supportISPColor;
+        private TaskBuilder.view.utils.ColorCheckBox supportSISPColor;
+        private TaskBuilder.view.utils.ColorCheckBox adhesionColor;
+        private TaskBuilder.view.utils.ColorCheckBox bridgesColor;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass undo;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass redo;
+        public TaskBuilder.view.utils.VerticalSlider slider;
+        private TaskBuilder.view.utils.TransparentLabel printerSelectLabel;
+        public TaskBuilder.view.utils.ButtonWithCustomAlignmentClass saveButton;
+        private TaskBuilder.view.utils.ButtonWithCustomAlignmentClass showTaskButton;
+        private TaskBuilder.view.utils.CustomComboBoxBN printerTypeCombo;
+        private System.Windows.Forms.Label sceneLabel;
+        public TaskBuilder.view.utils.NavigationPanel navigationPanel;
+        private TaskBuilder.view.utils.PanelWithDoubleBuffer tabModel;
+        private System.Windows.Forms.Timer holdTimer;
     }
 }

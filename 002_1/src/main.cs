@@ -11,11 +11,8 @@ using TaskBuilder.model;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Diagnostics;
-using Tftp.Net;
 using Microsoft.Win32;
 using System.Net.Sockets;
-using TaskBuilder.view.net;
-using TaskBuilder.view.printer;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.AccountManagement.Controls;
 using System.Reflection;
@@ -25,22 +22,16 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using static TaskBuilder.view.utils.RegMemory;
 using TaskBuilder.view.Presets;
-using RenveraGCode;
 using System.Globalization;
 using TaskBuilder.view.VelraNixCommon;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using TaskBuilder.model.Job;
 using NLog;
 using System.Security.Cryptography.X509Certificates;
 using Microsoft.WindowsAPICodePack.Taskbar;
-using conex;
 using System.Windows.Forms.VisualStyles;
 using TaskBuilder.view.AccountManagement;
-using System.Security.Cryptography;
 using System.Collections;
-using Conex;
-using Com.Lidorsystems.Common.Exceptions;
 
 namespace TaskBuilder
 {

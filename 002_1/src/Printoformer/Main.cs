@@ -6,27 +6,14 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using NLog;
-using OpenTK;
-using OpenTK.Graphics;
 using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Lists;
 using LidorSystems.IntegralUI.Lists.Collections;
-using SliceWidthCalcNet;
 using System.Net.Sockets;
-using System.Security.Cryptography;
-using GenericUndoRedo;
-using TaskBuilder.view.server;
 using System.Security.Policy;
-using TaskBuilder.view.language;
 using Slicer.Engine;
-using TaskBuilder.view.slicer;
-using OpenTK.Input;
 using TaskBuilder.view.utils;
-using Microsoft.WindowsAPICodePack.Dialogs;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.Xml.Serialization;
-using Newtonsoft.Json;
 
 namespace TaskBuilder
 {
@@ -492,7 +479,7 @@ namespace TaskBuilder
 				{
 					PrinterNetControl printerNetControl = new PrinterNetControl(clonePrinter, PNCMode);
 					clonePrinter.PrinterGUI = printerNetControl;
-					this.languageChanged += new languageChangedEvent(printerNetControl.translate);
+					languageChanged += new languageChangedEvent(printerNetControl.translate);
 					printerNetControl.Closing += Pnc_Closing;
 					printerNetControl.SelectedChanged += Pnc_SelectedChanged;
 					printerNetControl.LocalStorageSelected += netLayoutPanel_Click;

@@ -1,16 +1,7 @@
-using GenericUndoRedo;
-using IxMilia.ThreeMf;
-using LidorSystems.IntegralUI;
-using LidorSystems.IntegralUI.Containers;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
-using Newtonsoft.Json;
 using NLog;
 using OpenTK;
-using OpenTK.Graphics.OpenGL;
-using Polygon3DEditor.AdLib;
-using Printoformer;
-using SliceWidthCalcNet;
 using Slicer.Engine;
 using System;
 using System.Collections.Concurrent;
@@ -28,15 +19,12 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Serialization.Json;
 using System.Runtime.Versioning;
 using System.Runtime.InteropServices;
-using System.Security.Cryptography;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using ThreadDispatcher;
-using TaskBuilder.Controls;
 using TaskBuilder.model;
 using TaskBuilder.view;
 using TaskBuilder.view.AccountManagement.Common;
@@ -91,7 +79,7 @@ namespace TaskBuilder
             fpmChildForm.Show(this);
             DisableMainForm();
             UpdateChildFormOffset();
-            this.main.BringToFront();
+            Main.main.BringToFront();
             fpmChildForm.Select();
         }
 

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using TaskBuilder.view;
 using TaskBuilder.view.utils;
-using OpenTK;
 
 namespace TaskBuilder
 {

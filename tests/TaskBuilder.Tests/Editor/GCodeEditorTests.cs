@@ -23,25 +23,15 @@ namespace TaskBuilder.Tests.Editor
         public GCodeEditorTests()
         {
             Directory.CreateDirectory(dir);
-            new Trans(Path.Combine(Main.polygonPath, "translations"));
-            if (GlobalAccountManager.Instance == null)
-                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty) { ShowInfoMessages = false });
-            Main.polygonRootKey = Registry.CurrentUser.CreateSubKey(Main.RootKeyName + "EditorTests");
-            Main.printerSettings = new PrinterSettings();
-            Main.gcodeSettings = new PrinterSettings();
-            Main.main = new Main();
-            Main.main.navigationPanel = new NavigationPanel();
-            Main.main.saveJobDialog = new SaveFileDialog();
-            Main.main.threedview = new ThreeDControl();
-            Main.main.jobPreview = new ThreeDView(false);
-            Main.main.jobPreview.models.AddLast(Main.main.jobVisual);
-            Main.main.filament_list = new FilamentList(Path.Combine(dir, "materials"));
-            Main.main.editor = new GCodeEditor(Main.polygonRootKey, new PresetsStorage(dir));
+            WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
+            Main.main = new Main();   // as Program.Main makes it: the editor, its 3D preview and the navigation panel
+            GlobalAccountManager.Instance.ShowInfoMessages = false;
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the reading thread hands its result over through Invoke
         }
 
         public void Dispose()
         {
+            Main.main.Close();   // the window's own closing: settings stored, managers freed, Temp emptied
             Main.main.Dispose();
             Main.main = null;
             Directory.Delete(dir, true);

@@ -29,26 +29,17 @@ namespace TaskBuilder.Tests.Engine
         {
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Directory.CreateDirectory(Path.Combine(Main.renveraPath, "Temp"));
-            new Trans(Path.Combine(Main.polygonPath, "translations"));
-            if (GlobalAccountManager.Instance == null)
-                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty) { ShowInfoMessages = false });
-            Main.main = new Main();
-            Main.main.navigationPanel = new NavigationPanel();
-            Main.main.stlComposer1 = new STLComposer();
-            Main.main.threedview = new ThreeDControl();
-            Main.main.jobPreview = new ThreeDView(false);
-            Main.main.jobPreview.models.AddLast(Main.main.jobVisual);
-            Main.main.filament_list = new FilamentList(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")));
-            Main.main.editor = new GCodeEditor(Main.polygonRootKey, new PresetsStorage());
-            Main.main.saveJobDialog = new SaveFileDialog();
+            WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
+            Main.main = new Main();   // as Program.Main makes it: the slicing manager, the editor and the 3D views
+            GlobalAccountManager.Instance.ShowInfoMessages = false;
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the slicing reports through Main.main.Invoke
-            GlobalSlicingManager.SetInstance(new STLSliceClass());
         }
 
         public void Dispose()
         {
             GlobalSlicingManager.FreeInstance();
             for (int i = 0; i < 500 && SetContentThread.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }   // the task is read into the editor
+            Main.main.Close();   // the window's own closing: settings stored, managers freed, Temp emptied
             Main.main.Dispose();
             Main.main = null;
         }

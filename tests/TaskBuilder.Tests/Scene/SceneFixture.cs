@@ -17,7 +17,8 @@ namespace TaskBuilder.Tests.Scene
         public SceneFixture()
         {
             Directory.CreateDirectory(Dir);
-            Main.main = new Main();
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
+            window = Main.main = new Main();
             Main.printerSettings = new PrinterSettings();
             if (GlobalAccountManager.Instance == null)
                 GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty));
@@ -26,6 +27,8 @@ namespace TaskBuilder.Tests.Scene
             Main.main.threedview.SetView(Main.main.stlComposer1.cont);
             Main.main.history = new UndoRedoHistory<STLTreeListView>(new STLTreeListView(Main.main.stlComposer1, Main.main.threedview));
         }
+
+        private readonly Main window;
 
         public STLComposer Composer => Main.main.stlComposer1;
 
@@ -75,6 +78,8 @@ namespace TaskBuilder.Tests.Scene
 
         public void Dispose()
         {
+            window.Close();
+            window.Dispose();
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

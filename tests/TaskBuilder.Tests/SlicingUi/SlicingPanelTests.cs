@@ -1,3 +1,4 @@
+using TaskBuilder.view.AccountManagement.Common;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -27,6 +28,8 @@ namespace TaskBuilder.Tests.SlicingUi
             this.scene = scene;
             scene.Composer.ClearTable();
             new Trans(Path.Combine(Main.polygonPath, "translations"));
+            if (GlobalAccountManager.Instance == null)   // another test's main window freed it on closing
+                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty));
         }
 
         [Fact]

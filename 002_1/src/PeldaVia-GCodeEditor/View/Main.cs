@@ -8,30 +8,17 @@ using System.Management;
 using System.Text;
 using System.Timers;
 using System.Windows.Forms;
-using GenericUndoRedo;
-using Microsoft.WindowsAPICodePack.Dialogs;
-using TaskBuilder.ext;
 using TaskBuilder.model;
-using TaskBuilder.MonikPico.Settings;
 using TaskBuilder.ViewResources;
-using TaskBuilder.service;
-using TaskBuilder.view.dialogs;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.utils.render;
 using System.IO;
-using Ionic.Zip;
-using PeldaViaApi.Models;
-using Tracer;
-using Slicer.Engine.ReliableCalcASIS;
 using System.ServiceModel;
 using TaskBuilder.Properties;
-using LidorSystems.IntegralUI;
-using TaskBuilder.service.gcode;
 using TaskBuilder.view.VelraNixCommon;
 using System.Runtime.Remoting.Channels;
 using System.Diagnostics;
-using TaskBuilder.service.console;
 using Slicer.Engine;
+using TimeEstimate = Slicer.Engine.TimeEstimate;
 using LidorSystems.IntegralUI.Lists;
 
 namespace TaskBuilder
@@ -179,9 +166,9 @@ namespace TaskBuilder
 								} else if (nextStr.Contains(";M1120") || nextStr.Contains(";M1121")) {
 									if (shortParams.TimeEstimate == null) {
 										shortParams.TimeEstimate = new Dictionary<TimeEstimate.Types.PrintMode, TimeEstimateSeries2>();
-										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.Normal, new TaskBuilder.view.utils.TimeEstimateSeries2());
-										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.Simple, new TaskBuilder.view.utils.TimeEstimateSeries2());
-										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.Chess, new TaskBuilder.view.utils.TimeEstimateSeries2());
+										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.SingleMaterial, new TaskBuilder.view.utils.TimeEstimateSeries2());
+										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.DoubleMaterial, new TaskBuilder.view.utils.TimeEstimateSeries2());
+										shortParams.TimeEstimate.Add(TimeEstimate.Types.PrintMode.SingleColor, new TaskBuilder.view.utils.TimeEstimateSeries2());
 									}
 									var durationParts = nextStr.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 									int iType = 0;
@@ -217,20 +204,20 @@ namespace TaskBuilder
 										}
 									}
 									if (nextStr.Contains(";M1120")) {
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Normal].Retracts[iType] = (uint)iRetract;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Normal].ZHops[iType] = (uint)iZHop;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Normal].Switches[iType] = (uint)iSwitch;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Normal].ExtraTime = 0.0;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleMaterial].Retracts[iType] = (uint)iRetract;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleMaterial].ZHops[iType] = (uint)iZHop;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleMaterial].Switches[iType] = (uint)iSwitch;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleMaterial].ExtraTime = 0.0;
 
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Simple].Retracts[iType] = (uint)iRetract;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Simple].ZHops[iType] = (uint)iZHop;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Simple].Switches[iType] = (uint)iSwitch;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Simple].ExtraTime = 0.0;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Retracts[iType] = (uint)iRetract;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].ZHops[iType] = (uint)iZHop;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].Switches[iType] = (uint)iSwitch;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.DoubleMaterial].ExtraTime = 0.0;
 
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Chess].Retracts[iType] = (uint)iRetract;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Chess].ZHops[iType] = (uint)iZHop;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Chess].Switches[iType] = (uint)iSwitch;
-										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.Chess].ExtraTime = 0.0;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleColor].Retracts[iType] = (uint)iRetract;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleColor].ZHops[iType] = (uint)iZHop;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleColor].Switches[iType] = (uint)iSwitch;
+										shortParams.TimeEstimate[TimeEstimate.Types.PrintMode.SingleColor].ExtraTime = 0.0;
 									} else {
 										shortParams.TimeEstimate[(TimeEstimate.Types.PrintMode)iStart].Durations[iType] = iDuration;
 									}
@@ -422,6 +409,9 @@ namespace TaskBuilder
 		{
 			List<string> output = null;
 
+			if (IsMono) // on Mono no instance hosts the pipe (Program.Main)
+				return output;
+
 			string ourprocessname = Process.GetCurrentProcess().ProcessName;
 
 			int processId = Process.GetCurrentProcess().Id;
@@ -451,6 +441,8 @@ namespace TaskBuilder
 
 		public static void SendQueueNodeChangerMessage(QueueNodeChangerMode mode, object taskInfo = null, int oldIndex = 0, int newIndex = 0, int parentIndex = 0, int level = 0)
 		{
+			if (IsMono) // on Mono no instance hosts the pipe (Program.Main)
+				return;
 			string ourprocessname = Process.GetCurrentProcess().ProcessName;
 
 			int processId = Process.GetCurrentProcess().Id;

@@ -8,24 +8,18 @@ using System.Linq;
 using System.Resources;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TaskBuilder.Constants;
 using TaskBuilder.model;
 using TaskBuilder.ViewResources;
 using TaskBuilder.view;
-using TaskBuilder.view.AboutForm;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.AccountManagement.ContainerForms;
-using TaskBuilder.view.AccountManagement.UserControls;
 using TaskBuilder.view.PersonalizationAndNetwork.ContainerForms;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.VelraNixCommon;
-using TaskBuilder.view.SlicingSelection;
-using TaskBuilder.view.STLCutForm;
-using TaskBuilder.view.STLMeasureForm;
 using TaskBuilder.view.TransformationForms;
 using TaskBuilder.view.utils;
-using TaskBuilder.view.utils.Common;
 using WebApi.WebApi;
+using CustomerPolling = WebApi.WebApi.CustomerPolling;
 
 namespace TaskBuilder
 {

@@ -10,7 +10,6 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TaskBuilder.model;
-using TaskBuilder.model.Visual;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.TransformationForms;
@@ -196,7 +195,7 @@ namespace TaskBuilder
         this.jobPreview.models.AddLast((ThreeDModel) this.jobVisual);
         this.threedview.UpdateChanges();
         this.newVisual = null;
-        this.navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.SHOW_IMAGE, (string[]) null);
+        this.navigationPanel.HideInfoText(NavigationMode.nmTask, ProgressID.SHOW_IMAGE, (string) null);
         this.editor.HighSpeedTask = this.jobVisual.ana.HighSpeedTask;
         this.editor.MaxLayer = this.editor.getContentArray().Count > 0 ? this.editor.getContentArray().Last<GCodeShort>().layer : 1;
         this.slider.Enabled = this.editor.getContentArray().Count > 0;
@@ -249,9 +248,9 @@ namespace TaskBuilder
         this.recalcJobPreview = false;
         this.jobPreviewThreadFinished = false;
         Main.JobUpdater jobUpdater = new Main.JobUpdater();
-        if (this.threeDSettings.old_filamentVisualization != this.threeDSettings.filamentVisualization)
-          this.threeDSettings.filamentVisualization = this.threeDSettings.old_filamentVisualization;
-        this.navigationPanel.SetAnimatedInfoText(NavigationMode.nmTask, Trans.T("INFO_IMAGE_WORKING"), ProgressID.SHOW_IMAGE, (string[]) null);
+        if (Main.threeDSettings.old_filamentVisualization != Main.threeDSettings.filamentVisualization)
+          Main.threeDSettings.filamentVisualization = Main.threeDSettings.old_filamentVisualization;
+        this.navigationPanel.SetAnimatedInfoText(NavigationMode.nmTask, Trans.T("INFO_IMAGE_WORKING"), ProgressID.SHOW_IMAGE, (string) null);
         this.previewThread = new Thread(new ThreadStart(jobUpdater.DoWork));
         this.previewThread.Start();
       }
@@ -331,7 +330,7 @@ namespace TaskBuilder
       switch (this.Mode)
       {
         case TaskBuilderMode.pmModel:
-          this.printerSettings.SetDimensions(this.stlSettings.PrinterType);
+          Main.printerSettings.SetDimensions(this.stlSettings.PrinterType);
           this.HidePathsModes();
           this.slider.Visible = false;
           this.showTaskButton.Visible = false;
@@ -349,7 +348,7 @@ namespace TaskBuilder
           this.Title = this.ModelName;
           break;
         case TaskBuilderMode.pmGCode:
-          this.printerSettings.SetDimensions(this.gcodeSettings.PrinterType);
+          Main.printerSettings.SetDimensions(Main.gcodeSettings.PrinterType);
           this.undo.Visible = false;
           this.redo.Visible = false;
           if (this.jobVisual.IsVelraNixCode())
@@ -429,7 +428,7 @@ namespace TaskBuilder
     {
       this.panel2.Hide();
       this.isDoubleClick = true;
-      if (this.main.WindowState == FormWindowState.Normal)
+      if (Main.main.WindowState == FormWindowState.Normal)
       {
         if (this.isDocked)
         {
@@ -682,7 +681,7 @@ namespace TaskBuilder
         this.childForm.Visible = false;
         this.childForm.Location = new Point(this.Location.X + this.left_panel.Location.X, this.Location.Y + this.left_panel.Location.Y);
         this.childForm.Width = this.DisplayRectangle.Width;
-        int num = this.main.Height - 70;
+        int num = Main.main.Height - 70;
         this.childForm.Height = num > this.childForm.Height ? this.childForm.Height : num;
         this.childForm.Visible = true;
         this.shadowForm.Location = new Point(this.Location.X + this.Padding.Left, this.Location.Y + this.left_panel.Location.Y + this.childForm.Height);

@@ -13,14 +13,14 @@ namespace TaskBuilder.view
     /// </summary>
     public class NetControlPolygonTasks : UserControl
     {
-        public TreeListView treeNetTaskQueue;
+        public TreeListViewCustomScroll treeNetTaskQueue;
 
         /// <summary>The user asks to edit a filament profile of a task.</summary>
         public event EventHandler<Filament> ProfilesEditButtonClick;
 
         public NetControlPolygonTasks()
         {
-            treeNetTaskQueue = new TreeListView();
+            treeNetTaskQueue = new TreeListViewCustomScroll();
             treeNetTaskQueue.Dock = DockStyle.Fill;
             treeNetTaskQueue.SelectionMode = SelectionMode.MultiExtended;
             Controls.Add(treeNetTaskQueue);
@@ -59,6 +59,12 @@ namespace TaskBuilder.view
             }
             treeNetTaskQueue.ResumeUpdate();
             return true;
+        }
+
+        /// <summary>Stores the tree's order (Main.GetQueueListBasic) in QueueOrder_v2.plqo, which the next start reads back</summary>
+        public void SaveFilesQueue()
+        {
+            File.WriteAllLines(Path.Combine(Main.main.tasksPath, "QueueOrder_v2.plqo"), Main.GetQueueListBasic());
         }
 
         /// <summary>The tree shows no filament names: nothing to refresh when the filament list changes.</summary>

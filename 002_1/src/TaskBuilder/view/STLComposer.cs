@@ -774,6 +774,38 @@ namespace TaskBuilder.view
         private void buttonRemove_Click(object sender, EventArgs e) { RemoveModels(); }
         private void buttonClear_Click(object sender, EventArgs e) { ClearTable(); }
 
+        /// <summary>Shows the width and depth of the selected model's cut at half its height (Ctrl+Shift+J)</summary>
+        public void SliceWidthCalc()
+        {
+            STL stl = SelectedSTL;
+            if (stl == null)
+                return;
+            float z = 0.5f * (stl.zMin + stl.zMax);
+            float xMin = float.MaxValue, xMax = float.MinValue, yMin = float.MaxValue, yMax = float.MinValue;
+            foreach (STLTriangle tri in stl.list)
+            {
+                Vector3[] p = { Transformed(stl, tri.p1), Transformed(stl, tri.p2), Transformed(stl, tri.p3) };
+                for (int i = 0; i < 3; i++)
+                {
+                    Vector3 a = p[i], b = p[(i + 1) % 3];
+                    if ((a.Z - z) * (b.Z - z) > 0 || a.Z == b.Z)
+                        continue;
+                    Vector3 c = a + (b - a) * ((z - a.Z) / (b.Z - a.Z));
+                    xMin = Math.Min(xMin, c.X); xMax = Math.Max(xMax, c.X);
+                    yMin = Math.Min(yMin, c.Y); yMax = Math.Max(yMax, c.Y);
+                }
+            }
+            if (xMin > xMax)
+                return;
+            MessageBox.Show(string.Format(System.Globalization.CultureInfo.InvariantCulture, "Z = {0:0.00} mm: {1:0.00} x {2:0.00} mm", z, xMax - xMin, yMax - yMin), stl.baseName);
+        }
+
+        private static Vector3 Transformed(STL stl, Vector3 v)
+        {
+            Vector4 p = new Vector4(v, 1);
+            return new Vector3(Vector4.Dot(stl.trans.Column0, p), Vector4.Dot(stl.trans.Column1, p), Vector4.Dot(stl.trans.Column2, p));
+        }
+
         private void buttonAutoposition_Click(object sender, EventArgs e)
         {
             autosizeFailed = false;

@@ -8,5 +8,13 @@ namespace TaskBuilder.view.utils
         public string TaskName;
         public FileQueueNodeType NodeType;
         public ShortTaskParamsClass TaskParams = new ShortTaskParamsClass();
+        /// <summary>Copies of the task a print list item prints</summary>
+        public int TaskCopiesCount = 1;
+
+        /// <summary>A copy of the node's description (the task's header figures are shared)</summary>
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
     }
 }

@@ -171,6 +171,34 @@ namespace TaskBuilder.view.utils
             }
         }
 
+        /// <summary>Reads the printer stored under the MAC subKeyName (SaveParams); returns its place among the tiles, -1 when it has none</summary>
+        public int LoadParams(string subKeyName)
+        {
+            using (RegistryKey k = key.OpenSubKey(subKeyName))
+            {
+                if (k == null)
+                    return -1;
+                MAC = subKeyName;
+                IPAddress ip;
+                IP = IPAddress.TryParse(Convert.ToString(k.GetValue("IP", "")), out ip) ? ip : IPAddress.None;
+                Name = Convert.ToString(k.GetValue("Name", String.Empty));
+                Serial = Convert.ToString(k.GetValue("Serial", String.Empty));
+                Enabled = Convert.ToInt32(k.GetValue("Enabled", 0)) != 0;
+                byte[] protocol = k.GetValue("Protocol", new byte[2]) as byte[] ?? new byte[2];
+                SetProtocolVersion(protocol[0], protocol[1]);
+                byte[] hardware = k.GetValue("Hardware", new byte[2]) as byte[] ?? new byte[2];
+                SetHardwareVersion(hardware[0], hardware[1]);
+                FirmwareVersion = Convert.ToString(k.GetValue("Firmware", String.Empty));
+                Nozzle1Name = Convert.ToString(k.GetValue("Nozzle1Name", String.Empty));
+                Nozzle1Type = (byte)Convert.ToInt32(k.GetValue("Nozzle1Type", 0));
+                Profile1Name = Convert.ToString(k.GetValue("Profile1Name", String.Empty));
+                Nozzle2Name = Convert.ToString(k.GetValue("Nozzle2Name", String.Empty));
+                Nozzle2Type = (byte)Convert.ToInt32(k.GetValue("Nozzle2Type", 0));
+                Profile2Name = Convert.ToString(k.GetValue("Profile2Name", String.Empty));
+                return Convert.ToInt32(k.GetValue("Order", -1));
+            }
+        }
+
         /// <summary>Takes what a new discovery answer tells about the printer (its tile and the Enabled choice stay)</summary>
         public void CopyFrom(Printer printer)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using LidorSystems.IntegralUI.Lists;
 using LidorSystems.IntegralUI.Lists.Collections;
@@ -11,6 +12,18 @@ namespace TaskBuilder.view.utils
     /// <summary>Helpers of the G-code editor: the task's per-mesh settings as text, the task base search, limits.</summary>
     public static partial class Utils
     {
+        /// <summary>Different tasks a print list may hold</summary>
+        public const int MaxTasksCount = 16;
+
+        /// <summary>Layers the Page Up / Page Down keys move the shown layer by</summary>
+        public const int KeyboardLayersDelta = 10;
+
+        /// <summary>The task files of a task base folder: its files less those with the given extensions (the queue's order files)</summary>
+        public static IEnumerable<FileInfo> GetTaskFiles(this DirectoryInfo folder, params string[] excludedExtensions)
+        {
+            return folder.GetFiles().Where(f => !excludedExtensions.Contains(f.Extension, StringComparer.OrdinalIgnoreCase));
+        }
+
         /// <summary>Most pauses a task can carry.</summary>
         public const int PausesLimitNumber = 10;
 
@@ -90,13 +103,23 @@ namespace TaskBuilder.view.utils
         /// <summary>The task base node of the task with this id (searching the folders and print lists too unless onlyThisLevel).</summary>
         public static TreeListViewNode SearchTaskCloneByGuid(RecTaskParams taskParams, TreeListViewNodeCollection nodes, bool onlyThisLevel)
         {
+            return SearchTaskCloneByGuid(taskParams.Guid, nodes, onlyThisLevel);
+        }
+
+        public static TreeListViewNode SearchTaskCloneByGuid(ShortTaskParamsClass taskParams, TreeListViewNodeCollection nodes, bool onlyThisLevel)
+        {
+            return SearchTaskCloneByGuid(taskParams.Guid, nodes, onlyThisLevel);
+        }
+
+        private static TreeListViewNode SearchTaskCloneByGuid(Guid guid, TreeListViewNodeCollection nodes, bool onlyThisLevel)
+        {
             foreach (TreeListViewNode node in nodes)
             {
-                if (node.Tag is FileQueueNodeParams fqnp && fqnp.TaskParams != null && fqnp.TaskParams.Guid == taskParams.Guid)
+                if (node.Tag is FileQueueNodeParams fqnp && fqnp.TaskParams != null && fqnp.TaskParams.Guid == guid)
                     return node;
                 if (!onlyThisLevel)
                 {
-                    TreeListViewNode found = SearchTaskCloneByGuid(taskParams, node.Nodes, false);
+                    TreeListViewNode found = SearchTaskCloneByGuid(guid, node.Nodes, false);
                     if (found != null)
                         return found;
                 }
