@@ -36,14 +36,18 @@ namespace TaskBuilder.Tests.Scene
         static readonly float[][] V = { new float[] { 0, 0, 0 }, new float[] { 10, 0, 0 }, new float[] { 0, 20, 0 }, new float[] { 0, 0, 30 } };
         static readonly int[][] F = { new[] { 0, 2, 1 }, new[] { 0, 1, 3 }, new[] { 0, 3, 2 }, new[] { 1, 2, 3 } };
 
-        public string Write(string name, byte[] bytes)
+        public string Write(string name, byte[] bytes) => Write(Dir, name, bytes);
+
+        public string Tetrahedron(string format) => Tetrahedron(Dir, format);
+
+        public static string Write(string dir, string name, byte[] bytes)
         {
-            string file = Path.Combine(Dir, name);
+            string file = Path.Combine(dir, name);
             File.WriteAllBytes(file, bytes);
             return file;
         }
 
-        public string Tetrahedron(string format)
+        public static string Tetrahedron(string dir, string format)
         {
             switch (format)
             {
@@ -58,7 +62,7 @@ namespace TaskBuilder.Tests.Scene
                         foreach (int i in f) { w.Write(V[i][0]); w.Write(V[i][1]); w.Write(V[i][2]); }
                         w.Write((ushort)0);
                     }
-                    return Write("tetra.stl", ms.ToArray());
+                    return Write(dir, "tetra.stl", ms.ToArray());
                 case "ascii":
                     var sb = new StringBuilder("solid tetra\n");
                     foreach (var f in F)
@@ -67,12 +71,12 @@ namespace TaskBuilder.Tests.Scene
                         foreach (int i in f) sb.AppendFormat("   vertex {0} {1} {2}\n", V[i][0], V[i][1], V[i][2]);
                         sb.Append("  endloop\n endfacet\n");
                     }
-                    return Write("tetra_ascii.stl", Encoding.ASCII.GetBytes(sb.Append("endsolid tetra\n").ToString()));
+                    return Write(dir, "tetra_ascii.stl", Encoding.ASCII.GetBytes(sb.Append("endsolid tetra\n").ToString()));
                 default:
                     var obj = new StringBuilder();
                     foreach (var v in V) obj.AppendFormat("v {0} {1} {2}\n", v[0], v[1], v[2]);
                     foreach (var f in F) obj.AppendFormat("f {0} {1} {2}\n", f[0] + 1, f[1] + 1, f[2] + 1);
-                    return Write("tetra.obj", Encoding.ASCII.GetBytes(obj.ToString()));
+                    return Write(dir, "tetra.obj", Encoding.ASCII.GetBytes(obj.ToString()));
             }
         }
 
