@@ -58,7 +58,17 @@ namespace TaskBuilder
         public TaskBuilder.view.FilamentList filament_list;
 
         /// <summary>The main window's mode: models, G-code or printing</summary>
-        public TaskBuilderMode Mode { get; set; } = TaskBuilderMode.pmModel;
+        public TaskBuilderMode Mode
+        {
+            get { return mode; }
+            set
+            {
+                mode = value;
+                if (threedview != null && jobPreview != null)
+                    assign3DView();
+            }
+        }
+        private TaskBuilderMode mode = TaskBuilderMode.pmModel;
 
         /// <summary>The 3D view of the models and the G-code preview</summary>
         public TaskBuilder.view.ThreeDControl threedview;
@@ -274,7 +284,6 @@ namespace TaskBuilder
                     Mode = TaskBuilderMode.pmPrint;
                     break;
             }
-            assign3DView();
         }
 
         /// <summary>The printer tiles show their printer's last state</summary>

@@ -26,12 +26,15 @@ namespace TaskBuilder.Tests.Editor
             WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
             Main.main = new Main();   // as Program.Main makes it: the editor, its 3D preview and the navigation panel
             GlobalAccountManager.Instance.ShowInfoMessages = false;
+            Main.main.Show();   // as Application.Run shows it: the editor's buttons act on a shown window only
+            for (int i = 0; i < 500 && Main.main.childForm == null; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Main.main.childForm?.Close();   // no web API answers: the user closes the offline registration the program opens
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the reading thread hands its result over through Invoke
         }
 
         public void Dispose()
         {
-            Main.main.Close();   // the window's own closing: settings stored, managers freed, Temp emptied
+            for (int i = 0; i < 500 && SetContentThread.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(10); }   // a task still being read
             Main.main.Dispose();
             Main.main = null;
             Directory.Delete(dir, true);
@@ -107,7 +110,7 @@ namespace TaskBuilder.Tests.Editor
             string target = Path.Combine(dir, "saved.eptf");
             int last = 0;
             var fw = new FileWriteAsyncClass(target, Main.main.gCode_filename, false, Main.main.editor.TaskTime, Main.main.editor.TaskParams, Main.main.pauseList, false, null);
-            fw.FileSaveAsyncProgress += (s, e) => last = e;
+            fw.FileSaveAsyncProgress += (s, e) => { if (e >= 65534) last = e; };   // the end code (progress reports may come after it)
             fw.StartFileWriteAsync();
             WaitFor(() => last == 65535);
 

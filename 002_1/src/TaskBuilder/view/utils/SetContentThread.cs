@@ -84,6 +84,12 @@ namespace TaskBuilder.view.utils
                 }
                 if (lines.Count == 0)
                     status |= LoadGCodeStatus.isEmpty;
+                // the printer the task was sliced for and its saved estimates (;M1120 / ;M1121), read as the task base reads them
+                ShortTaskParamsClass header = fileLines.Length > 0 ? Main.GetGCodeParams(fileName) : null;
+                if (header != null && header.PrinterType != PrinterType.None)
+                    pathTime.TaskParams.PrinterType = header.PrinterType;
+                if (header != null && header.TimeEstimate != null)
+                    pathTime.TaskParams.TimeEstimate = header.TimeEstimate;
             }
             catch (OutOfMemoryException)
             {
