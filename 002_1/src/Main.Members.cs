@@ -261,7 +261,7 @@ namespace TaskBuilder
 
         private void Main_Load(object sender, EventArgs e)
         {
-            SetNetModeButtons();
+            cbViewMode.SelectedIndex = 1;   // the printer tiles show their tasks
         }
 
         private void Main_FormClosed(object sender, FormClosedEventArgs e)

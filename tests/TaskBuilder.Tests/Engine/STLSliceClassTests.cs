@@ -32,6 +32,7 @@ namespace TaskBuilder.Tests.Engine
             WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
             Main.main = new Main();   // as Program.Main makes it: the slicing manager, the editor and the 3D views
             GlobalAccountManager.Instance.ShowInfoMessages = false;
+            GlobalAccountManager.Instance.AllowAdviceService = false;   // no slicing tips window left open after the test
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the slicing reports through Main.main.Invoke
         }
 
