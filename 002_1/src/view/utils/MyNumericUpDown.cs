@@ -302,6 +302,7 @@ namespace TaskBuilder.view.utils
 
 		private void EditText_GotFocus(object sender, EventArgs e)
 		{
+			if (Main.IsMono) return; // Mono has no user32 caret calls (EntryPointNotFoundException)
 			if (this.Enabled)
 			{
 				ShowCaret(this.text.Handle);
