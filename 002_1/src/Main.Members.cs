@@ -405,8 +405,9 @@ namespace TaskBuilder
         }
 
         /// <summary>Opens one of the program's windows over the main window (a transformation, a service page) on the
-        /// pattern of ShowCopyForm; null when another is open</summary>
-        private InitialFormContainer ShowContainerForm(InitialFormType formType, WindowLocationType location)
+        /// pattern of ShowCopyForm, beside the first left pixels (the 3D view stays in reach, as ShowRotateForm leaves
+        /// it); null when another is open</summary>
+        private InitialFormContainer ShowContainerForm(InitialFormType formType, WindowLocationType location, int left = 0)
         {
             if (childForm != null)
                 return null;
@@ -414,9 +415,9 @@ namespace TaskBuilder
             childForm = ifc;
             ifc.FormClosed += new FormClosedEventHandler(Ifc_FormClosed);
             ifc.Move += new EventHandler(Ifc_Move);
-            ifc.Location = new Point(Location.X + Padding.Left, Location.Y + HeaderPanel.Height);
+            ifc.Location = new Point(Location.X + Padding.Left + left, Location.Y + HeaderPanel.Height);
             ifc.Height = DisplayRectangle.Height - HeaderPanel.Height;
-            ifc.Width = DisplayRectangle.Width;
+            ifc.Width = DisplayRectangle.Width - left;
             DisableMainForm();
             UpdateChildFormOffset();
             ifc.PrepareForm(formType, location);
@@ -427,7 +428,7 @@ namespace TaskBuilder
 
         private void ShowScaleForm()
         {
-            InitialFormContainer ifc = ShowContainerForm(InitialFormType.iftScale, WindowLocationType.Right);
+            InitialFormContainer ifc = ShowContainerForm(InitialFormType.iftScale, WindowLocationType.Right, left_panel.Width);
             if (ifc == null)
                 return;
             ifc.TransformationClosed += new EventHandler<DialogResult>(Ifc_TransformationClosed);
