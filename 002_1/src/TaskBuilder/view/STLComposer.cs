@@ -784,7 +784,9 @@ namespace TaskBuilder.view
             float xMin = float.MaxValue, xMax = float.MinValue, yMin = float.MaxValue, yMax = float.MinValue;
             foreach (STLTriangle tri in stl.list)
             {
-                Vector3[] p = { Transformed(stl, tri.p1), Transformed(stl, tri.p2), Transformed(stl, tri.p3) };
+                Vector3[] model = { tri.p1, tri.p2, tri.p3 }, p = new Vector3[3];
+                for (int i = 0; i < 3; i++)
+                    stl.TransformPoint(ref model[i], out p[i].X, out p[i].Y, out p[i].Z);
                 for (int i = 0; i < 3; i++)
                 {
                     Vector3 a = p[i], b = p[(i + 1) % 3];
@@ -798,12 +800,6 @@ namespace TaskBuilder.view
             if (xMin > xMax)
                 return;
             MessageBox.Show(string.Format(System.Globalization.CultureInfo.InvariantCulture, "Z = {0:0.00} mm: {1:0.00} x {2:0.00} mm", z, xMax - xMin, yMax - yMin), stl.baseName);
-        }
-
-        private static Vector3 Transformed(STL stl, Vector3 v)
-        {
-            Vector4 p = new Vector4(v, 1);
-            return new Vector3(Vector4.Dot(stl.trans.Column0, p), Vector4.Dot(stl.trans.Column1, p), Vector4.Dot(stl.trans.Column2, p));
         }
 
         private void buttonAutoposition_Click(object sender, EventArgs e)
