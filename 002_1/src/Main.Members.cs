@@ -286,12 +286,11 @@ namespace TaskBuilder
             }
         }
 
-        /// <summary>The printer tiles show their printer's last state</summary>
+        /// <summary>The printer tiles show their printer's last state (the activation label shows itself as its state changes)</summary>
         private void StateTimer_Tick(object sender, EventArgs e)
         {
             foreach (PrinterNetControl pnc in netLayoutPanel.Controls.OfType<PrinterNetControl>())
                 pnc.UpdateInfo();
-            activationLabel.Visible = activationLabel.ActivationInfoState != ActivationInfoType.aitNone && activationLabel.ActivationInfoState != ActivationInfoType.aitWaitingPingPong;
         }
 
         // the print mode's buttons: what the printer tiles show (the view combo's items: info, tasks, lists, profiles)
