@@ -1,10 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
-using GenericUndoRedo;
 using TaskBuilder.view;
-using TaskBuilder.view.AccountManagement.Common;
-using TaskBuilder.view.utils;
 using Xunit;
 
 namespace TaskBuilder.Tests.Scene
@@ -18,14 +15,8 @@ namespace TaskBuilder.Tests.Scene
         {
             Directory.CreateDirectory(Dir);
             System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
-            window = Main.main = new Main();
-            Main.printerSettings = new PrinterSettings();
-            if (GlobalAccountManager.Instance == null)
-                GlobalAccountManager.SetInstance(new AccountManager(false, Guid.NewGuid(), string.Empty, AccountContext.Empty));
-            Main.main.stlComposer1 = new STLComposer();
-            Main.main.threedview = new ThreeDControl();
-            Main.main.threedview.SetView(Main.main.stlComposer1.cont);
-            Main.main.history = new UndoRedoHistory<STLTreeListView>(new STLTreeListView(Main.main.stlComposer1, Main.main.threedview));
+            window = Main.main = new Main();   // its model list, 3D control and undo history, as the program joins them
+            Main.printerSettings = new PrinterSettings();   // the default print area, whatever printer the registry last chose
         }
 
         private readonly Main window;
