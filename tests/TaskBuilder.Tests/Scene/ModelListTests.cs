@@ -75,6 +75,7 @@ namespace TaskBuilder.Tests.Scene
                 for (int j = i + 1; j < models.Length; j++)
                     Assert.True(models[i].xMax <= models[j].xMin || models[j].xMax <= models[i].xMin || models[i].yMax <= models[j].yMin || models[j].yMax <= models[i].yMin);
             Assert.False(scene.Composer.autosizeFailed);
+            Assert.All(models.Skip(1), m => Assert.True(m.ForceRefresh));   // the copies' meshes are made on the next paint (unmade, they are not drawn)
 
             Main.main.history.Undo();
             Assert.Equal(1, scene.Composer.ModelsCount);
@@ -96,6 +97,7 @@ namespace TaskBuilder.Tests.Scene
             scene.Composer.SplitModels();
             Assert.Equal(2, scene.Composer.ModelsCount);
             Assert.All(scene.Composer.cont.models.OfType<STL>(), m => Assert.Equal(4, m.list.Count));
+            Assert.All(scene.Composer.cont.models.OfType<STL>(), m => Assert.True(m.ForceRefresh));
 
             Main.main.history.Undo();
             Assert.Same(merged, scene.Composer.cont.models.OfType<STL>().Single());

@@ -517,6 +517,7 @@ namespace TaskBuilder.view
                 {
                     STL copy = stl.copySTL();
                     copy.ForceUpdateBoundingBox();
+                    copy.ForceViewRegeneration(); // a copy has no mesh arrays yet; unselected, nothing else asks for them
                     last = CreateModelNode(copy);
                     treeSTLObjects.Nodes.Add(last);
                     cont.models.AddLast(copy);
@@ -658,6 +659,7 @@ namespace TaskBuilder.view
                     part.SubSurfaces.Add(1, shell);
                     part.can_reload = false;
                     part.ForceUpdateBoundingBox();
+                    part.ForceViewRegeneration();
                     TreeListViewNode node = CreateModelNode(part);
                     treeSTLObjects.Nodes.Add(node);
                     cont.models.AddLast(part);
@@ -691,6 +693,7 @@ namespace TaskBuilder.view
             stl.Rotation = new Coord3D();
             stl.Scale = new Coord3D(1, 1, 1);
             stl.ForceUpdateBoundingBox();
+            stl.ForceViewRegeneration();
         }
 
         private static List<List<STLTriangle>> Bodies(List<STLTriangle> triangles)
