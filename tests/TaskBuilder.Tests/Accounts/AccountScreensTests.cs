@@ -82,7 +82,7 @@ namespace TaskBuilder.Tests.Accounts
                 "\"Type\":\"Single\",\"Text\":\"How fast is slicing?\",\"Variants\":[\"Fast\",\"Slow\"]}");
 
             var screens = server.InProgramDomain<Screens>();
-            Assert.Equal(new[] { "PollingControl: How fast is slicing? (Fast, Slow)", "closed" }, screens.AnswerSurvey("Slow"));
+            Assert.Equal(new[] { "PollingControl: How fast is slicing? (Fast, Slow)", "closed", "page closed" }, screens.AnswerSurvey("Slow"));
             Assert.Contains("\"PollId\":\"" + id + "\"", File.ReadAllText(Path.Combine(server.DataDir, "polling-responses.jsonl")));
             Assert.Contains("\"Response_Single\":\"Slow\"", File.ReadAllText(Path.Combine(server.DataDir, "polling-responses.jsonl")));
             Assert.Empty(screens.Errors);
@@ -222,9 +222,11 @@ namespace TaskBuilder.Tests.Accounts
                 var answers = Field<Panel>(Page, "answersPanel").Controls.OfType<RadioButton>().ToList();
                 var shown = State() + ": " + Field<Label>(Page, "questionLabel").Text + " (" + string.Join(", ", answers.Select(a => a.Text)) + ")";
                 answers.Single(a => a.Text == variant).Checked = true;
+                var page = Field<Form>(container, "commonForm");
                 Click(Page, "sendButton");
                 Pump(() => container.IsDisposed);
-                return new[] { shown, container.IsDisposed ? "closed" : "open" };
+                // the page's own form goes with the container (left open, Mono gives it the keyboard)
+                return new[] { shown, container.IsDisposed ? "closed" : "open", page.IsDisposed ? "page closed" : "page open" };
             }
 
             void RequestReset(string email)

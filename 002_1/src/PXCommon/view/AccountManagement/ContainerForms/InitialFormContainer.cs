@@ -775,6 +775,7 @@ namespace TaskBuilder.view.AccountManagement.ContainerForms
             {
                 commonForm.Shown -= new EventHandler(Lf_Shown);
                 commonForm.FormClosed -= new FormClosedEventHandler(Lf_FormClosed);
+                commonForm.Close(); // Windows destroys an owned form with its owner; Mono leaves it, hidden, with the keyboard
                 commonForm = null;
             }
         }
