@@ -1,6 +1,9 @@
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TaskBuilder.model;
+using TaskBuilder.view.utils;
 using Xunit;
 
 namespace TaskBuilder.Tests.Scene
@@ -46,6 +49,39 @@ namespace TaskBuilder.Tests.Scene
                 int all = (shot.Width / 4) * (shot.Height / 4);
                 Assert.InRange(model, all / 40, all / 2);
                 Assert.Equal(Color.FromArgb(54, 57, 63).ToArgb(), shot.GetPixel(2, 2).ToArgb());
+            }
+        }
+    
+        [Fact]
+        public void PrinterComboTakesThePrintAreaAndTheViewFollowsTheBed()
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            var combo = (ComboBox)typeof(Main).GetField("printerTypeCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.main);
+            object before = combo.SelectedItem;
+            var control = Main.main.threedview;
+            using (var form = new Form { ClientSize = new Size(320, 240) })
+            {
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+                try
+                {
+                    combo.SelectedItem = combo.Items.OfType<PrinterItem>().First(p => p.Type == PrinterType.DesignerXL2 || p.Type == PrinterType.DesignerXL);
+                    control.Refresh();   // drawn: the bed of the new printer
+                    Application.DoEvents();
+
+                    Assert.Equal(360f, Main.printerSettings.PrintAreaWidth);
+                    STL stl = scene.Composer.SelectedSTL;
+                    Assert.Equal(180f, (stl.xMin + stl.xMax) / 2, 2);   // the model is placed on the larger bed's centre
+                    Assert.Equal(180f, scene.Composer.cont.viewCenter.X, 2);   // and the camera looks there
+                    Assert.Equal(180f, scene.Composer.cont.viewCenter.Y, 2);
+                }
+                finally
+                {
+                    combo.SelectedItem = before;
+                    form.Controls.Remove(control);
+                }
             }
         }
     }

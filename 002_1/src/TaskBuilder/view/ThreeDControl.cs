@@ -224,6 +224,14 @@ namespace TaskBuilder.view
             if (shot != null) onScreenShotReady?.Invoke(shot);
         }
 
+        /// <summary>Another printer's bed (the printer was changed) moves the view's centre as much.</summary>
+        private void FollowBed()
+        {
+            Vector3 bed = new Vector3(ps.BedLeft + ps.PrintAreaWidth / 2, ps.BedFront + ps.PrintAreaDepth / 2, 0);
+            view.viewCenter += bed - view.bedCenter;
+            view.bedCenter = bed;
+        }
+
         /// <summary>Draws the bed and the models; returns the picture when asked.</summary>
         private Bitmap Render(int width, int height, bool readPixels)
         {
@@ -237,6 +245,7 @@ namespace TaskBuilder.view
             GL.ClearColor(backgroundColor);
             GL.Clear(ClearBufferMask.ColorBufferBit | ClearBufferMask.DepthBufferBit);
             if (view == null) return readPixels ? ReadPixels(width, height) : null;
+            FollowBed();
 
             MatricesTransformation t = Transforms();
             Matrix4 projection = t.projection;
@@ -337,6 +346,7 @@ namespace TaskBuilder.view
         public Task<Bitmap> PrepareScreenShotView(STLInfo bounds)
         {
             if (gl.Context == null || view == null) return Task.FromResult<Bitmap>(null);
+            FollowBed();
             Vector3 center = view.viewCenter, user = view.userPosition;
             float rotX = view.rotX, rotZ = view.rotZ, zoom = view.zoom;
             try

@@ -19,6 +19,8 @@ namespace TaskBuilder.view
 
         public Vector3 userPosition = new Vector3(0, -400, 0);
         public Vector3 viewCenter = new Vector3(100, 100, 0);
+        /// <summary>The centre of the bed viewCenter was last set for: another printer's bed moves it as much.</summary>
+        public Vector3 bedCenter = new Vector3(100, 100, 0);
         public float rotX = 25;
         public float rotZ = 0;
         public float zoom = 1.0f;
@@ -85,7 +87,7 @@ namespace TaskBuilder.view
         /// <summary>Looks at the centre of the print area from the front, from a distance that takes all of it in.</summary>
         public void Reset(PrinterSettings ps)
         {
-            viewCenter = new Vector3(ps.BedLeft + ps.PrintAreaWidth / 2, ps.BedFront + ps.PrintAreaDepth / 2, 0);
+            viewCenter = bedCenter = new Vector3(ps.BedLeft + ps.PrintAreaWidth / 2, ps.BedFront + ps.PrintAreaDepth / 2, 0);
             userPosition = new Vector3(0, -1.6f * (float)Math.Sqrt(ps.PrintAreaDepth * ps.PrintAreaDepth + ps.PrintAreaWidth * ps.PrintAreaWidth + ps.PrintAreaHeight * ps.PrintAreaHeight), 0);
             zoom = 1;
         }
