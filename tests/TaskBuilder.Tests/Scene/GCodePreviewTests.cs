@@ -12,8 +12,11 @@ namespace TaskBuilder.Tests.Scene
     [Collection("Scene")]
     public class GCodePreviewTests
     {
+        readonly SceneFixture scene;
+
         public GCodePreviewTests(SceneFixture scene)
         {
+            this.scene = scene;
         }
 
         static readonly string[] Task =
@@ -48,12 +51,8 @@ namespace TaskBuilder.Tests.Scene
             var control = Main.main.threedview;
             control.SetView(preview);
             var bounds = new STLInfo(1, visual.xMax, visual.xMin, visual.yMax, visual.yMin, visual.zMax, visual.zMin);
-            using (var form = new Form { ClientSize = new Size(320, 240) })
+            using (scene.Show3DView())
             {
-                control.Dock = DockStyle.Fill;
-                form.Controls.Add(control);
-                form.Show();
-                Application.DoEvents();
                 try
                 {
                     colors.MotionsMode = MotionsModeTypes.MotionsMode;
@@ -71,7 +70,6 @@ namespace TaskBuilder.Tests.Scene
                 finally
                 {
                     colors.HidedMotions = 0;
-                    form.Controls.Remove(control);
                     control.SetView(Main.main.stlComposer1.cont);
                     visual.Clear();
                 }

@@ -71,6 +71,25 @@ namespace TaskBuilder.Tests.Scene
             }
         }
 
+        /// <summary>Shows the main window's 3D control in a small window of its own; disposing gives the control back.</summary>
+        public IDisposable Show3DView()
+        {
+            var control = Main.main.threedview;
+            var form = new System.Windows.Forms.Form { ClientSize = new System.Drawing.Size(320, 240) };
+            control.Dock = System.Windows.Forms.DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            System.Windows.Forms.Application.DoEvents();
+            return new ViewWindow(() => { form.Controls.Remove(control); form.Dispose(); });
+        }
+
+        sealed class ViewWindow : IDisposable
+        {
+            readonly Action close;
+            public ViewWindow(Action close) { this.close = close; }
+            public void Dispose() => close();
+        }
+
         public void Dispose()
         {
             window.Close();

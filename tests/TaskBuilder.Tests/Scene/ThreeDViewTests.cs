@@ -26,15 +26,9 @@ namespace TaskBuilder.Tests.Scene
             scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
             STL stl = scene.Composer.SelectedSTL;
             var control = Main.main.threedview;
-            using (var form = new Form { ClientSize = new Size(320, 240) })
+            using (scene.Show3DView())
             {
-                control.Dock = DockStyle.Fill;
-                form.Controls.Add(control);
-                form.Show();
-                Application.DoEvents();
-
                 Bitmap shot = control.PrepareScreenShotView(new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin)).GetAwaiter().GetResult();
-                form.Controls.Remove(control);
 
                 Assert.NotNull(shot);
                 // a good part of the picture shows the model in the first nozzle's colour (orange), lit; the rest the
@@ -51,7 +45,14 @@ namespace TaskBuilder.Tests.Scene
                 Assert.Equal(Color.FromArgb(54, 57, 63).ToArgb(), shot.GetPixel(2, 2).ToArgb());
             }
         }
-    
+
+        static PrinterItem Printer(ComboBox combo, float width) => combo.Items.OfType<PrinterItem>().First(p =>
+        {
+            var area = new PrinterSettings();
+            area.SetDimensions(p.Type);
+            return area.PrintAreaWidth == width;
+        });
+
         [Fact]
         public void PrinterComboTakesThePrintAreaAndTheViewFollowsTheBed()
         {
@@ -59,20 +60,16 @@ namespace TaskBuilder.Tests.Scene
             var combo = (ComboBox)typeof(Main).GetField("printerTypeCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.main);
             object before = combo.SelectedItem;
             var control = Main.main.threedview;
-            using (var form = new Form { ClientSize = new Size(320, 240) })
+            using (scene.Show3DView())
             {
-                control.Dock = DockStyle.Fill;
-                form.Controls.Add(control);
-                form.Show();
-                Application.DoEvents();
                 try
                 {
-                    combo.SelectedItem = combo.Items.OfType<PrinterItem>().First(p => p.Type == PrinterType.DesignerXL2 || p.Type == PrinterType.DesignerXL);
-                    control.Refresh();   // drawn: the bed of the new printer
-                    Application.DoEvents();
+                    combo.SelectedItem = Printer(combo, 200);
+                    combo.SelectedItem = Printer(combo, 360);
+                    STL stl = scene.Composer.SelectedSTL;
+                    control.PrepareScreenShotView(new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin)).GetAwaiter().GetResult();   // drawn on the new printer's bed
 
                     Assert.Equal(360f, Main.printerSettings.PrintAreaWidth);
-                    STL stl = scene.Composer.SelectedSTL;
                     Assert.Equal(180f, (stl.xMin + stl.xMax) / 2, 2);   // the model is placed on the larger bed's centre
                     Assert.Equal(180f, scene.Composer.cont.viewCenter.X, 2);   // and the camera looks there
                     Assert.Equal(180f, scene.Composer.cont.viewCenter.Y, 2);
@@ -80,7 +77,6 @@ namespace TaskBuilder.Tests.Scene
                 finally
                 {
                     combo.SelectedItem = before;
-                    form.Controls.Remove(control);
                 }
             }
         }
