@@ -245,7 +245,7 @@ namespace RenveraXCore
             return stats;
         }
 
-        /// <summary>Header with the task times and extruded volumes, then the start G-code.</summary>
+        /// <summary>Header with the task times and extruded volumes, then the start G-code and the header's end mark.</summary>
         public string GetPrefix()
         {
             int seconds = (int)Math.Round(states.Values.Sum(s => s.PrintTime + s.TravelTime));
@@ -268,6 +268,7 @@ namespace RenveraXCore
             {
                 sb.Append(startGCode.Replace("\r\n", "\n").TrimEnd('\n')).Append('\n');
             }
+            sb.Append(";POLYGON_END_PARAMS\n");   // the header's end, after the printer's id line (its start G-code)
             sb.Append("G90\nM82\n");
             return sb.ToString();
         }

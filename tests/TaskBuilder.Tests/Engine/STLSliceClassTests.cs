@@ -56,6 +56,7 @@ namespace TaskBuilder.Tests.Engine
             Assert.EndsWith(".eptf", Main.main.TaskName);
             var lines = File.ReadAllLines(Main.main.gCode_filename);
             Assert.Contains(lines, l => l.StartsWith(";TASK_TIME_PRINTOFORMER_0="));
+            Assert.Equal(PrinterType.DesignerXPro, Main.GetGCodeParams(Main.main.gCode_filename).PrinterType);   // the header names the printer
             var layerZ = new List<double>();
             foreach (var move in lines.Where(l => l.StartsWith("G0 ") || l.StartsWith("G1 ")))
             {
