@@ -19,12 +19,12 @@ namespace TaskBuilder.Tests.Printers
         public void PanelShowsThePrintersState()
         {
             new Trans(Path.Combine(Main.polygonPath, "translations"));
-            var printer = new Printer(null) { MAC = "02:00:00:00:00:01", Name = "Stand-in printer", Nozzle1Type = 40, Profile1Name = "PLA" };
+            var printer = new Printer(null) { MAC = "02:00:00:00:00:01", Name = "Stand-in printer", Nozzle1Type = 40, Profile1Name = "PLA", Activated = true };   // it answered the discovery
             printer.SetHardwareVersion(12, 0);
             printer.SetFirmwareVersion(20, 2024, 0);
             var pnc = new PrinterNetControl
             {
-                Printer = printer, ConnectionState = true, State = NetPrinterState.npstPrinting, Status = NetPrinterStatus.npsMainPrint,
+                Printer = printer, State = NetPrinterState.npstPrinting, Status = NetPrinterStatus.npsMainPrint,
                 T1 = "215 °C", Bed = "60", Chamber = "40", FileName = "cube.plgx", Progress = 42, TimeLeft = "01:10"
             };
             using (var form = new Form())
@@ -52,7 +52,7 @@ namespace TaskBuilder.Tests.Printers
                 Assert.True(Named("pauseButton").Enabled);
                 Assert.False(Named("noConnectionPanel").Visible);
 
-                pnc.ConnectionState = false;
+                printer.Activated = false;   // no answer
                 panel.ShowPrinterSettings();
                 Assert.True(Named("noConnectionPanel").Visible);
                 Assert.Equal(0, progress.Progress);
@@ -63,9 +63,9 @@ namespace TaskBuilder.Tests.Printers
         public void PauseButtonPausesAPrintingPrinterAndResumesAPausedOne()
         {
             new Trans(Path.Combine(Main.polygonPath, "translations"));
-            var printer = new Printer(null) { Name = "Stand-in printer", Nozzle1Type = 40 };
+            var printer = new Printer(null) { Name = "Stand-in printer", Nozzle1Type = 40, Activated = true };
             printer.SetHardwareVersion(12, 0);
-            var pnc = new PrinterNetControl { Printer = printer, ConnectionState = true, State = NetPrinterState.npstPrinting, Status = NetPrinterStatus.npsMainPrint };
+            var pnc = new PrinterNetControl { Printer = printer, State = NetPrinterState.npstPrinting, Status = NetPrinterStatus.npsMainPrint };
             using (var panel = new PrintListPanel_V2(pnc))
             {
                 var asked = new List<string>();

@@ -32,7 +32,7 @@ namespace TaskBuilder.Tests.Printers
 
             static Printer StandIn()
             {
-                var pr = new Printer(null) { IP = IPAddress.Loopback, Name = "Stand-in printer", Nozzle1Type = 40 };
+                var pr = new Printer(null) { IP = IPAddress.Loopback, Name = "Stand-in printer", Nozzle1Type = 40, Activated = true };
                 pr.SetHardwareVersion(12, 0);
                 return pr;
             }
@@ -50,7 +50,7 @@ namespace TaskBuilder.Tests.Printers
             {
                 new Trans(Path.Combine(Main.polygonPath, "translations"));
                 using (var form = new Form())
-                using (var panel = new PrintListPanel_V2(new PrinterNetControl { Printer = StandIn(), ConnectionState = true }))
+                using (var panel = new PrintListPanel_V2(new PrinterNetControl { Printer = StandIn() }))
                 {
                     form.Controls.Add(panel);
                     form.Show();

@@ -23,6 +23,9 @@ namespace TaskBuilder.view
             treeNetTaskQueue = new TreeListViewCustomScroll();
             treeNetTaskQueue.Dock = DockStyle.Fill;
             treeNetTaskQueue.SelectionMode = SelectionMode.MultiExtended;
+            treeNetTaskQueue.AllowDrag = true;
+            // the selected tasks go as a List<TreeListViewNode> onto a printer's tile or its queue (PrinterNetControl, PrintListPanel_V2)
+            treeNetTaskQueue.ItemDrag += (s, e) => treeNetTaskQueue.DoDragDrop(treeNetTaskQueue.SelectedNodes.Cast<TreeListViewNode>().ToList(), DragDropEffects.Copy);
             Controls.Add(treeNetTaskQueue);
         }
 

@@ -40,8 +40,20 @@ namespace TaskBuilder.view.utils
         public string Serial { get; set; } = String.Empty;
         /// <summary>Ticked in the network settings: the program shows it and sends tasks to it</summary>
         public bool Enabled { get; set; }
-        /// <summary>The printer answered with a well-formed description</summary>
-        public bool Activated { get; set; }
+        /// <summary>The printer answered with a well-formed description (at LastAnswer)</summary>
+        public bool Activated
+        {
+            get { return activated; }
+            set
+            {
+                activated = value;
+                if (value) LastAnswer = DateTime.Now;
+            }
+        }
+        private bool activated;
+
+        /// <summary>When the printer last answered the discovery (CopyFrom takes each new answer)</summary>
+        public DateTime LastAnswer { get; private set; }
 
         public string Nozzle1Name { get; set; } = String.Empty;
         /// <summary>Nozzle diameter, mm × 100 (40 = 0.4 mm); 0 when none is fitted</summary>

@@ -156,8 +156,11 @@ namespace TaskBuilder.view.utils
             }
         }
 
-        /// <summary>The printer answers the tile's polls</summary>
-        public bool ConnectionState { get; set; }
+        /// <summary>The printer answered one of the last two discovery rounds (Main searches every LookingPeriod ms)</summary>
+        public bool ConnectionState
+        {
+            get { return Printer != null && Printer.Activated && DateTime.Now - Printer.LastAnswer < TimeSpan.FromMilliseconds(2 * Main.LookingPeriod + Main.LookingTimeout); }
+        }
 
         /// <summary>Shows the printer's name, nozzles and profiles again after they changed</summary>
         public void UpdateInfo()
