@@ -544,6 +544,8 @@ namespace LidorSystems.IntegralUI.Lists
             EndEdit(false);
             TreeListViewNode n = GetNodeAt(e.Location);
             pressedNode = null;
+            if (e.Button == MouseButtons.Right)
+                ContextMenuStrip = n?.ContextMenu;   // the control opens it on the button's release, as its SourceControl
             if (n != null)
             {
                 int gx = ContentArea.X + (ExpandingIndex < ColumnSpans(ContentArea.Width).Count ? ColumnSpans(ContentArea.Width)[ExpandingIndex].x : 0) + n.Level * Indent;
@@ -579,10 +581,7 @@ namespace LidorSystems.IntegralUI.Lists
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            TreeListViewNode n = pressedNode;
             pressedNode = null;
-            if (n != null && e.Button == MouseButtons.Right && n.ContextMenu != null)
-                n.ContextMenu.Show(this, e.Location);
             base.OnMouseUp(e);
         }
 
