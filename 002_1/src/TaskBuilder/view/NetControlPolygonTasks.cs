@@ -26,6 +26,12 @@ namespace TaskBuilder.view
             treeNetTaskQueue.AllowDrag = true;
             // the selected tasks go as a List<TreeListViewNode> onto a printer's tile or its queue (PrinterNetControl, PrintListPanel_V2)
             treeNetTaskQueue.ItemDrag += (s, e) => treeNetTaskQueue.DoDragDrop(treeNetTaskQueue.SelectedNodes.Cast<TreeListViewNode>().ToList(), DragDropEffects.Copy);
+            // a renamed print list, folder or task keeps its new name: the queue file stores TaskName (SaveFilesQueue)
+            treeNetTaskQueue.AfterLabelEdit += (s, e) =>
+            {
+                if ((e.Object as TreeListViewNode)?.Tag is FileQueueNodeParams task)
+                    task.TaskName = e.Label;
+            };
             Controls.Add(treeNetTaskQueue);
         }
 

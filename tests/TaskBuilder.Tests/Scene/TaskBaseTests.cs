@@ -1,0 +1,50 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
+using Xunit;
+
+namespace TaskBuilder.Tests.Scene
+{
+    // The task base of the print mode: its menu's "Create printlist" opens the new list's name for editing.
+    [Collection("Scene")]
+    public class TaskBaseTests
+    {
+        public TaskBaseTests(SceneFixture scene)
+        {
+        }
+
+        [Fact]
+        public void PrintListNamedByTheUserIsStoredUnderThatName()
+        {
+            var tree = Main.main.netControl.ncPolygonTasks.treeNetTaskQueue;
+            Control parent = tree.Parent;
+            using (var form = new Form { ClientSize = new Size(300, 200) })
+            {
+                form.Controls.Add(tree);
+                form.Show();
+                Application.DoEvents();
+                TreeListViewNode list = null;
+                try
+                {
+                    typeof(Main).GetMethod("createPrintlistToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Main.main, new object[] { null, EventArgs.Empty });
+                    list = tree.Nodes.Cast<TreeListViewNode>().Last();
+                    TextBox name = tree.Controls.OfType<TextBox>().Single();   // the name being edited
+                    name.Text = "Weekend";
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { new KeyEventArgs(Keys.Enter) });
+
+                    Assert.Contains(Main.GetQueueListBasic(), l => l.StartsWith("PPL|") && l.Split('|')[2] == "Weekend");   // what the queue file keeps
+                }
+                finally
+                {
+                    list?.Remove();
+                    form.Controls.Remove(tree);
+                    parent?.Controls.Add(tree);
+                }
+            }
+        }
+    }
+}
