@@ -65,6 +65,10 @@ namespace TaskBuilder.Tests.Program
         public TaskBuilderMode Mode => On(() => Main.main.Mode);
         public NavigationMode NavigationMode => On(() => Main.main.navigationPanel.SelectedMode);
         public int ModelsCount => On(() => Main.main.stlComposer1.ModelsCount);
+        // the task preview colours its paths as the path mode combo says (by nozzle: 0, by path type: 1)
+        public bool PathColoursAsTheComboSays => On(() =>
+            (TaskBuilder.model.MotionColors.GetInstance().MotionsMode == TaskBuilder.model.MotionsModeTypes.MotionsMode) ==
+            (((System.Windows.Forms.ComboBox)typeof(Main).GetField("motionColorsMode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Main.main)).SelectedIndex == 1));
 
         // no web API answers, so the program asks for the offline registration first; the user closes that window
         public void CloseRegistration()
@@ -94,6 +98,7 @@ namespace TaskBuilder.Tests.Program
             Assert.True(program.Window.Shown);
             Assert.Equal(TaskBuilderMode.pmModel, program.Window.Mode);
             Assert.Equal(NavigationMode.nmModel, program.Window.NavigationMode);
+            Assert.True(program.Window.PathColoursAsTheComboSays);
         }
 
         [Fact]

@@ -31,7 +31,8 @@ namespace TaskBuilder.model
 
         public Color[] ColorsByNozzle { get; } = new Color[] { Color.FromArgb(255, 128, 0), Color.FromArgb(0, 160, 255) };
 
-        public MotionsModeTypes MotionsMode { get; set; } = MotionsModeTypes.MotionsMode;
+        // as the path mode combo's first item, which the main window selects without its handler (Main.translate)
+        public MotionsModeTypes MotionsMode { get; set; } = MotionsModeTypes.NozzlesMode;
 
         public uint HidedMotions { get; set; }
 
