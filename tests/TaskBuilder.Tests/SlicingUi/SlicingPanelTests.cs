@@ -65,6 +65,28 @@ namespace TaskBuilder.Tests.SlicingUi
             }
         }
 
+        [Fact]
+        public void ProTabsShowTheChoicesOfTheQualityLevel()
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            STL stl = scene.Composer.SelectedSTL;
+            InstanceSlicingParams.Load(PrinterType.DesignerX2);
+            InstanceSlicingParams.CurrentPresetType = PresetType.Pro;   // with a quality level (standard presets), as the program starts
+            var storage = new PresetsStorage(Path.Combine(scene.Dir, "user"));
+            var info = new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin);
+
+            using (var form = new Form())
+            {
+                var panel = new STLSlicerSettings(PrinterType.DesignerX2, new List<STL> { stl }, info, storage, true);
+                form.Controls.Add(panel);
+                form.Show();
+                PresetsComboBoxItem Chosen(string name) => panel.Controls.Find(name, true).OfType<CustomComboBoxBN>().Single().SelectedItem as PresetsComboBoxItem;
+
+                Assert.Equal("order_10_in", Chosen("wallPrintingOrder")?.PatternName);
+                Assert.Equal("z_seam_cross_none", Chosen("seamCross")?.PatternName);
+            }
+        }
+
         // the Basic tab's control of that name (the panel has a quality slider of its own)
         static T Find<T>(Control panel, string name) where T : Control
         {

@@ -51,6 +51,8 @@ namespace TaskBuilder.view.VelraNixCommon
             float layerHeight = SlicingUtils.FloatLayerHeightByIndex[SlicingUtils.FloatLayerHeightByIndex.Length - layerIndex - 1];
             object supportEnabled = rootOverrideParams.MeshesVelraNixOverrides.ContainsKey("support_enable") ? rootOverrideParams.MeshesVelraNixOverrides["support_enable"].Value : null;
             SupportType supportType = (SupportType)(int)CommonDictionary["support_type_selection"].Value;
+            if (reloadTab)
+                SetSettingsType(true);   // first: laying the tab out fills its lists anew (EngineGeneration), which drops their choice
 
             switch (InstanceSlicingParams.CurrentPresetType)
             {
@@ -68,8 +70,6 @@ namespace TaskBuilder.view.VelraNixCommon
                     otherTab.CalculateParamsFromLayerHeight(layerIndex, treeSTLObjects);
                     break;
             }
-            if (reloadTab)
-                SetSettingsType(true);
         }
 
         private void Tabs_LocalValueChanged(object sender, object e)
