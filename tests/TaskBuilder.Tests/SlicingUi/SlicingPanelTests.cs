@@ -35,18 +35,9 @@ namespace TaskBuilder.Tests.SlicingUi
         [Fact]
         public void BasicTabChangesReachTheSettingsHandedToSlicing()
         {
-            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
-            STL stl = scene.Composer.SelectedSTL;
-            InstanceSlicingParams.Load(PrinterType.DesignerX);
-            InstanceSlicingParams.CurrentPresetType = PresetType.Basic;
-            var storage = new PresetsStorage(Path.Combine(scene.Dir, "user"));
-            var info = new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin);
-
             using (var form = new Form())
             {
-                var panel = new STLSlicerSettings(PrinterType.DesignerX, new List<STL> { stl }, info, storage, true);
-                form.Controls.Add(panel);
-                form.Show();
+                var panel = ShowPanel(form, PrinterType.DesignerX, PresetType.Basic);
                 SliceEventArgs slicing = null;
                 panel.SliceStarting += (s, e) => slicing = e;
 
@@ -68,23 +59,28 @@ namespace TaskBuilder.Tests.SlicingUi
         [Fact]
         public void ProTabsShowTheChoicesOfTheQualityLevel()
         {
-            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
-            STL stl = scene.Composer.SelectedSTL;
-            InstanceSlicingParams.Load(PrinterType.DesignerX2);
-            InstanceSlicingParams.CurrentPresetType = PresetType.Pro;   // with a quality level (standard presets), as the program starts
-            var storage = new PresetsStorage(Path.Combine(scene.Dir, "user"));
-            var info = new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin);
-
             using (var form = new Form())
             {
-                var panel = new STLSlicerSettings(PrinterType.DesignerX2, new List<STL> { stl }, info, storage, true);
-                form.Controls.Add(panel);
-                form.Show();
+                var panel = ShowPanel(form, PrinterType.DesignerX2, PresetType.Pro);   // with a quality level (standard presets), as the program starts
                 PresetsComboBoxItem Chosen(string name) => panel.Controls.Find(name, true).OfType<CustomComboBoxBN>().Single().SelectedItem as PresetsComboBoxItem;
 
                 Assert.Equal("order_10_in", Chosen("wallPrintingOrder")?.PatternName);
                 Assert.Equal("z_seam_cross_none", Chosen("seamCross")?.PatternName);
             }
+        }
+
+        // the slicing window's panel for a model on the plate, at that printer and settings level, shown in form
+        STLSlicerSettings ShowPanel(Form form, PrinterType printer, PresetType level)
+        {
+            scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
+            STL stl = scene.Composer.SelectedSTL;
+            InstanceSlicingParams.Load(printer);
+            InstanceSlicingParams.CurrentPresetType = level;
+            var info = new STLInfo(1, stl.xMax, stl.xMin, stl.yMax, stl.yMin, stl.zMax, stl.zMin);
+            var panel = new STLSlicerSettings(printer, new List<STL> { stl }, info, new PresetsStorage(Path.Combine(scene.Dir, "user")), true);
+            form.Controls.Add(panel);
+            form.Show();
+            return panel;
         }
 
         // the Basic tab's control of that name (the panel has a quality slider of its own)
