@@ -49,7 +49,9 @@ namespace TaskBuilder.Tests.Editor
                 ";LINES_COUNT_SERVICE=3", ";TID: " + taskId, ";TASK_TIME_PRINTOFORMER_0=75", ";FIL_LENGTH_PRINTOFORMER_0=345",
                 ";LINES_COUNT_IMAGE=1", "; image",
                 ";LINES_COUNT_PARAMS=1", ";PRINTOFORMER_USER_TYPE=0",
-                "G28", ";LAYER:0", "G1 Z0.3 F1200", "G1 X10 Y10 E1", ";LAYER:1", "G1 Z0.55", "G1 X20 Y10 E2", ";LAYER:2", "G1 Z0.8", "G1 X20 Y20 E3"
+                "G28", ";LAYER:0", "G1 Z0.3 F1200", "G1 X10 Y10 E1", ";LAYER:1", "G1 Z0.55", "G1 X20 Y10 E2", ";LAYER:2", "G1 Z0.8", "G1 X20 Y20 E3",
+                // the settings it was sliced with, their JSON cut into pieces (STLSlicerSettings)
+                ";PARAMS_GLOBAL {\"layer_height\":{\"Val", ";PARAMS_GLOBAL ue\":0.25}}", ";PARAMS_EXTRUDERS {}", ";PARAMS_LOCAL {}", ";PARAMS_COMMON {}"
             });
             return file;
         }
@@ -78,11 +80,13 @@ namespace TaskBuilder.Tests.Editor
 
             Assert.Equal(TaskBuilderMode.pmGCode, Main.main.Mode);
             Assert.Equal("cube.eptf", Main.main.TaskName);
-            Assert.Equal(10, editor.getContentArray().Count);                 // the G-code lines, without the header blocks
+            Assert.Equal(15, editor.getContentArray().Count);                 // the G-code lines and settings, without the header blocks
             Assert.Equal(3, editor.getContentArray().Last().layer);
             Assert.Equal(taskId, editor.TaskParams.Guid);
             Assert.True(editor.TaskParams.NewParamsType);
             Assert.Equal(345, editor.TaskTime.FilamentLength[0]);
+            Assert.True(editor.TaskTime.TaskParams.VelraNixStyle);
+            Assert.Equal(0.25f, editor.TaskTime.TaskParams.Global["layer_height"].Value);
             TreeNode root = editor.ParamsTree.Nodes[0];
             Assert.EndsWith("cube.eptf", root.Text);
             Assert.True(root.Nodes.Count > 0);

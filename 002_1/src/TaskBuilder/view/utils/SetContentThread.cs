@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
+using Newtonsoft.Json;
 using TaskBuilder.model;
+using TaskBuilder.view.VelraNixCommon;
 
 namespace TaskBuilder.view.utils
 {
     /// <summary>
     /// Reads a task file into the G-code editor on its own thread: the service header (;LINES_COUNT_SERVICE=, task id,
     /// print times, filament lengths, pauses, recommended speed), the preview image and parameter blocks of the new
-    /// format, then the G-code lines with their layer (";LAYER:n" starts layer n + 1). The result goes to the callback
-    /// on the main window's thread.
+    /// format, then the G-code lines with their layer (";LAYER:n" starts layer n + 1), and the settings the task was
+    /// sliced with (";PARAMS_x" lines at its end). The result goes to the callback on the main window's thread.
     /// </summary>
     public class SetContentThread
     {
@@ -43,6 +46,7 @@ namespace TaskBuilder.view.utils
             var pathTime = new PathTimeElapsedClass();
             var taskParams = new RecTaskParams() { Guid = taskGuid };
             LoadGCodeStatus status = LoadGCodeStatus.isOk;
+            var settings = new Dictionary<string, StringBuilder>();
             try
             {
                 string[] fileLines = File.ReadAllLines(fileName, GCodeCompressed.enc);
@@ -71,6 +75,8 @@ namespace TaskBuilder.view.utils
                     }
                     else
                     {
+                        if (line.StartsWith(";PARAMS_"))
+                            ReadSettingsLine(line, settings);
                         if (line.StartsWith(";LAYER:"))
                             layer++;
                         lines.Add(new GCodeShort() { text = GCodeCompressed.enc.GetBytes(line), layer = layer });
@@ -84,6 +90,8 @@ namespace TaskBuilder.view.utils
                 }
                 if (lines.Count == 0)
                     status |= LoadGCodeStatus.isEmpty;
+                if (settings.ContainsKey("GLOBAL"))
+                    ReadSettings(settings, pathTime.TaskParams);
                 // the printer the task was sliced for and its saved estimates (;M1120 / ;M1121), read as the task base reads them
                 ShortTaskParamsClass header = fileLines.Length > 0 ? Main.GetGCodeParams(fileName) : null;
                 if (header != null && header.PrinterType != PrinterType.None)
@@ -154,6 +162,29 @@ namespace TaskBuilder.view.utils
                 taskParams.UseRecParams = true;
                 int.TryParse(value, out taskParams.RecSpeed);
             }
+        }
+
+        /// <summary>A piece of the JSON of one kind of settings (";PARAMS_GLOBAL {...", as the slicing panel splits it)</summary>
+        private static void ReadSettingsLine(string line, Dictionary<string, StringBuilder> settings)
+        {
+            int space = line.IndexOf(' ');
+            if (space < 0)
+                return;
+            string kind = line.Substring(";PARAMS_".Length, space - ";PARAMS_".Length);
+            if (!settings.ContainsKey(kind))
+                settings[kind] = new StringBuilder();
+            settings[kind].Append(line, space + 1, line.Length - space - 1);
+        }
+
+        /// <summary>The settings the task was sliced with: common, global, per extruder, per setting and mesh</summary>
+        private static void ReadSettings(Dictionary<string, StringBuilder> settings, TaskParamsClass taskParams)
+        {
+            string Json(string kind) => settings.TryGetValue(kind, out StringBuilder json) ? json.ToString() : "{}";
+            taskParams.Common = JsonConvert.DeserializeObject<Dictionary<string, PresetsValueItem>>(Json("COMMON"));
+            taskParams.Global = JsonConvert.DeserializeObject<Dictionary<string, PresetsValueItem>>(Json("GLOBAL"));
+            taskParams.Extruders = JsonConvert.DeserializeObject<Dictionary<int, Dictionary<string, PresetsValueItem>>>(Json("EXTRUDERS"));
+            taskParams.Local = JsonConvert.DeserializeObject<Dictionary<string, Dictionary<string, PresetsValueItem>>>(Json("LOCAL"));
+            taskParams.VelraNixStyle = true;
         }
 
         /// <summary>A parameter line of the slicing (";x_USER_TYPE=", ";x_BUILD=", ";x_SOPLO1_TYPE=" ... as the slicer writes them)</summary>
