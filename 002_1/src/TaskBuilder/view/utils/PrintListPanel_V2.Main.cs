@@ -465,20 +465,9 @@ namespace TaskBuilder.view.utils
         item.Width = width;
     }
 
-    private static IEnumerable<FileQueueNodeParams> DraggedTasks(IDataObject data)
-    {
-      List<TreeListViewNode> nodes = new List<TreeListViewNode>();
-      if (data.GetDataPresent(typeof(TreeListViewNode)))
-        nodes.Add((TreeListViewNode)data.GetData(typeof(TreeListViewNode)));
-      else if (data.GetDataPresent(typeof(List<TreeListViewNode>)))
-        nodes.AddRange((List<TreeListViewNode>)data.GetData(typeof(List<TreeListViewNode>)));
-      return nodes.Select(n => n.Tag as FileQueueNodeParams)
-                  .Where(p => p != null && (p.NodeType == FileQueueNodeType.TaskFileNode || p.NodeType == FileQueueNodeType.PrintListItemNode || p.NodeType == FileQueueNodeType.FolderItemNode));
-    }
-
     private void tasksListPanel_DragEnter(object sender, DragEventArgs e)
     {
-      e.Effect = currentPNC.ConnectionState && DraggedTasks(e.Data).Any() ? DragDropEffects.Copy : DragDropEffects.None;
+      e.Effect = currentPNC.ConnectionState && PrinterNetControl.DraggedTasks(e.Data).Any() ? DragDropEffects.Copy : DragDropEffects.None;
     }
 
     private void tasksListPanel_DragLeave(object sender, EventArgs e)
@@ -493,7 +482,7 @@ namespace TaskBuilder.view.utils
       OrderedDictionary tasks = GetCurrentTasksList();
       if (list == null || tasks == null)
         return;
-      foreach (FileQueueNodeParams task in DraggedTasks(e.Data))
+      foreach (FileQueueNodeParams task in PrinterNetControl.DraggedTasks(e.Data))
       {
         string fileName = Path.Combine(Main.main.tasksPath, task.FileName);
         TasksQueueItem taskItem = new TasksQueueItem

@@ -341,7 +341,8 @@ namespace TaskBuilder.view.utils
             }
         }
 
-        private static IEnumerable<FileQueueNodeParams> DraggedTasks(IDataObject data)
+        /// <summary>The tasks of the local task base in dragged data (the tree's node or nodes)</summary>
+        internal static IEnumerable<FileQueueNodeParams> DraggedTasks(IDataObject data)
         {
             List<TreeListViewNode> nodes = new List<TreeListViewNode>();
             if (data.GetDataPresent(typeof(TreeListViewNode)))
