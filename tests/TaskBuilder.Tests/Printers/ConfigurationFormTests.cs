@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TaskBuilder.view.AccountManagement.Common;
+using TaskBuilder.view.PersonalizationAndNetwork;
 using TaskBuilder.view.PersonalizationAndNetwork.ContainerForms;
 using TaskBuilder.view.PersonalizationAndNetwork.Controls;
 using TaskBuilder.view.utils;
@@ -12,7 +13,7 @@ using Xunit;
 
 namespace TaskBuilder.Tests.Printers
 {
-    // The settings window on its printers page tells Main about the printer models ticked. xvfb-run -a.
+    // The settings window on its printers page: the models ticked are the ones the program slices for, and Main is told. xvfb-run -a.
     public class ConfigurationFormTests
     {
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
@@ -28,6 +29,7 @@ namespace TaskBuilder.Tests.Printers
             {
                 List<PrinterItem> used = null;
                 form.UsedPrintersListChanged += list => used = list;
+                Assert.Equal(new[] { PrinterType.DesignerXL2 }, All(form).OfType<PrintersSettingsUC>().Single().UsingPrinters.Select(p => p.Type).ToArray());   // the page starts with the models in use
                 PrinterSelector x2 = All(form).OfType<PrinterSelector>().Single(s => s.PrinterType == PrinterType.DesignerX2);
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x2, new object[] { EventArgs.Empty });
 
