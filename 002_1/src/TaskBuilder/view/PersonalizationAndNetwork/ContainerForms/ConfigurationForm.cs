@@ -110,8 +110,10 @@ namespace TaskBuilder.view.PersonalizationAndNetwork.ContainerForms
             printersTab.BackColor = mode == ConfigFormMode.cfmPrinters ? Color.White : headerPanel.BackColor;
             networkTab.BackColor = mode == ConfigFormMode.cfmNetwork ? Color.White : headerPanel.BackColor;
             pagePanel.SuspendLayout();
-            pagePanel.Controls.Clear();
             pagePanel.Controls.Add(page);
+            page.Select();   // the focus leaves the page shown before: Mono keeps it on a removed control, and no field takes keys
+            foreach (Control shown in pagePanel.Controls.Cast<Control>().Where(c => c != page).ToList())
+                pagePanel.Controls.Remove(shown);
             pagePanel.ResumeLayout();
         }
 
