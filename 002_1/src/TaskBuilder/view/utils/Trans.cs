@@ -64,16 +64,8 @@ namespace TaskBuilder.view.utils
         {
             active = t;
             current = t;
-            try
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(Main.RootKeyName))
-                {
-                    key.SetValue(LanguageValue, t.fileshort);
-                }
-            }
-            catch (Exception)
-            {
-            }
+            // through the main window's settings key: under Mono, disposing another writable key on its path invalidates it
+            Main.polygonRootKey.SetValue(LanguageValue, t.fileshort);
         }
 
         /// <summary>The text of key in the active language, else in English, else the key itself</summary>
