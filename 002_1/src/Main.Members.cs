@@ -27,7 +27,8 @@ using TaskBuilder.view.utils;
 namespace TaskBuilder
 {
     /// <summary>
-    /// Members of the main window that the pieces of Main and other files use but no piece declares.
+    /// The main window's settings key and folders, its child windows (the pages over the window, the slicing settings,
+    /// the profiles), the task base's menu handlers, the G-code preview builder and the controls of InitializeComponent.
     /// </summary>
     public partial class Main : Form
     {
@@ -155,7 +156,7 @@ namespace TaskBuilder
         private PrinterNetControlMode pncMode = PrinterNetControlMode.pncTasks;
 
         /// <summary>The window shown over the main window (a transformation, the slicing settings, the profiles, ...), and the shadow under it</summary>
-        public Form childForm;
+        private Form childForm;
         public STLSliceShadow shadowForm;
         public bool showChildForm;
         private FilamentProfileManager fpmChildForm;
@@ -403,9 +404,9 @@ namespace TaskBuilder
             CreateEmptyPrintList(netControl.ncPolygonTasks.treeNetTaskQueue, Guid.NewGuid());
         }
 
-        /// <summary>Opens one of the program's windows over the main window (a transformation, a service page) on the
-        /// pattern of ShowCopyForm, beside the first left pixels (the 3D view stays in reach, as ShowRotateForm leaves
-        /// it); null when another is open</summary>
+        /// <summary>Opens one of the program's pages over the main window (a transformation, a service page) with the
+        /// main window disabled, leaving the first left pixels free (the 3D view stays in reach, as ShowRotateForm
+        /// leaves it); null when another page is open</summary>
         private InitialFormContainer ShowContainerForm(InitialFormType formType, WindowLocationType location, int left = 0)
         {
             if (childForm != null)
@@ -500,7 +501,7 @@ namespace TaskBuilder
         {
             InitialFormContainer ifc = ShowContainerForm(InitialFormType.iftLoginNormal, WindowLocationType.Center);
             if (ifc != null)
-                ifc.OfflineRegisterClick += (s, e) => { ifc.Close(); BeginInvoke((Action)ShowOfflineActivationForm); };
+                ifc.OfflineRegisterClick += Ifc_OfflineRegisterClick;
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using TaskBuilder.view;
+using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.Presets;
 using TaskBuilder.view.utils;
@@ -27,8 +28,8 @@ namespace TaskBuilder.Tests.Editor
             Main.main = new Main();   // as Program.Main makes it: the editor, its 3D preview and the navigation panel
             GlobalAccountManager.Instance.ShowInfoMessages = false;
             Main.main.Show();   // as Application.Run shows it: the editor's buttons act on a shown window only
-            for (int i = 0; i < 500 && Main.main.childForm == null; i++) { Application.DoEvents(); Thread.Sleep(10); }
-            Main.main.childForm?.Close();   // no web API answers: the user closes the offline registration the program opens
+            for (int i = 0; i < 500 && !Main.main.OwnedForms.OfType<OfflineRegForm>().Any(); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Main.main.OwnedForms.OfType<OfflineRegForm>().FirstOrDefault()?.Close();   // no web API answers: the user closes the offline registration the program opens
             Assert.NotEqual(IntPtr.Zero, Main.main.Handle);   // the reading thread hands its result over through Invoke
         }
 

@@ -1,10 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using TaskBuilder.Tests.Accounts;
 using TaskBuilder.Tests.Scene;
+using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.utils;
 using Xunit;
 
@@ -73,9 +75,9 @@ namespace TaskBuilder.Tests.Program
         // no web API answers, so the program asks for the offline registration first; the user closes that window
         public void CloseRegistration()
         {
-            for (int i = 0; i < 100 && On(() => Main.main.childForm) == null; i++)
+            for (int i = 0; i < 100 && !On(() => Main.main.OwnedForms.OfType<OfflineRegForm>().Any()); i++)
                 Thread.Sleep(100);
-            On(() => { Main.main.childForm?.Close(); return 0; });
+            On(() => { Main.main.OwnedForms.OfType<OfflineRegForm>().FirstOrDefault()?.Close(); return 0; });
         }
 
         public void Load(string file) => On(() => { Main.main.LoadGCodeOrSTL(file); return 0; });

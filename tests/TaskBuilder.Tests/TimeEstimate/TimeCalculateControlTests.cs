@@ -52,20 +52,17 @@ namespace TaskBuilder.Tests.TimeEstimate
         public void EditorsTimeCountsToolChangesAsTheFormDoes()
         {
             var task = Task(PrinterType.DesignerXPro2);
-            foreach (PrintMode mode in new[] { PrintMode.SingleMaterial, PrintMode.DoubleMaterial })
-            {
-                task.TimeEstimate[mode].Durations[0] = 5400;
-                task.TimeEstimate[mode].Durations[1] = 600;
-                task.TimeEstimate[mode].Switches[0] = 4645;                     // x 0.775 s: 1 h
-            }
-            string expected = string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 2, 40);
+            task.TimeEstimate[PrintMode.DoubleMaterial].Switches[0] = 4645;   // x 0.775 s: 1 h; the form's standard mode
+            task.TimeEstimate[PrintMode.SingleMaterial].Durations[0] = 3600;
+            task.TimeEstimate[PrintMode.SingleMaterial].Durations[1] = 600;
+            task.TimeEstimate[PrintMode.SingleMaterial].Switches[0] = 2323;   // x 0.775 s: 0.5 h; the editor's mode
             using (var control = new TimeCalculateControl())
             using (var strip = new TimeEstimatedControl())
             {
                 control.SetTimeInfo(task);
-                Assert.Equal(expected, Find(control, "resultLabel").Text);
+                Assert.Equal(string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 2, 40), Find(control, "resultLabel").Text);
                 strip.PrepareEstimatedTimeFrame(task.TimeEstimate);
-                Assert.Equal(expected, strip.Controls.OfType<LinkLabel>().Single().Text);
+                Assert.Equal(string.Format(Trans.T("L_TASK_TIME_FULL_UNIT"), 1, 40), strip.Controls.OfType<LinkLabel>().Single().Text);
             }
         }
 
