@@ -11,6 +11,7 @@ using TaskBuilder.view.ServiceForms;
 using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Accounts
 {
@@ -102,9 +103,6 @@ namespace TaskBuilder.Tests.Accounts
                 new Trans(Path.Combine(Main.polygonPath, "translations"));
                 Application.ThreadException += (s, e) => errors.Add(e.Exception.ToString());
             }
-
-            static T Field<T>(object owner, string name) =>
-                (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
             // types into a field and raises its key-up, as a user's typing does
             static void Type(object page, string field, string text)

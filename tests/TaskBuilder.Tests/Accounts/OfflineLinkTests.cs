@@ -8,6 +8,7 @@ using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.AccountManagement.ContainerForms;
 using TaskBuilder.view.AccountManagement.Controls;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Accounts
 {
@@ -16,7 +17,7 @@ namespace TaskBuilder.Tests.Accounts
     [Collection("Scene")]
     public class OfflineLinkTests
     {
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        const BindingFlags NonPublic = BindingFlags.NonPublic | BindingFlags.Instance;
 
         public OfflineLinkTests(SceneFixture scene)
         {
@@ -26,14 +27,14 @@ namespace TaskBuilder.Tests.Accounts
         public void StatusPagesOfflineLinkOpensTheOfflineRegistration()
         {
             Main window = Main.main;
-            var label = (ActivationInfoLabel)typeof(Main).GetField("activationLabel", Private).GetValue(window);
+            var label = Field<ActivationInfoLabel>(window, "activationLabel");
             label.ActivationInfoState = ActivationInfoType.aitLogin;
-            typeof(Main).GetMethod("activationLabel_Click", Private).Invoke(window, new object[] { label, EventArgs.Empty });
+            typeof(Main).GetMethod("activationLabel_Click", NonPublic).Invoke(window, new object[] { label, EventArgs.Empty });
             InitialFormContainer page = window.OwnedForms.OfType<InitialFormContainer>().Single();
             page.PrepareForm(InitialFormType.iftOnlineRegStatus, WindowLocationType.Floating);   // as a failed registration leaves it
             page.ShowChildForm();
-            var status = (OnlineRegStatusControl)typeof(InitialFormContainer).GetField("onlineRegStatus", Private).GetValue(page);
-            typeof(OnlineRegStatusControl).GetMethod("offlineRegisterLabel_Click", Private).Invoke(status, new object[] { status, EventArgs.Empty });
+            var status = Field<OnlineRegStatusControl>(page, "onlineRegStatus");
+            typeof(OnlineRegStatusControl).GetMethod("offlineRegisterLabel_Click", NonPublic).Invoke(status, new object[] { status, EventArgs.Empty });
 
             for (int i = 0; i < 200 && !window.OwnedForms.OfType<OfflineRegForm>().Any(); i++) { Application.DoEvents(); Thread.Sleep(10); }
             OfflineRegForm offline = window.OwnedForms.OfType<OfflineRegForm>().SingleOrDefault();

@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Accounts
 {
     // The offline activation form: a well-formed licence that doesn't verify is refused. No valid key is made here.
     public class OfflineRegFormTests
     {
-        static T Field<T>(OfflineRegForm form, string name) =>
-            (T)typeof(OfflineRegForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
         // types into a field as the user does: text, then the key-up that re-checks the form
         static void Type(OfflineRegForm form, string field, string text)
         {

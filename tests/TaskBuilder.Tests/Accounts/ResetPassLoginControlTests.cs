@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Accounts
 {
     // The first page of the password reset asks the server only for a well-formed e-mail address.
     public class ResetPassLoginControlTests
     {
-        static T Field<T>(object control, string name) =>
-            (T)control.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
-
         static void Type(ResetPassLoginControl control, string text)
         {
             var box = Field<MyTextBox>(control, "loginTB");

@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Controls
 {
@@ -18,7 +19,7 @@ namespace TaskBuilder.Tests.Controls
 
         private static TextBox Text(MyNumericUpDown box)
         {
-            return (TextBox)typeof(MyNumericUpDown).GetField("text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            return Field<TextBox>(box, "text");
         }
 
         private static void Type(MyNumericUpDown box, string typed)

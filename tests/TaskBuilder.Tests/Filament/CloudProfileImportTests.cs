@@ -10,6 +10,7 @@ using TaskBuilder.view;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Filament
 {
@@ -41,9 +42,6 @@ namespace TaskBuilder.Tests.Filament
         // the program's side, in the domain whose .config points at the server
         public class Program : MarshalByRefObject
         {
-            static T Field<T>(FilamentProfileManager form, string name) =>
-                (T)typeof(FilamentProfileManager).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
             static void PumpUntil(Func<bool> done)
             {
                 var until = DateTime.Now.AddSeconds(20);

@@ -1,13 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using TaskBuilder.view;
 using TaskBuilder.view.AccountManagement.Common;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Filament
 {
@@ -45,9 +45,6 @@ namespace TaskBuilder.Tests.Filament
                 new TemperatureParams(extrTemp, 100, 0, 60, extrTemp, 150, 30, extrTemp, 100),
                 new MechanicParams(12, 2, 40, 20, 10, 150, 150, 0), new DryerParams(60, 40, 120));
         }
-
-        private static T Field<T>(FilamentProfileManager form, string name) =>
-            (T)typeof(FilamentProfileManager).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         private static FilamentProfileManager Open(view.Filament profile)
         {

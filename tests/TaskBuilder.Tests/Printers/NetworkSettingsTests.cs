@@ -9,6 +9,7 @@ using Microsoft.Win32;
 using TaskBuilder.view.PersonalizationAndNetwork;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Printers
 {
@@ -25,8 +26,6 @@ namespace TaskBuilder.Tests.Printers
         // The network settings page: search, rename the printer found, locate it, save; returns what the page showed and stored
         public class NetworkPage : MarshalByRefObject
         {
-            static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
             static void Call(object o, string name, params object[] args) =>
                 o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Printers
 {
@@ -28,8 +29,6 @@ namespace TaskBuilder.Tests.Printers
         // returns the profiles left in the panel
         public class ProfilesPage : MarshalByRefObject
         {
-            static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
             static Printer StandIn()
             {
                 var pr = new Printer(null) { IP = IPAddress.Loopback, Name = "Stand-in printer", Nozzle1Type = 40, Activated = true };

@@ -9,6 +9,7 @@ using TaskBuilder.Tests.Scene;
 using TaskBuilder.view.AccountManagement;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Program
 {
@@ -70,7 +71,7 @@ namespace TaskBuilder.Tests.Program
         // the task preview colours its paths as the path mode combo says (by nozzle: 0, by path type: 1)
         public bool PathColoursAsTheComboSays => On(() =>
             (TaskBuilder.model.MotionColors.GetInstance().MotionsMode == TaskBuilder.model.MotionsModeTypes.MotionsMode) ==
-            (((System.Windows.Forms.ComboBox)typeof(Main).GetField("motionColorsMode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Main.main)).SelectedIndex == 1));
+            (Field<System.Windows.Forms.ComboBox>(Main.main, "motionColorsMode").SelectedIndex == 1));
 
         // no web API answers, so the program asks for the offline registration first; the user closes that window
         public void CloseRegistration()

@@ -1,10 +1,10 @@
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using TaskBuilder.model;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Scene
 {
@@ -57,7 +57,7 @@ namespace TaskBuilder.Tests.Scene
         public void PrinterComboTakesThePrintAreaAndTheViewFollowsTheBed()
         {
             scene.Composer.openAndAddObject(scene.Tetrahedron("binary"));
-            var combo = (ComboBox)typeof(Main).GetField("printerTypeCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main.main);
+            var combo = Field<ComboBox>(Main.main, "printerTypeCombo");
             object before = combo.SelectedItem;
             var control = Main.main.threedview;
             using (scene.Show3DView())

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using TaskBuilder.view.utils;
 using Xunit;
+using static TaskBuilder.Tests.Private;
 
 namespace TaskBuilder.Tests.Settings
 {
@@ -11,9 +12,6 @@ namespace TaskBuilder.Tests.Settings
     [Collection("Scene")]
     public class LanguageTests
     {
-        static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-
         static void Choose(string file)
         {
             ToolStripMenuItem item = Field<ToolStripMenuItem>(Main.main, "languageToolStripMenuItem").DropDownItems
