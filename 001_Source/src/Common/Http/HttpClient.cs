@@ -111,7 +111,8 @@ namespace WebApi.Common.Http
                 var fileContentBytes = content ?? new byte[0];
                 ms.Write(fileContentBytes, 0, fileContentBytes.Length);
 
-                ms.Write(boundaryBytes, 0, boundaryBytes.Length);
+                var trailerBytes = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
+                ms.Write(trailerBytes, 0, trailerBytes.Length);
                 ms.Position = 0;
 
                 data = ms.ToArray();
@@ -154,16 +155,16 @@ namespace WebApi.Common.Http
             if (contentType != null)
                 request.ContentType = contentType;
 
-            if (content != null)
-            {
-                using (var stream = request.GetRequestStream())
-                    stream.Write(content, 0, content.Length);
-            }
-
             if (headers != null)
             {
                 foreach (var header in headers)
                     request.Headers.Add(header.Key, header.Value);
+            }
+
+            if (content != null)
+            {
+                using (var stream = request.GetRequestStream())
+                    stream.Write(content, 0, content.Length);
             }
 
             try
