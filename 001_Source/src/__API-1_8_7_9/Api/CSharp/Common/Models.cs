@@ -110,7 +110,7 @@ namespace WebApi.WebApi.Common
 			var keys = this.BaseGetAllKeys();
             foreach (var key in keys)
 			{
-				foreach (var val in this.GetValues(key))
+				foreach (var val in this.GetValues(key) ?? new string[0])
 				{
 					var entry = key + "=" + Uri.EscapeDataString(val);
 					list.Add(entry);
