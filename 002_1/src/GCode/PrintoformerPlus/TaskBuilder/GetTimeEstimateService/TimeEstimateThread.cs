@@ -250,6 +250,7 @@ namespace TaskBuilder.view.VelraNixCommon
                 lock (this.lockObject)
                 {
                     this.canceled = true;
+                    this.suspended = false;
                 }
 
             }
