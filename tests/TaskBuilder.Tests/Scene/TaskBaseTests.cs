@@ -4,11 +4,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
+using TaskBuilder.view.utils;
 using Xunit;
 
 namespace TaskBuilder.Tests.Scene
 {
-    // The task base of the print mode: its menu's "Create printlist" opens the new list's name for editing.
+    // The task base of the print mode: its menu's "Create printlist" opens the new list's name for editing; a new folder
+    // is kept in the queue order.
     [Collection("Scene")]
     public class TaskBaseTests
     {
@@ -44,6 +46,26 @@ namespace TaskBuilder.Tests.Scene
                     form.Controls.Remove(tree);
                     parent?.Controls.Add(tree);
                 }
+            }
+        }
+
+        [Fact]
+        public void FolderAtTheTopOfTheTaskBaseIsStoredInTheQueueOrder()
+        {
+            var tree = Main.main.netControl.ncPolygonTasks.treeNetTaskQueue;
+            TreeListViewNode folder = null;
+            try
+            {
+                typeof(Main).GetMethod("createFolderToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Main.main, new object[] { null, EventArgs.Empty });
+                folder = tree.Nodes.Cast<TreeListViewNode>().First();   // a new folder goes first
+                Guid guid = ((FileQueueNodeParams)folder.Tag).TaskParams.Guid;
+
+                Assert.Contains(Main.GetQueueListBasic(), l => l.StartsWith("FL|") && l.EndsWith("|" + guid + "||" + Guid.Empty));
+            }
+            finally
+            {
+                folder?.Remove();
             }
         }
     }

@@ -352,7 +352,7 @@ namespace TaskBuilder
 		{
 			List<string> output = new List<string>();
 			TreeListViewNode parentNode = node.Parent;
-			FileQueueNodeParams parentTag = parentNode.Tag as FileQueueNodeParams;
+			FileQueueNodeParams parentTag = (parentNode == null) ? null : parentNode.Tag as FileQueueNodeParams;
 			Guid parentGuid = (parentTag == null) ? Guid.Empty : parentTag.TaskParams.Guid;
 			output.Add("FL|" + nodeParams.FileName + "|" + nodeParams.TaskName + "|" + nodeParams.TaskParams.Guid + "||" + parentGuid);
 
