@@ -272,6 +272,13 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
 
             System.Net.IPHostEntry heserver = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
 
+            if (!heserver.AddressList.Any(a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork))
+            {
+                GUIEnable = true;
+                hg.Dispose();
+                return;
+            }
+
             foreach (var localIPAddress in heserver.AddressList)
             {
                 if (localIPAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) //IPv4
@@ -637,6 +644,7 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
             }
 
             netPrintersList.Remove(pntr.MAC);
+            initialNetPrintersList.Remove(pntr.MAC);
 
             pntr.Dispose();
 
@@ -1063,7 +1071,8 @@ namespace TaskBuilder.view.PersonalizationAndNetwork
 
         private void copyToClipboardButton_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(serialLabel.Text);
+            if (!string.IsNullOrEmpty(serialLabel.Text))
+                Clipboard.SetText(serialLabel.Text);
         }
     }
 }
