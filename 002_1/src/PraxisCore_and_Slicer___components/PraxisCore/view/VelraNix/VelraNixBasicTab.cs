@@ -1281,15 +1281,18 @@ namespace TaskBuilder.view.VelraNixBasic
             do
             {
                 var s1 = s.Substring(startIdx);
-                SizeF size = e.Graphics.MeasureString(s1, label.Font, e.ClipRectangle.Size, sf, out charactorsFit, out linesFit);
+                RectangleF area = new RectangleF(0f, h, label.ClientSize.Width, label.ClientSize.Height - h);
+                SizeF size = e.Graphics.MeasureString(s1, label.Font, area.Size, sf, out charactorsFit, out linesFit);
+                if (charactorsFit == 0)
+                    break;
 
                 using (var b = new SolidBrush(label.ForeColor))
                 {
-                    e.Graphics.DrawString(s1.Substring(0, charactorsFit), label.Font, b, e.ClipRectangle, sf);
+                    e.Graphics.DrawString(s1.Substring(0, charactorsFit), label.Font, b, area, sf);
                 }
                 h += size.Height;
                 startIdx += charactorsFit;
-            } while (startIdx < s.Length);
+            } while (startIdx < s.Length && h < label.ClientSize.Height);
         }
 
         private System.ComponentModel.IContainer components = null;
