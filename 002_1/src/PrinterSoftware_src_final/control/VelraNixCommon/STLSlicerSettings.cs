@@ -353,6 +353,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                     if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                         errorMessage = 0;
                                         isInsideTable = false;
+                                        break;
                                     }
                                     if (model == meshSurface && isInsideTable) {
                                         break;
@@ -419,6 +420,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                             if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                                 errorMessage = 0;
                                                 isInsideTable = false;
+                                                break;
                                             }
                                             if (model == meshSurface && isInsideTable) {
                                                 break;
@@ -467,6 +469,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                             if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                                 errorMessage = 0;
                                                 isInsideTable = false;
+                                                break;
                                             }
                                             if (model == meshSurface && isInsideTable) {
                                                 break;
@@ -517,6 +520,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                             if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                                 errorMessage = 0;
                                                 isInsideTable = false;
+                                                break;
                                             }
                                             if (model == meshSurface && isInsideTable) {
                                                 break;
@@ -565,6 +569,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                             if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                                 errorMessage = 0;
                                                 isInsideTable = false;
+                                                break;
                                             }
                                             if (model == meshSurface && isInsideTable) {
                                                 break;
@@ -611,6 +616,7 @@ namespace TaskBuilder.view.VelraNixCommon {
                                             if (isInsideTable && !STLInfo.IsInsideTable(stlItem.GetMeshBounds(model), Main.printerSettings, supportAdhesion + borderLeft)) {
                                                 errorMessage = 0;
                                                 isInsideTable = false;
+                                                break;
                                             }
                                             if (model == meshSurface && isInsideTable) {
                                                 break;
