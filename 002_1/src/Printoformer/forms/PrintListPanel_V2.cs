@@ -45,12 +45,9 @@ namespace TaskBuilder.view.utils
 
                 var result = currentPNC.Printer.RenameProfile(profile.Guid, legalName);
                 await result;
-                if (result.Result.Item1)
+                if (result.Result.Item1 && (result.Result.Item2 == IPCResult.IPC_RES_OK || result.Result.Item2 == IPCResult.IPC_RES_OK_ENDED))
                 {
-                    if (result.Result.Item2 == IPCResult.IPC_RES_OK || result.Result.Item2 == IPCResult.IPC_RES_OK_ENDED)
-                    {
-                        profile.Name = legalName;
-                    }
+                    profile.Name = legalName;
                 }
                 else
                 {
@@ -416,6 +413,8 @@ namespace TaskBuilder.view.utils
                     if (result.Result.Item2 == IPCResult.IPC_RES_OK || result.Result.Item2 == IPCResult.IPC_RES_OK_ENDED)
                     {
                         filamentsList.Remove(profile.Guid);
+                        index = node.Index;
+                        newIndex = index;
                         rootGroupNodes[ProfileType.ptUser].Nodes.RemoveAt(index);
                         if (index > rootGroupNodes[ProfileType.ptUser].Nodes.Count - 1)
                             newIndex = --index;
@@ -515,7 +514,7 @@ namespace TaskBuilder.view.utils
                     Filament profile = node.Tag as Filament;
                     if (profile != null)
                     {
-                        string filename = System.IO.Path.Combine(Main.picasoTempPath, System.IO.Path.ChangeExtension(profile.Name, ".ppf"));
+                        string filename = System.IO.Path.Combine(Main.picasoTempPath, profile.Name + ".ppf");
                         using (FileStream fs = new FileStream(filename, FileMode.Create))
                         {
                             byte[] fBuffer = Filament.ExportTLV(Filament.ExportFilament(profile));
