@@ -159,7 +159,9 @@ namespace TaskBuilder.view.VelraNixCommon
         public string ToString(string format)
         {
             _format = format;
-            return GetValueString();
+            var result = GetValueString();
+            _format = string.Empty;
+            return result;
         }
 
         private object _value;
