@@ -61,6 +61,7 @@ namespace TaskBuilder.view.OpenGL.Primitives {
             _vertices.Add(new Vector3(-halfSize.X, +halfSize.Y, -halfSize.Z)); _normals.Add(new Vector3(0.0f, 0.0f, -1.0f));
             _vertices.Add(new Vector3(+halfSize.X, +halfSize.Y, -halfSize.Z)); _normals.Add(new Vector3(0.0f, 0.0f, -1.0f));
 
+            _vertices = _vertices.Select(v => v + positionOffset).ToList();
             _indices.AddRange(new int[] { 0, 1, 2 });
             _indices.AddRange(new int[] { 3, 4, 5 });
             _indices.AddRange(new int[] { 6, 7, 8 });
