@@ -395,11 +395,6 @@ public class FileWriteAsyncClass {
             }
         }
         catch (Exception) {
-            lock (lockObject) {
-                if (isUSBDrive) {
-                    InstanceCount[driveName]--;
-                }
-            }
             (sender as BackgroundWorker).ReportProgress(UInt16.MaxValue - 1);
         }
     }
