@@ -97,9 +97,10 @@ namespace TaskBuilder
             string nodeIconKey = (string) sourceNode.SubItems[0].Tag;
             clonedNode.SubItems[0].Tag = nodeIconKey;
 
+            clonedNode.Nodes.Clear();
             foreach (TreeListViewNode item in sourceNode.Nodes)
             {
-                DeepCloneNode(item, clonedNodeParams);
+                clonedNode.Nodes.Add(DeepCloneNode(item, clonedNodeParams));
             }
             return clonedNode;
         }
@@ -195,7 +196,8 @@ namespace TaskBuilder
                                                     {
                                                         targetHostNode.Nodes.Insert(0, DeepCloneNode(node, hostParams));
                                                     }
-                                                    node.Parent.Nodes.Remove(node);
+                                                    if (node.Parent != targetHostNode)
+                                                        node.Parent.Nodes.Remove(node);
                                                 }
                                                 queueTree.ResumeUpdate();
 
