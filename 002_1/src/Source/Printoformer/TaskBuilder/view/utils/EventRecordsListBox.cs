@@ -47,7 +47,7 @@ namespace TaskBuilder.view.utils
 				e.Graphics.DrawString(eventRecord.EventMessage, messageFont, new SolidBrush(this.Enabled ? messageColor : disabledFontColor), (RectangleF)e.Bounds, f);
 				return;
 			}
-			if (eventRecord.EventDate.Year != 1)
+			if (StartsNewDate(listBox, e.Index))
 			{
 				f.Alignment = StringAlignment.Center;
 				f.LineAlignment = StringAlignment.Near;
@@ -84,16 +84,22 @@ namespace TaskBuilder.view.utils
 			SizeF messageSize = e.Graphics.MeasureString(eventRecord.EventMessage, messageFont, bounds, f);
 			SizeF otherSize = e.Graphics.MeasureString(eventRecord.EventData.ToString(), otherFont, bounds, f);
 			
-			if (eventRecord.EventDate.Date != lastDate)
+			if (StartsNewDate(lb, e.Index))
 			{
 				lastDate = eventRecord.EventDate.Date;
 				e.ItemHeight = (int)(messageSize.Height + (eventRecord.EventDate != DateTime.MinValue ? otherSize.Height : 0) + 0.5) + 30;
 			}
 			else
 			{
-				eventRecord.EventDate = new DateTime(1, 1, 1, eventRecord.EventDate.Hour, eventRecord.EventDate.Minute, eventRecord.EventDate.Second);
 				e.ItemHeight = (int)(messageSize.Height + (eventRecord.EventDate != DateTime.MinValue ? otherSize.Height : 0) + 0.5) + 10;
 			}
+		}
+
+		private bool StartsNewDate(DisabledListBox lb, int index)
+		{
+			EventRecord eventRecord = lb.Items[index] as EventRecord;
+			DateTime previousDate = index > 0 ? (lb.Items[index - 1] as EventRecord).EventDate.Date : DateTime.MinValue;
+			return eventRecord.EventDate.Date != previousDate;
 		}
 
 		public void AddItems(object[] items)
