@@ -287,7 +287,7 @@ namespace TaskBuilder.view
 
         public void importProfilesFromFile(string fileName)
         {
-            using (FileStream fs = new FileStream(fileName, FileMode.Open))
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
