@@ -150,6 +150,11 @@ namespace TaskBuilder.view.utils
             InitializeComponent();
             logo = Properties.Resources._9_Xpro;
             Status = NetPrinterStatus.npsWaitNewTask;
+            if (instanceList.Count == 0 && !mainTimer.Enabled)
+            {
+                mainTimer.Elapsed += MainTimer_Elapsed;
+                mainTimer.Start();
+            }
             instanceList.Add(this);
         }
 
@@ -220,7 +225,6 @@ namespace TaskBuilder.view.utils
                 {
                     mainTimer.Elapsed -= MainTimer_Elapsed;
                     mainTimer.Stop();
-                    mainTimer.Dispose();
                 }
             }
 
