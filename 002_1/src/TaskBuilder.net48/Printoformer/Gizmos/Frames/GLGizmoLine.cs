@@ -156,7 +156,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
             Update();
 
             _shader.Use();
-            _shader.SetVector3("objectColor", new Vector3(Color.R / 255, Color.G / 255, Color.B / 255));
+            _shader.SetVector3("objectColor", new Vector3(Color.R / 255.0f, Color.G / 255.0f, Color.B / 255.0f));
             if (isHovered)
                 _shader.SetFloat("transparency", 0);
             else
