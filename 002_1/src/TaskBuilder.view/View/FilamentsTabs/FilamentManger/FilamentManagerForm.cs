@@ -332,7 +332,7 @@ namespace TaskBuilder.view
 
 		public string KeyCodeToUnicode (Keys key)
 		{
-			byte[] keyboardState = new byte[255];
+			byte[] keyboardState = new byte[256];
 			bool keyboardStateStatus = GetKeyboardState (keyboardState);
 
 			if (!keyboardStateStatus)
@@ -484,6 +484,7 @@ namespace TaskBuilder.view
 		private void SaveProfileToDB () {
 			switch (ManagerMode) {
 				case FilamentManagerMode.LocalMode:
+					if (listFilaments.SelectedItems.Count == 0) break;
 					var name = listFilaments.SelectedItems[0].Text;
 					Filament fil = Main.main.filament_list.GetFilament (name);
 					if (fil.IsUser) {
@@ -537,7 +538,9 @@ namespace TaskBuilder.view
 
 				case FilamentManagerMode.RemoteDatabaseModeS2:
 				case FilamentManagerMode.RemoteDatabaseMode:
-					var fileItem = ManagerMode == FilamentManagerMode.RemoteDatabaseMode ? listCloudFilaments.SelectedNode.Tag as FileItem : listCloudFilamentsS2.SelectedNode.Tag as FileItem; 
+					var selectedNode = ManagerMode == FilamentManagerMode.RemoteDatabaseMode ? listCloudFilaments.SelectedNode : listCloudFilamentsS2.SelectedNode;
+					if (selectedNode == null) break;
+					var fileItem = selectedNode.Tag as FileItem; 
 					List<object> profilesList = Filament.GetProfilesList (fileItem.Data);
 					foreach (var i in profilesList) {
 						bool weak = false;
