@@ -111,8 +111,7 @@ namespace TaskBuilder
             extruder_index = other.extruder_index;
             ZMin = other.ZMin;
             ZOffset = other.ZOffset;
-            _vertexBufferObject = -1;
-            _vaoModel = -1;
+            DeleteBuffersAndArrays();
         }
 
         public void DeleteBuffersAndArrays()
