@@ -44,7 +44,7 @@ namespace TaskBuilder
 
             for (; i <= 360; i += pi_l)
             {
-                values = pi_piquat * pi_l;
+                values = pi_piquat * i;
                 double values2 = pi_piquat * (i + pi_l);
 
                 double sin1 = System.Math.Sin(values);
