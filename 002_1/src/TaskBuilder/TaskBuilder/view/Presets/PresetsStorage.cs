@@ -81,7 +81,7 @@ namespace TaskBuilder.view.Presets
             }
             catch (Exception)
             {
-
+                presetsStorager = new PresetsStorage();
             }
             return presetsStorager;
         }
