@@ -91,6 +91,7 @@ namespace TaskBuilder.model
 
         int transTriCnt;
         int solidTriCnt;
+        int bmpTriCnt;
 
         bool _aabbUpdates = true;
         private List<glInfo> lst = new List<glInfo>();
@@ -434,6 +435,7 @@ namespace TaskBuilder.model
             {
                 CenteringModel();
                 FindPlanesAndNumberThem();
+                trans = Matrix4.Identity; //новый ломает копирование через ctrl+V
             }
             else
             {
@@ -1091,14 +1093,15 @@ namespace TaskBuilder.model
                 coord4.Xyz = vc3;
                 return coord4 * tr;
             }
-            List<STLTriangle> ld = this.list.Select(x => new STLTriangle(
+            listBySurface = listBySurface.ToDictionary(kw => kw.Key, kw => kw.Value.Select(x => new STLTriangle(
                 new Vector3() { X = vecMul(ref x.p1).X, Y = vecMul(ref x.p1).Y, Z = vecMul(ref x.p1).Z },
                 new Vector3() { X = vecMul(ref x.p2).X, Y = vecMul(ref x.p2).Y, Z = vecMul(ref x.p2).Z },
                 new Vector3() { X = vecMul(ref x.p3).X, Y = vecMul(ref x.p3).Y, Z = vecMul(ref x.p3).Z },
                 x.normal,
                 x.numberPlane,
                 x.colorPlane
-            )).ToList();
+            )).ToList());
+            List<STLTriangle> ld = listBySurface.Values.SelectMany(x => x).ToList();
 
             Position.x = Position.y = Position.z = 0;
             Rotation.x = Rotation.y = Rotation.z = 0;
@@ -1906,13 +1909,18 @@ namespace TaskBuilder.model
         {
             if (Ad_ForceRefresh || Main.main.threedview.updateCuts || bmpBufs == null)
             {
+                if (bmpBufs != null)
+                {
+                    GL.DeleteBuffers(bmpBufs.Length, bmpBufs);
+                    bmpBufs = null;
+                }
                 using (new HourGlass())
                 {
                     FillMeshFlat();
                 }
             }
 
-            Draw_BmpBuffer(bmpMeshArrays, ref bmpBufs, ref solidTriCnt, true, bmpBufferType);
+            Draw_BmpBuffer(bmpMeshArrays, ref bmpBufs, ref bmpTriCnt, true, bmpBufferType);
             Ad_ForceRefresh = false;
         }
 
@@ -2254,6 +2262,7 @@ namespace TaskBuilder.model
             if (bufs == null)
             {
                 bufs = new int[4];
+                triCnt = meshArrays.triangles.Count;
 
                 int bkColor = ColorToRgba32(Color.FromArgb(0, 0, 0, indexObject));
                 int colorsCount = initialPlaneColors.Count;
