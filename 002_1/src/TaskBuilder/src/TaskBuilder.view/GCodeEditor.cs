@@ -63,11 +63,11 @@ namespace TaskBuilder.view {
 				supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_OFFSET"), Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_interface_offset").ToString("F2"), Trans.T("L_TASK_LENGTH_UNIT")));
 				supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ROOF_DENSITY"), Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_roof_density").ToString(), "%"));
 				if (TaskTime.TaskParams.Extruders[supportNozzleNumber].ContainsKey("support_roof_angles")) {
-					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), ((int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_roof_angles").Value).SingleOrDefault().ToString(), "°"));
+					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), string.Join(", ", (int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_roof_angles").Value), "°"));
 				} else if (TaskTime.TaskParams.Extruders[supportNozzleNumber].ContainsKey("support_interface_infill_angles")) {
-					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), ((int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_interface_infill_angles").Value).SingleOrDefault().ToString(), "°"));
+					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), string.Join(", ", (int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_interface_infill_angles").Value), "°"));
 				} else if (TaskTime.TaskParams.Extruders[supportNozzleNumber].ContainsKey("support_infill_angles")) {
-					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), ((int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_infill_angles").Value).SingleOrDefault().ToString(), "°"));
+					supportNode.Nodes.Add(string.Format("{0} «{1} {2}»", Trans.T("L_VELRANIX_ISUPPORT_ANGLES"), string.Join(", ", (int[])Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_infill_angles").Value), "°"));
 				}
 				supportNode.Nodes.Add(string.Format("{0} «{1}»", Trans.T("L_VELRANIX_EXT_ISUPPORT_WALL_COUNT"), Utils.MyTryGetValue(TaskTime.TaskParams.Extruders[supportNozzleNumber], "support_roof_wall_count").ToString()));
 				supportNode.Nodes.Add(string.Format("{0} «{1}»", Trans.T("CHBX_VELRANIX_SUPPORT_TYPE"), (SlicingUtils.SupportTypesList.Where(x => x.Value.PatternName == Utils.MyTryGetValue(TaskTime.TaskParams.Global, "support_type").ToString()).First().Value.Value == 1) ? Trans.T("BOOL_PARAM_ON") : Trans.T("BOOL_PARAM_OFF")));
