@@ -60,6 +60,12 @@ namespace TaskBuilder.view.utils
                 g.TranslateTransform(-Left, -Top);
                 g.DrawImageUnscaled(transparentImage, Point.Empty);
                 g.TranslateTransform(Left, Top);
+                if (active)
+                {
+                    Color pressed = FlatAppearance.MouseDownBackColor.IsEmpty ? Color.Black : FlatAppearance.MouseDownBackColor;
+                    using (Brush pressedBrush = new SolidBrush(Color.FromArgb(128, pressed)))
+                        g.FillRectangle(pressedBrush, ClientRectangle);
+                }
             }
             else
             {
