@@ -46,6 +46,13 @@ namespace TaskBuilder.view.utils
             base.OnMouseUp(mevent);
         }
 
+        protected override void OnMouseCaptureChanged(EventArgs e)
+        {
+            if (!Capture)
+                timer.Stop();
+            base.OnMouseCaptureChanged(e);
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             if (!Enabled)
