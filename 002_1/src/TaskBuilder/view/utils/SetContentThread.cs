@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
@@ -91,7 +92,15 @@ namespace TaskBuilder.view.utils
                 if (lines.Count == 0)
                     status |= LoadGCodeStatus.isEmpty;
                 if (settings.ContainsKey("GLOBAL"))
-                    ReadSettings(settings, pathTime.TaskParams);
+                {
+                    try
+                    {
+                        ReadSettings(settings, pathTime.TaskParams);
+                    }
+                    catch (JsonException)
+                    {
+                    }
+                }
                 // the printer the task was sliced for and its saved estimates (;M1120 / ;M1121), read as the task base reads them
                 ShortTaskParamsClass header = fileLines.Length > 0 ? Main.GetGCodeParams(fileName) : null;
                 if (header != null && header.PrinterType != PrinterType.None)
@@ -143,13 +152,13 @@ namespace TaskBuilder.view.utils
             else if (line.StartsWith(";TASK_TIME_"))
             {
                 int index = line[line.IndexOf('=') - 1] - '0';
-                if (index >= 0 && index < pathTime.TaskTime.Length && float.TryParse(value, out float time))
+                if (index >= 0 && index < pathTime.TaskTime.Length && float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float time))
                     pathTime.TaskTime[index] = time;
             }
             else if (line.StartsWith(";FIL_LENGTH_"))
             {
                 int index = line[line.IndexOf('=') - 1] - '0';
-                if (index >= 0 && index < pathTime.FilamentLength.Length && float.TryParse(value, out float length))
+                if (index >= 0 && index < pathTime.FilamentLength.Length && float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float length))
                     pathTime.FilamentLength[index] = length;
             }
             else if (line.StartsWith(";PAUSE_") && line.Contains("_LAYER="))
