@@ -160,7 +160,7 @@ namespace TaskBuilder.view.utils
                     else
                         if (value < _minimum) _value = _minimum; else _value = _maximum;
 
-                    if (_maximum > 0)
+                    if (_maximum > _minimum)
                         thumb.Top = bar.Height - 11 - (Int32)(0.5f + ((Single)(bar.Height - thumb.Height - 10)) * (((Single)(Value - _minimum)) / (_maximum - _minimum)) + 5f);
                     else
                         thumb.Top = bar.Height - 11 - 5;
@@ -190,7 +190,7 @@ namespace TaskBuilder.view.utils
                 if (_value > _maximum)
                     _value = _maximum;
 
-                if (_maximum > 0)
+                if (_maximum > _minimum)
                     thumb.Top = bar.Height - 11 - (Int32)(0.5f + ((Single)(bar.Height - thumb.Height - 10)) * (((Single)(Value - _minimum)) / (_maximum - _minimum)) + 5f);
                 else
                     thumb.Top = bar.Height - 11 - 5;
@@ -219,7 +219,7 @@ namespace TaskBuilder.view.utils
                 if (_value < _minimum)
                     _value = _minimum;
 
-                if (_maximum > 0)
+                if (_maximum > _minimum)
                     thumb.Top = bar.Height - 11 - (Int32)(0.5f + ((Single)(bar.Height - thumb.Height - 10)) * (((Single)(Value - _minimum)) / (_maximum - _minimum)) + 5f);
                 else
                     thumb.Top = bar.Height - 11 - 5;
@@ -343,7 +343,7 @@ namespace TaskBuilder.view.utils
 
         private void VerticalSlider_SizeChanged(object sender, EventArgs e)
         {
-            if (_maximum > 0)
+            if (_maximum > _minimum)
                 thumb.Top = bar.Height - 11 - (Int32)(0.5f + ((Single)(bar.Height - thumb.Height - 10)) * (((Single)(Value - _minimum)) / (_maximum - _minimum)) + 5f);
             else
                 thumb.Top = bar.Height - 11 - 5;
