@@ -367,7 +367,20 @@ namespace TaskBuilder.view.VelraNixCommon
                     InfoDispose dsps = new InfoDispose(CloseInfoForm);
                     Main.main.Invoke(dsps);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    logger.Error(ex, "SlicerRunner_SlicingFinished error");
+                    sessionResult = SessionResultEnum.Error;
+                    try
+                    {
+                        Main.main.Invoke(new InfoDispose(CloseInfoForm));
+                        Main.main.Invoke(new Action(() => MessageBox.Show(Trans.T("MB_FILE_SAVE_ERROR"), Trans.T("MB_ERROR_CAPTION"), MessageBoxButtons.OK, MessageBoxIcon.Error)));
+                    }
+                    catch
+                    {
+                        slicingEngine = null; // ready for next run
+                    }
+                }
             }
             SendSlicingFinishedEvent(e, taskFileSize, sessionResult);
             logger.Debug("SlicerRunner_SlicingFinished Exit");
