@@ -116,7 +116,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
         {
             _rotation = _rotation * Matrix4.CreateFromQuaternion(rotation);
 
-            matricesTransformation.model = matricesTransformation.model * _scale * _rotation * _translation;
+            matricesTransformation.model = _scale * _rotation * _translation;
             matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
         }
 
@@ -145,7 +145,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
         {
             _rotation = _initRotation;
 
-            matricesTransformation.model *= _scale * _rotation * _translation;
+            matricesTransformation.model = _scale * _rotation * _translation;
             matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
         }
         #endregion
