@@ -16,6 +16,8 @@ namespace TaskBuilder
         private Matrix4 _scale = Matrix4.Identity;
 
         private float _radius;
+        private readonly float _baseRadius;
+        private Matrix4? _baseModelObject;
         private Color _color;
         private readonly float _width;
         private readonly float _hoveredWidthCoef = 2;
@@ -28,6 +30,7 @@ namespace TaskBuilder
         public GLCircle(float radius, Color color, float width)
         {
             _radius = radius;
+            _baseRadius = radius;
             _color = color;
             _width = width;
 
@@ -75,7 +78,7 @@ namespace TaskBuilder
             {
                 _radius = value;
                 _scale = Matrix4.Identity;
-                Scale(_radius);
+                Scale(_radius / _baseRadius);
             }
         }
 
@@ -121,7 +124,7 @@ namespace TaskBuilder
         public void Translate(Vector3 translation)
         {
             _translation *= Matrix4.CreateTranslation(translation);
-            matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
+            ApplyLocalTransform();
         }
 
         public void Rotate(float x, float y, float z)
@@ -137,19 +140,27 @@ namespace TaskBuilder
         public void Rotate(Quaternion rotation)
         {
             _rotation *= Matrix4.CreateFromQuaternion(rotation);
-            matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
+            ApplyLocalTransform();
         }
 
         public void Scale(float value)
         {
             _scale *= Matrix4.CreateScale(new Vector3(value, value, value));
-            matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
+            ApplyLocalTransform();
         }
 
         public void Update(MatricesTransformation transforms)
         {
             matricesTransformation.matrices = transforms;
-            matricesTransformation.matrices.modelObject *= _scale * _rotation * _translation;
+            _baseModelObject = matricesTransformation.matrices.modelObject;
+            ApplyLocalTransform();
+        }
+
+        private void ApplyLocalTransform()
+        {
+            if (_baseModelObject == null)
+                _baseModelObject = matricesTransformation.matrices.modelObject;
+            matricesTransformation.matrices.modelObject = _baseModelObject.Value * _scale * _rotation * _translation;
         }
 
         #region Render
