@@ -451,6 +451,10 @@ namespace TaskBuilder.view.utils
                     // It is not able to hold all the file bytes in memory and it is becoming unstable...
                     //==================================================================================================================================
                     MemoryStream memStream = new MemoryStream();
+                    if (Stream.CanSeek)
+                    {
+                        Stream.Position = 0;
+                    }
                     Stream.CopyTo(memStream);
                     memStream.Position = 0;
                     transfer.Start(memStream);
