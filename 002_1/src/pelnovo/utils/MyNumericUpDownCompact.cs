@@ -259,7 +259,8 @@ namespace TaskBuilder.view.utils
         {
             if (this.CanChangeValueByMouseWheel == true)
             {
-                this.Value += (decimal)(e.Delta / 120 * 3) * Increment;
+                decimal step = (decimal)(e.Delta / 120 * 3) * Increment;
+                this.Value = (step < 0 && this._value < this._minimum) ? this._minimum : this.Value + step;
             }
         }
 
@@ -425,7 +426,7 @@ namespace TaskBuilder.view.utils
 
         private void down_button_MouseClick(object sender, MouseEventArgs e)
         {
-            this.Value -= this.Increment;
+            this.Value = (this._value < this._minimum) ? this._minimum : this.Value - this.Increment;
             this.OnDownButtonClick(new EventArgs());
         }
     }
