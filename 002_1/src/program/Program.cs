@@ -47,6 +47,10 @@ namespace TaskBuilder
                                     IQueueNodeChanger channel = factory.CreateChannel();
                                     f = channel.FileLoad(fn);
                                 }
+                                catch (CommunicationException)
+                                {
+                                    f = false;
+                                }
                                 finally
                                 {
                                     ((IDisposable)factory)?.Dispose();
