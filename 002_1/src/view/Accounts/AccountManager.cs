@@ -699,7 +699,7 @@ namespace TaskBuilder.view.AccountManagement.Common
                 }
                 if (req.Folders.Length == req.Folders.Take)
                 {
-                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip + req.Folders.Length, fileSkip);
+                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip + req.Folders.Length, fileSkip + req.Files.Length);
                 }
             }
 
@@ -710,9 +710,9 @@ namespace TaskBuilder.view.AccountManagement.Common
                     var node = new FileItem(file.Id, file.Name, profileType);
                     nodes.Add(node);
                 }
-                if (req.Files.Length == req.Files.Take)
+                if (req.Files.Length == req.Files.Take && !(req.Folders.Length > 0 && req.Folders.Length == req.Folders.Take))
                 {
-                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip, fileSkip + req.Files.Length);
+                    GetProfilesTreeLevel(id, nodes, profileType, folderSkip + req.Folders.Length, fileSkip + req.Files.Length);
                 }
             }
         }
