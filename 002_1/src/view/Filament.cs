@@ -167,7 +167,7 @@ namespace TaskBuilder.view
                     filament.TemperatureParams.BoxTemp = (byte)BitConverter.ToUInt16(value, 0);
                     break;
                 case 1034:
-                    filament.TemperatureParams.ExtractTemp = (byte)BitConverter.ToUInt16(value, 0);
+                    filament.TemperatureParams.ExtractTemp = BitConverter.ToUInt16(value, 0);
                     break;
                 case 1035:
                     filament.MechanicParams.ExtractSpeed = (byte)BitConverter.ToUInt16(value, 0);
