@@ -27,6 +27,8 @@ namespace Slicer.Engine
 
         private int oldProgress = -1;
 
+        private readonly object syncLock = new object();
+
         #endregion
 
 
@@ -79,6 +81,8 @@ namespace Slicer.Engine
 
             sliceResult = new SliceResult();
             arcusListener = new ArcusSocket();
+            SliceResult result = sliceResult;
+            ArcusSocket socket = arcusListener;
 
             arcusListener.registerMessageType(VelraNix.Proto.Slice.Descriptor);
             arcusListener.registerMessageType(VelraNix.Proto.Layer.Descriptor);
@@ -98,7 +102,10 @@ namespace Slicer.Engine
             {
                 on_MessageReceived = () =>
                 {
-                    IMessage message = arcusListener.takeNextMessage();
+                    lock (syncLock)
+                    {
+                    SliceResult sliceResult = result;
+                    IMessage message = socket.takeNextMessage();
                     if (message is Progress)
                     {
                         OnSlicingProgress((message as Progress).Amount);
@@ -177,6 +184,7 @@ namespace Slicer.Engine
                         }
                         sliceResult.SetSliceTaskStats(taskStats);
                     }
+                    }
                 }
             };
 
@@ -213,6 +221,8 @@ namespace Slicer.Engine
             }
             catch
             {
+                lock (syncLock)
+                {
                 OnSlicingFinished(-1, null);
 
                 sliceProcess.Close();
@@ -222,6 +232,7 @@ namespace Slicer.Engine
                 arcusListener = null;
 
                 sliceResult = null;
+                }
 
                 throw;
             }
@@ -230,7 +241,16 @@ namespace Slicer.Engine
 
         private void Process_Exited(object sender, EventArgs e)
         {
-            int exitCode = (sliceProcess != null) ? sliceProcess.ExitCode : -1;
+            Process process = sender as Process;
+
+            lock (syncLock)
+            {
+            if (process == null || sliceProcess != process)
+            {
+                return;
+            }
+
+            int exitCode = process.ExitCode;
 
             OnSlicingFinished(exitCode, sliceResult);
 
@@ -241,6 +261,7 @@ namespace Slicer.Engine
             arcusListener = null;
 
             sliceResult = null;
+            }
         }
 
         private static int GetNextAvailablePort()
