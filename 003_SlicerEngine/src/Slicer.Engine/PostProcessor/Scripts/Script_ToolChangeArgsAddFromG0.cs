@@ -40,7 +40,8 @@ namespace Slicer.Engine.PostProcessor.Scripts
                 string args = GetArgs(line, "XYZ");
                 if (args.Length > 0)
                 {
-                    cache[0] = cache[0].TrimEnd() + args;
+                    string code = StripComment(cache[0]);
+                    cache[0] = code.TrimEnd() + args + (code.Length < cache[0].Length ? " " + cache[0].Substring(code.Length) : "");
                 }
                 cache.Add(line);
                 string[] result = cache.ToArray();
