@@ -394,6 +394,7 @@ namespace Slicer.Engine.Settings.Parser
                 case bool b: return b;
                 case double d: return d != 0;
                 case float f: return f != 0;
+                case int i: return i != 0;
                 case string s: return s.Length != 0;
                 case ICollection c: return c.Count != 0;
                 default: return true;
