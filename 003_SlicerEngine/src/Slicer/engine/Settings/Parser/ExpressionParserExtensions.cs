@@ -118,7 +118,7 @@ namespace Slicer.Engine.Settings.Parser
 
         public static Tuple<Dictionary<int, ExpressionParser>, EvaluateResult, EvaluateContainer> EvaluateRequestSettings(this SettingContext settingContext, Dictionary<string, string> generalOverrides, Dictionary<int, Dictionary<string, string>> extrudersOverrides)
         {
-            var settings_copy = settingContext.General;
+            var settings_copy = Clone(settingContext.General);
             OverrideLocalConstants(settings_copy, generalOverrides);
 
             var global_dict = new GeneralExpressionContext();
