@@ -178,7 +178,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
 
             _shader.SetMatrix4("mvp", _viewportTransforms.MVP);
             _shader.SetVector3("transparentColor",
-                new F_Vector3((F_Data)(_np.BackgroundColor.R / 255), (F_Data)(_np.BackgroundColor.G / 255), (F_Data)(_np.BackgroundColor.B / 255)));
+                new F_Vector3(_np.BackgroundColor.R / 255f, _np.BackgroundColor.G / 255f, _np.BackgroundColor.B / 255f));
             int num_ = 0;
             for (int i = 0; i < str.Length; i++)
             {
@@ -216,7 +216,7 @@ namespace TaskBuilder.view.OpenGL.Transforms
             _shader.SetMatrix4("mvp", _viewportTransforms.MVP);
 
             _shader.SetVector3("transparentColor",
-                new F_Vector3((F_Data)(_np.BackgroundColor.R / 255), (F_Data)(_np.BackgroundColor.G / 255), (F_Data)(_np.BackgroundColor.B / 255)));
+                new F_Vector3(_np.BackgroundColor.R / 255f, _np.BackgroundColor.G / 255f, _np.BackgroundColor.B / 255f));
 
             GL.BindBuffer(BufferTarget.ArrayBuffer, _VBO);
             GL.BufferSubData(BufferTarget.ArrayBuffer, IntPtr.Zero, _vertices.Length * sizeof(float), _vertices);
