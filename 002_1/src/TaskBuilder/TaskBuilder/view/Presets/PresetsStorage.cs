@@ -69,7 +69,7 @@ namespace TaskBuilder.view.Presets
                 }
                 if (File.Exists(presetsFile))
                 {
-                    using (var vFs = new FileStream(presetsFile, FileMode.Open))
+                    using (var vFs = new FileStream(presetsFile, FileMode.Open, FileAccess.Read))
                     {
                         using (var rd = new StreamReader(vFs))
                         {
