@@ -9,7 +9,6 @@ namespace TaskBuilder.view.utils
 	{
 		private DisabledListBox listBox;
 		private const int timeZoneWidth = 35;
-		private DateTime lastDate = DateTime.MinValue;
 		private Font messageFont = new Font("Trebuchet MS", 11, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
 		private Font dateFont = new Font("Trebuchet MS", 11, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
 		private Font otherFont = new Font("Trebuchet MS", 11, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, ((byte)(204)));
@@ -86,7 +85,6 @@ namespace TaskBuilder.view.utils
 			
 			if (StartsNewDate(lb, e.Index))
 			{
-				lastDate = eventRecord.EventDate.Date;
 				e.ItemHeight = (int)(messageSize.Height + (eventRecord.EventDate != DateTime.MinValue ? otherSize.Height : 0) + 0.5) + 30;
 			}
 			else
@@ -104,7 +102,6 @@ namespace TaskBuilder.view.utils
 
 		public void AddItems(object[] items)
 		{
-			lastDate = DateTime.MinValue;
 			int topIndex = listBox.TopIndex;
 			listBox.Items.Clear();
 			listBox.Items.AddRange(items);
