@@ -98,7 +98,6 @@ namespace Slicer.Engine.Settings
             }
 
             // printerで設定されたextruderの共通設定をextruderSettingsに追加する
-            var printerCopies = extruderSettings.ToDictionary(e => e.Key, e => GetPrinterSettings(printer, quality, profiles, generalOverrides));
             foreach (var kvp in printerSettings.Where(i =>
                 i.Value.Setting.settable_per_extruder ||
                 i.Value.Setting.settable_per_mesh ||
@@ -107,7 +106,7 @@ namespace Slicer.Engine.Settings
                 foreach (var ext in extruderSettings)
                 {
                     if (ext.Value.ContainsKey(kvp.Key)) continue;
-                    ext.Value[kvp.Key] = printerCopies[ext.Key][kvp.Key];
+                    ext.Value[kvp.Key] = kvp.Value.Clone();
                 }
             }
 
@@ -144,18 +143,6 @@ namespace Slicer.Engine.Settings
             }
 
             return new SettingContext(printerSettings, extruderSettings, meshSettings);
-        }
-
-        private Dictionary<String, CombinedConfig> GetPrinterSettings(String printer, String quality, String[] profiles, Dictionary<String, String> generalOverrides)
-        {
-            var ret = GetCombinedSettings(printer, this.Printers);
-            Override(ret, this.Qualitis[quality].Values);
-            foreach (var profile in profiles)
-            {
-                Override(ret, this.Qualitis[profile].Values);
-            }
-            Override(ret, generalOverrides);
-            return ret;
         }
 
         private Dictionary<String, CombinedConfig> GetCombinedSettings(String fileName, Dictionary<String, SettingConfigFile> configDict)
