@@ -4,9 +4,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
 using TaskBuilder.Tests.Accounts;
 using TaskBuilder.Tests.Scene;
 using TaskBuilder.view.AccountManagement;
+using TaskBuilder.view.AccountManagement.Common;
+using TaskBuilder.view.VelraNixCommon;
 using TaskBuilder.view.utils;
 using Xunit;
 using static TaskBuilder.Tests.Private;
@@ -84,6 +88,28 @@ namespace TaskBuilder.Tests.Program
         public void Load(string file) => On(() => { Main.main.LoadGCodeOrSTL(file); return 0; });
 
         public void Close() => On(() => { Main.main.Close(); return 0; });
+
+        // a printer's tile holds a task not yet uploaded; the user closes the window and answers No to "really quit?"
+        public bool CloseAnsweredNoWithATaskWaiting() => On(() =>
+        {
+            var panel = Field<MyFlowLayoutPanel>(Main.main, "netLayoutPanel");
+            var tile = new PrinterNetControl(new Printer(null) { IP = IPAddress.Loopback, MAC = "02:00:00:00:00:02", Name = "Stand-in printer", Enabled = true }, PrinterNetControlMode.pncTasks);
+            tile.QueueTasks(new DataObject(new TreeListViewNode { Tag = new FileQueueNodeParams { FileName = "cube.plgx", TaskName = "cube", NodeType = FileQueueNodeType.TaskFileNode } }));
+            panel.Controls.Add(tile);
+            var answer = new System.Windows.Forms.Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == Trans.T("MB_WARNING_CAPTION")).ToList())
+                    f.DialogResult = DialogResult.No;
+            };
+            answer.Start();
+            Main.main.Close();
+            answer.Stop();
+            bool working = Main.main.Visible && GlobalAccountManager.Instance != null && GlobalSlicingManager.Instance != null;
+            panel.Controls.Remove(tile);
+            tile.Dispose();
+            return working;
+        });
     }
 
     public class ProgramStartTests : IClassFixture<ProgramFixture>
@@ -102,6 +128,12 @@ namespace TaskBuilder.Tests.Program
             Assert.Equal(TaskBuilderMode.pmModel, program.Window.Mode);
             Assert.Equal(NavigationMode.nmModel, program.Window.NavigationMode);
             Assert.True(program.Window.PathColoursAsTheComboSays);
+        }
+
+        [Fact]
+        public void ClosingAnsweredNoWithATaskNotUploadedKeepsTheProgramWorking()
+        {
+            Assert.True(program.Window.CloseAnsweredNoWithATaskWaiting());
         }
 
         [Fact]

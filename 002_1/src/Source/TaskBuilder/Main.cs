@@ -22,6 +22,28 @@ namespace TaskBuilder
     private void Main_FormClosing(object sender, FormClosingEventArgs e)
     {
       Main.logger.Info("TaskBuilder is closing...");
+      bool flag1 = false;
+      foreach (PrinterNetControl control in this.netLayoutPanel.Controls)
+      {
+        if (control.HasUnuploadingTasks())
+        {
+          flag1 = true;
+          break;
+        }
+      }
+      if (flag1)
+      {
+        if (MessageBox.Show(Trans.T("L_TASKS_EXIST_REALLY_QUIT"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+        {
+          e.Cancel = true;
+          return;
+        }
+        foreach (PrinterNetControl control in this.netLayoutPanel.Controls)
+        {
+          if (control.HasUnuploadingTasks())
+            control.SaveTasksQueue();
+        }
+      }
       if (this.childForm != null)
       {
         this.childForm.Close();
@@ -60,28 +82,6 @@ namespace TaskBuilder
         Main.polygonRootKey.SetValue("VersionPX", (object) GlobalAccountManager.Instance.VersionPX);
       GlobalAccountManager.FreeInstance();
       this.conn.close();
-      bool flag1 = false;
-      foreach (PrinterNetControl control in this.netLayoutPanel.Controls)
-      {
-        if (control.HasUnuploadingTasks())
-        {
-          flag1 = true;
-          break;
-        }
-      }
-      if (flag1)
-      {
-        if (MessageBox.Show(Trans.T("L_TASKS_EXIST_REALLY_QUIT"), Trans.T("MB_WARNING_CAPTION"), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
-        {
-          e.Cancel = true;
-          return;
-        }
-        foreach (PrinterNetControl control in this.netLayoutPanel.Controls)
-        {
-          if (control.HasUnuploadingTasks())
-            control.SaveTasksQueue();
-        }
-      }
       RegMemory.StoreWindowPos("mainWindow", this, true, true);
       if (File.Exists(this.stl1_filename))
       {
