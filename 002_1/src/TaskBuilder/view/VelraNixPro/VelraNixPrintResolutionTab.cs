@@ -317,12 +317,12 @@ namespace TaskBuilder.view.VelraNixPro
 
         private void PrepareSeamCrossList(bool hideEvents)
         {
-            if (hideEvents)
-                seamUsingCorners.SelectedIndexChanged -= local_SelectedIndexChanged;
-
             var smoothCorner = SlicingUtils.SeamCornersTypesList.Where(x => x.Value.PatternName == "z_seam_corner_smooth").SingleOrDefault();
             if (smoothCorner.Equals(new KeyValuePair<int, PresetsComboBoxItem>()))
                 return;
+
+            if (hideEvents)
+                seamUsingCorners.SelectedIndexChanged -= local_SelectedIndexChanged;
 
             if (seamType.SelectedItem != null && (seamType.SelectedItem as PresetsComboBoxItem).PatternName == "back")
             {
