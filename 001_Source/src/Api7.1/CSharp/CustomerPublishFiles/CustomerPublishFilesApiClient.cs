@@ -33,6 +33,8 @@ namespace WebApi.WebApi.CustomerPublishFiles
                 query["Filter_Id"] = request.Filter_Id.Value.ToString();
             if (!string.IsNullOrEmpty(request.Filter_CategoryFile))
                 query["Filter_CategoryFile"] = request.Filter_CategoryFile;
+            if (!string.IsNullOrEmpty(request.Filter_CategoryRelease))
+                query["Filter_CategoryRelease"] = request.Filter_CategoryRelease;
 
             if (request.Page.HasValue)
                 query["Page"] = request.Page.Value.ToString();
