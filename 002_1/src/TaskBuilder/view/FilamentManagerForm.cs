@@ -439,8 +439,15 @@ namespace TaskBuilder.view
 					SetTreeLevel(listCloudFilaments.Nodes, GlobalAccountManager.Instance.ProfilesList[ProfileEdition.S1Type]);
 					listCloudFilaments.ResumeUpdate();
 				}
+				if (GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S2Type] == AccountManager.GetProfilesStatus.gpsComplete)
+				{
+					listCloudFilamentsS2.SuspendUpdate();
+					SetTreeLevel(listCloudFilamentsS2.Nodes, GlobalAccountManager.Instance.ProfilesList[ProfileEdition.S2Type]);
+					listCloudFilamentsS2.ResumeUpdate();
+				}
 
-				if (GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] != AccountManager.GetProfilesStatus.gpsComplete)
+				if (GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] != AccountManager.GetProfilesStatus.gpsComplete ||
+					GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S2Type] != AccountManager.GetProfilesStatus.gpsComplete)
 				{
 					cloudInfoLabel.Text = Trans.T ("L_GET_CLOUD_PROFILES_WAIT");
 					cloudInfoLabel.ForeColor = Color.FromArgb (131, 147, 202);
@@ -451,6 +458,9 @@ namespace TaskBuilder.view
 					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsNone) ||
 						(GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S1Type] == AccountManager.GetProfilesStatus.gpsError))
 						getProfilesS1Task = GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync (ProfileEdition.S1Type);
+					if ((GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S2Type] == AccountManager.GetProfilesStatus.gpsNone) ||
+						(GlobalAccountManager.Instance.GetProfilesState[ProfileEdition.S2Type] == AccountManager.GetProfilesStatus.gpsError))
+						getProfilesS2Task = GlobalAccountManager.Instance.GetOnlineProfilesTreeAsync (ProfileEdition.S2Type);
 
 					await Task.WhenAll (new Task[] { getProfilesS1Task, getProfilesS2Task }.Where (i => i != null));
 				}
