@@ -317,7 +317,7 @@ namespace TaskBuilder
             GL.BindVertexArray(_vaoModel);
             _shader.Use();
 
-            _shader.SetMatrix4("model", matricesTransformation.model * _rotation);
+            _shader.SetMatrix4("model", matricesTransformation.model);
             _shader.SetMatrix4("view", matricesTransformation.view);
             _shader.SetMatrix4("projection", matricesTransformation.projection);
             _shader.SetMatrix4("pvm_matrix", matricesTransformation.MVP);
