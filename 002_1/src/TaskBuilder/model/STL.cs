@@ -2264,7 +2264,7 @@ namespace TaskBuilder.model
                 bufs = new int[4];
                 triCnt = meshArrays.triangles.Count;
 
-                int bkColor = ColorToRgba32(Color.FromArgb(0, 0, 0, indexObject));
+                int bkColor = ColorToRgba32(Color.FromArgb(indexObject));
                 int colorsCount = initialPlaneColors.Count;
                 int[] cs = new int[colorsCount];
                 for (int i = 0; i < colorsCount; i++)
