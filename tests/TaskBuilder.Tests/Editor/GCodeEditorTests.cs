@@ -16,6 +16,7 @@ namespace TaskBuilder.Tests.Editor
     // The G-code editor as the main window uses it (task mode): a task file opened through Main.LoadGCodeOrSTL
     // (SetContentThread -> ResultCallback -> editor.SetLines), a pause set at the shown layer, the task saved as .eptf
     // through FileWriteAsyncClass as Main.saveButton_Click does. Runs under xvfb-run.
+    [Collection("Shared program state")]
     public class GCodeEditorTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "editor-" + Guid.NewGuid().ToString("N"));

@@ -21,6 +21,7 @@ namespace TaskBuilder.Tests.Engine
     // Slicing as the main window drives it: GlobalSlicingManager's STLSliceClass gets the SliceEventArgs the slicing
     // panel builds, runs SlicingEngine_x5 -> EngineRunner -> RenveraXCore.exe (the stand-in engine), writes the task
     // to Temp/*.eptf and hands it to the main window. Runs under xvfb-run (the main window's progress goes through Invoke).
+    [Collection("Shared program state")]
     public class STLSliceClassTests : IDisposable
     {
         private static readonly string DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");

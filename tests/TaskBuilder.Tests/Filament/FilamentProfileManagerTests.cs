@@ -12,6 +12,7 @@ using static TaskBuilder.Tests.Private;
 namespace TaskBuilder.Tests.Filament
 {
     // The filament profile manager window (under Xvfb) on the program's profile list; no account is activated
+    [Collection("Shared program state")]
     public class FilamentProfileManagerTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "tb-fpm-" + Guid.NewGuid().ToString("N"));

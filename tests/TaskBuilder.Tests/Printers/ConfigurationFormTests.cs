@@ -15,6 +15,7 @@ namespace TaskBuilder.Tests.Printers
 {
     // The settings window: on its printers page the models ticked are the ones the program slices for, and Main is told;
     // a click in its network page's name field gives that field the keys. xvfb-run -a.
+    [Collection("Shared program state")]
     public class ConfigurationFormTests
     {
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

@@ -12,6 +12,7 @@ namespace TaskBuilder.Tests.Printers
 {
     // Network printers against the stand-in printer: discovery (UdpListener) and task upload (PrinterQueueItem, TFTP).
     // PrinterQueueItem is a control: xvfb-run -a.
+    [Collection("Shared program state")]
     public class PrinterTests : IClassFixture<NetPrinterFixture>
     {
         readonly NetPrinterFixture printer;

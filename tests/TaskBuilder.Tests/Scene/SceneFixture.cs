@@ -100,4 +100,9 @@ namespace TaskBuilder.Tests.Scene
 
     [CollectionDefinition("Scene", DisableParallelization = true)]
     public class SceneCollection : ICollectionFixture<SceneFixture> { }
+
+    // Classes of the test domain that set Main.main or the global account and slicing managers run one after another:
+    // side by side, one test's window closing freed the account manager during another's slicing
+    [CollectionDefinition("Shared program state")]
+    public class SharedProgramStateCollection { }
 }

@@ -14,6 +14,7 @@ namespace TaskBuilder.Tests.TimeEstimate
 {
     // The G-code editor's estimate: TimeEstimateThread reads the printer's shipped settings and runs a G-code file
     // through XCore once per print mode.
+    [Collection("Shared program state")]
     public class TimeEstimateThreadTests
     {
         [Fact]
