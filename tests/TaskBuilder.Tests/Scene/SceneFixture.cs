@@ -101,8 +101,9 @@ namespace TaskBuilder.Tests.Scene
     [CollectionDefinition("Scene", DisableParallelization = true)]
     public class SceneCollection : ICollectionFixture<SceneFixture> { }
 
-    // Classes of the test domain that set Main.main or the global account and slicing managers run one after another:
-    // side by side, one test's window closing freed the account manager during another's slicing
-    [CollectionDefinition("Shared program state")]
+    // Classes of the test domain that set Main.main or the global account and slicing managers run one after another,
+    // and alone: side by side, one test's window closing freed the account manager during another's slicing, and a main
+    // window closed in any domain of the process empties the program's Temp folder, where a slicing writes its task
+    [CollectionDefinition("Shared program state", DisableParallelization = true)]
     public class SharedProgramStateCollection { }
 }
