@@ -26,6 +26,9 @@ namespace TaskBuilder.Tests.Editor
         {
             Directory.CreateDirectory(dir);
             WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
+            // xunit may run a Dispose on another thread than the test; Mono then queues the window's closing to the thread
+            // that made it. A window that an earlier test made on this thread closes now, and not in the middle of this test
+            Application.DoEvents();
             Main.main = new Main();   // as Program.Main makes it: the editor, its 3D preview and the navigation panel
             GlobalAccountManager.Instance.ShowInfoMessages = false;
             Main.main.Show();   // as Application.Run shows it: the editor's buttons act on a shown window only

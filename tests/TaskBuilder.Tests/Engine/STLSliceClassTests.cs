@@ -31,6 +31,9 @@ namespace TaskBuilder.Tests.Engine
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Directory.CreateDirectory(Path.Combine(Main.renveraPath, "Temp"));
             WindowsFormsSynchronizationContext.AutoInstall = false;   // xunit awaits on the test thread, which pumps no messages
+            // xunit may run a Dispose on another thread than the test; Mono then queues the window's closing to the thread
+            // that made it. A window that an earlier test made on this thread closes now, and not in the middle of this test
+            Application.DoEvents();
             Main.main = new Main();   // as Program.Main makes it: the slicing manager, the editor and the 3D views
             GlobalAccountManager.Instance.ShowInfoMessages = false;
             GlobalAccountManager.Instance.AllowAdviceService = false;   // no slicing tips window left open after the test
